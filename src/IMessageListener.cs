@@ -1,0 +1,7 @@
+/// <summary>
+/// Receives incoming Message objects through onMessage.
+/// </summary>
+public interface IMessageListener
+{
+	void onMessage(Message msg);
+}

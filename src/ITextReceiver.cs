@@ -1,0 +1,7 @@
+/// <summary>
+/// Implementers receive a string through onGetText.
+/// </summary>
+internal interface ITextReceiver
+{
+	void onGetText(string s);
+}

@@ -1,0 +1,25 @@
+/*
+ * Loads an Image from the given path prefixed with Main.res, returning null when Image.createImage
+ * throws.
+ */
+using UnityEngine;
+using System;
+
+public class ImageLoader
+{
+    public ImageLoader()
+    {
+    }
+    public static Image loadImage(string path)
+    {
+		path=Main.res+path;
+        try
+        {
+			return Image.createImage(path);
+        }
+        catch (Exception)
+        {
+			return null;
+        }
+    }
+}

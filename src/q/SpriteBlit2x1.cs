@@ -1,0 +1,13 @@
+/*
+ * Blit forwards both buffers and the resolution to ut with fixed constant arguments.
+ */
+namespace q
+{
+    public class SpriteBlit2x1 : brabeza278
+    {
+        public static void Blit(int[] sp, int[] dp, int Xres, int Yres)
+        {
+            ut(sp, dp, Xres, Yres, 48, 7, 6, 0, false, false);
+        }
+    }
+}
