@@ -9,7 +9,7 @@
  */
 using UnityEngine;
 
-public partial class EV_iffy : EffectUse
+public partial class brabeza41 : brabeza112
 {
 	/// <summary>
 	/// Each call moves every bullet and leaves a trail item in lfa at its position. On frame 2 it

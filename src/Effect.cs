@@ -9,7 +9,7 @@
  */
 using System;
 
-public partial class Effect : EffectBase
+public partial class brabeza39 : brabeza112
 {
 	/// <summary>
 	/// Draws the current state only and never advances tick. The same tick can therefore be painted

@@ -1,4 +1,4 @@
-public partial class EffectSkill : EffectBase
+public partial class brabeza39 : brabeza112
 {
     /// <summary>
     /// Effect ids are sbyte while they fit, up to 127, and short from 128 up, so any id of 128 or

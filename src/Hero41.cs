@@ -1,4 +1,4 @@
-public partial class Hero41 : Hero112
+public partial class brabeza41 : brabeza112
 {
 	/// <summary>
 	/// Advances the throw by one frame, keyed on the frame counter asw. The move ends once asw

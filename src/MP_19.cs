@@ -12,7 +12,7 @@ using UnityEngine;
 /// <summary>
 /// 攻撃！
 /// </summary>
-public class MP_19 : g_Enemy
+public partial class brabeza41 : brabeza112
 {
 	/// <summary>
 	/// When true, EffGo2 also pushes a BlueLaser on every fourth tick of its firing window.

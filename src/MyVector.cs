@@ -142,4 +142,14 @@ public class MyVector
         return this.list[this.list.Count - 1];
     }
 
+    /// <summary>
+    /// The names the game's obfuscated classes call: addElement, size, elementAt,
+    /// removeElementAt, removeElement and removeAllElements.
+    /// </summary>
+    public void ede(object o) { this.addElement(o); }
+    public int edg() { return this.size(); }
+    public object edh(int index) { return this.elementAt(index); }
+    public void edl(int index) { this.removeElementAt(index); }
+    public void edm(object o) { this.removeElement(o); }
+    public void edn() { this.removeAllElements(); }
 }

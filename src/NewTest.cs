@@ -8,7 +8,7 @@
  */
 using UnityEngine;
 
-public partial class NewTest : Test112
+public partial class brabeza41 : brabeza112
 {
 	private void lso()
 	{

@@ -1,4 +1,4 @@
-public partial class Player : Sprite
+public partial class brabeza41 : brabeza112
 {
 	/// <summary>
 	/// Draws every entry of lez at frame 0 and every entry of lfa at its own anim frame, each at

@@ -1,4 +1,4 @@
-public partial class SkillEffect : BaseEffect
+public partial class brabeza41 : brabeza112
 {
     /// <summary>
     /// Runs one step of the hit sequence, with BGMStatus as the current step and hp as the last

@@ -1,4 +1,4 @@
-public partial class SkillEffect : EffectBase {
+public partial class brabeza41 : brabeza112 {
     public void UpdateDashAttack() {
         // Ending branch: it runs once frame reaches duration or IsInterrupted(1) is true. In both
         // cases the effect is removed and the method returns, so no movement is applied on that

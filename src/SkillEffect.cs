@@ -8,7 +8,7 @@
  */
 using UnityEngine;
 
-public partial class SkillEffect : EffectBase
+public partial class brabeza41 : brabeza112
 {
 		private void UpdateExplosion()
 		{

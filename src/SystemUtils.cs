@@ -7,6 +7,7 @@
  */
 using System;
 using System.Text;
+using mGraphics = brabeza144;
 
 public class SystemUtils
 {

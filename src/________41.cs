@@ -10,7 +10,7 @@
  */
 using Mod;
 
-public partial class ________41 : ________112
+public partial class brabeza41 : brabeza112
 {
 	private void lia()
 	{

@@ -8,7 +8,7 @@
  */
 using UnityEngine;
 
-public partial class ___nvtienscript_39_ : ___nvtienscript_112_
+public partial class brabeza39 : brabeza112
 {
 	private void kop()
 	{

@@ -7,7 +7,7 @@
 /// carry auv. When auu is 51.mpy the hit list auz is walked again to flag or push the characters it
 /// names, and lto then registers the hits unless auw is set.
 /// </summary>
-public class brabeza41 : brabeza112
+public partial class brabeza41 : brabeza112
 {
     /// <summary>
     /// Returns false when the effect cannot start: a participant is missing or flagged, or no hits

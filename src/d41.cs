@@ -1,4 +1,4 @@
-public partial class d41 : d112
+public partial class brabeza41 : brabeza112
 {
     public override void update()
     {

@@ -1,4 +1,4 @@
-public partial class obvonor129_source_0193 : obvonor129_source_0114 {
+public partial class brabeza41 : brabeza112 {
     /// <summary>
     /// lsd runs one of two branches. When asw has reached asr, or lnd(1) holds, it settles every
     /// bullet still in lez and calls removeEff. Otherwise it runs the steps below, each keyed to an

@@ -1,4 +1,4 @@
-public partial class obvonor41 : obvonor112 {
+public partial class brabeza41 : brabeza112 {
     /// <summary>
     /// lqg advances one step of the skill for the current asw. It shapes the caster's height
     /// through auu.bjc and its sideways speed through auu.bjh. At asw 5, 10 and 15 it adds

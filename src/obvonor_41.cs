@@ -1,4 +1,4 @@
-public partial class obvonor_41 : obvonor_112 {
+public partial class brabeza41 : brabeza112 {
     void liq() {
         // auu.bor is true only for frames 2 through 25 of this skill and is recomputed every
         // frame, so it is false again once the skill runs past frame 25.

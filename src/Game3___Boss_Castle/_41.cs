@@ -6,9 +6,7 @@
  * so that untargeted entries can fill up to five. Positions carried between frames live in ass/ast
  * and lfi/lfj, and any removal inside a loop decrements i so the loop revisits the same index.
  */
-namespace Game3___Boss_Castle
-{
-    public partial class _41 : _112
+    public partial class brabeza41 : brabeza112
     {
         /// <summary>
         /// Moves each _202 shot in lez by one tick with fjj and retires it when its counter fiv
@@ -635,4 +633,3 @@ namespace Game3___Boss_Castle
         {
         }
     }
-}

@@ -1,0 +1,50 @@
+/*
+ * The class Unity calls. Start keeps the running instance in main and creates the canvas (class
+ * 48); Update runs one frame of game logic; OnGUI turns each input event into a game key code
+ * (KeyMapper) or pointer state, and paints the frame on Repaint. res is the resource folder that
+ * image paths are prefixed with.
+ */
+using UnityEngine;
+
+public class Main : MonoBehaviour
+{
+    public static Main main;
+    public static string res = "res";
+    public static brabeza48 canvas;
+
+    public void Start()
+    {
+        main = this;
+        canvas = new brabeza48();
+    }
+
+    public void Update()
+    {
+        canvas.mbf();
+    }
+
+    public void OnGUI()
+    {
+        Event e = Event.current;
+        int x = (int)e.mousePosition.x;
+        int y = (int)e.mousePosition.y;
+        switch (e.type)
+        {
+            case EventType.KeyDown:
+                canvas.mbh(KeyMapper.getMappedKey(e.keyCode));
+                break;
+            case EventType.KeyUp:
+                canvas.mbi(KeyMapper.getMappedKey(e.keyCode));
+                break;
+            case EventType.MouseDown:
+                canvas.mbk(x, y);
+                break;
+            case EventType.MouseDrag:
+                canvas.mbl(x, y);
+                break;
+            case EventType.MouseUp:
+                canvas.mbm(x, y);
+                break;
+        }
+    }
+}
