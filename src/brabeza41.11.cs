@@ -16,7 +16,6 @@ using DisplayOptions = brabeza48;
 using Character = brabeza123;
 using TargetEntry = brabeza187;
 using Projectile = brabeza202;
-using SoundPlayer = brabeza169;
 
 public partial class brabeza41
 	: SkillEffectBase
@@ -282,7 +281,7 @@ public partial class brabeza41
 						{
 							if (this.lew)
 							{
-								SoundPlayer.dzy(14, SoundPlayer.dzo);
+								brabeza169.dzy(14, brabeza169.dzo);
 							}
 							this.avp(0, character);
 							EffectSpawner.mxl(1, 0, character.bix, character.biy - character.bjk / 2, this.atw, this.auv);
@@ -291,7 +290,7 @@ public partial class brabeza41
 						{
 							if (this.lew)
 							{
-								SoundPlayer.dzy(14, SoundPlayer.dzo);
+								brabeza169.dzy(14, brabeza169.dzo);
 							}
 							this.avp(1, character);
 							EffectSpawner.mxl(1, 0, character.bix + GameMath.jup(10), character.biy - character.bjk / 2 + GameMath.jup(10), this.atw, this.auv);
@@ -301,7 +300,7 @@ public partial class brabeza41
 						{
 							if (this.lew)
 							{
-								SoundPlayer.dzy(15, SoundPlayer.dzo);
+								brabeza169.dzy(15, brabeza169.dzo);
 							}
 							if (j == 0)
 							{
