@@ -1,7 +1,8 @@
 // Stand-in for Unity's Resources and TextAsset: Load reads a file of the resource folder
 // (Resources/ beside the program) by its path without extension. A TextAsset holds the file's
-// bytes; a clip asked for with no type comes back as an AudioClip by name even when no file holds
-// it, and a TextAsset with no file is null, as in Unity.
+// bytes, and one with no file is null, as in Unity. A Texture2D takes its size from a PNG file;
+// where the art is missing it is a blank placeholder of 256 x 256. A clip asked for with no type
+// comes back as an AudioClip by name even when no file holds it.
 using System;
 using System.IO;
 
@@ -28,11 +29,22 @@ namespace UnityEngine
             {
                 return file == null ? null : new TextAsset { name = path, bytes = File.ReadAllBytes(file) };
             }
+            if (type == typeof(Texture2D))
+            {
+                byte[] png = file == null ? null : File.ReadAllBytes(file);
+                bool real = png != null && png.Length > 24 && png[1] == 'P' && png[2] == 'N' && png[3] == 'G';
+                return new Texture2D(real ? BigEndian(png, 16) : 256, real ? BigEndian(png, 20) : 256) { name = path };
+            }
             return new AudioClip { name = path };
         }
 
         public static void UnloadUnusedAssets()
         {
+        }
+
+        private static int BigEndian(byte[] b, int at)
+        {
+            return b[at] << 24 | b[at + 1] << 16 | b[at + 2] << 8 | b[at + 3];
         }
 
         private static string Find(string path)
