@@ -4,6 +4,7 @@
  */
 using UnityEngine;
 using System;
+using Image = brabeza145;
 
 public class ImageLoader
 {
@@ -15,7 +16,7 @@ public class ImageLoader
 		path=Main.res+path;
         try
         {
-			return Image.createImage(path);
+			return Image.diq(path);
         }
         catch (Exception)
         {

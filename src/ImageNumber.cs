@@ -6,6 +6,10 @@
  * icon, and two methods put separator frames between groups of three digits.
  */
 using System.Runtime.CompilerServices;
+using FrameImage = brabeza45;
+using Graphics2D = brabeza144;
+using Image = brabeza145;
+using GameCanvas = brabeza48;
 
 public class ImageNumber
 {
@@ -47,7 +51,7 @@ public class ImageNumber
 			ImageNumber.loadImage(type);
 			return;
 		}
-		int num = Res.abs(value);
+		int num = brabeza27.jum(value);
 		sbyte digits = ImageNumber.countDigits((long)num);
 		int step = 8;
 		int offset = 0;
@@ -75,7 +79,7 @@ public class ImageNumber
 			// divisor/10 is the place value of digit i, so 123 paints 3, then 2, then 1.
 			int index = (sbyte)(num % divisor / (divisor / 10));
 			divisor *= 10;
-			image.paintFrame(index, x + offset, y, 0, 3, g);
+			image.lwa(index, x + offset, y, 0, 3, g);
 			offset -= step;
 			// Type 23 adds an extra 2 px gap after every third digit.
 			if (type == 23 && i % 3 == 2)
@@ -86,7 +90,7 @@ public class ImageNumber
 		if (value < 0)
 		{
 			// For negative values, frame 11 is drawn just left of the highest digit.
-			image.paintFrame(11, x + offset - 2, y, 0, 3, g);
+			image.lwa(11, x + offset - 2, y, 0, 3, g);
 		}
 		switch (type)
 		{
@@ -99,7 +103,7 @@ public class ImageNumber
 			}
 			// The icon sits left of the number and advances one frame every 3 game ticks, wrapping
 			// at frameCount.
-			ImageNumber.iconType16.paintAnimatedFrame(GameCanvas.gameTick / 3 % ImageNumber.iconType16.frameCount, x + offset, y, 0, 3, g);
+			ImageNumber.iconType16.lwe(GameCanvas.lyh / 3 % ImageNumber.iconType16.lvs, x + offset, y, 0, 3, g);
 			return;
 		case 25:
 			break;
@@ -113,7 +117,7 @@ public class ImageNumber
 			ImageNumber.loadImage(type);
 			return;
 		}
-		ImageNumber.iconType25.paintAnimatedFrame(GameCanvas.gameTick / 4 % ImageNumber.iconType25.frameCount, x + offset, y, 0, 3, g);
+		ImageNumber.iconType25.lwe(GameCanvas.lyh / 4 % ImageNumber.iconType25.lvs, x + offset, y, 0, 3, g);
 	}
 
 	public static void paintMoney(Graphics2D g, int value, int x, int y)
@@ -138,13 +142,13 @@ public class ImageNumber
 		{
 			int index = (int)(num % divisor / (divisor / 10L));
 			divisor *= 10L;
-			image.paintFrame(index, x + offset, y, 0, 3, g);
+			image.lwa(index, x + offset, y, 0, 3, g);
 			// Separator frame 10 goes 3 px left after each third digit, but never after the
 			// highest digit.
 			if (i % 3 == 2 && i < (int)(digits - 1))
 			{
 				offset -= 3;
-				image.paintFrame(10, x + offset, y, 0, 3, g);
+				image.lwa(10, x + offset, y, 0, 3, g);
 			}
 			offset -= step;
 		}
@@ -159,7 +163,7 @@ public class ImageNumber
 				ImageNumber.loadImage(type);
 				return;
 			}
-			ImageNumber.iconType17.paintFrame(0, x, y, 0, 3, g);
+			ImageNumber.iconType17.lwa(0, x, y, 0, 3, g);
 		}
 	}
 
@@ -270,7 +274,7 @@ public class ImageNumber
 			ImageNumber.iconType17 = new FrameImage(232, 47, 14);
 			return;
 		case 18:
-			ImageNumber.numbersType18 = new FrameImage(Image.createImage("/interface/numwanted.png"), 7, 11, 5);
+			ImageNumber.numbersType18 = new FrameImage(Image.diq("/interface/numwanted.png"), 7, 11, 5);
 			return;
 		case 19:
 			ImageNumber.numbersType19 = new FrameImage(234, 12, 12, 5);
@@ -312,11 +316,11 @@ public class ImageNumber
 		{
 			int index = (int)(num % divisor / (divisor / 10L));
 			divisor *= 10L;
-			image.paintFrame(index, x + offset, y, 0, 3, g);
+			image.lwa(index, x + offset, y, 0, 3, g);
 			if (i % 3 == 2 && i < (int)(digits - 1))
 			{
 				offset -= 3;
-				image.paintFrame(10, x + offset, y, 0, 3, g);
+				image.lwa(10, x + offset, y, 0, 3, g);
 			}
 			offset -= step;
 		}

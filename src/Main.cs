@@ -11,6 +11,7 @@ public class Main : MonoBehaviour
     public static Main main;
     public static string res = "res";
     public static brabeza48 canvas;
+    private brabeza144 graphics = new brabeza144();
 
     public void Start()
     {
@@ -44,6 +45,9 @@ public class Main : MonoBehaviour
                 break;
             case EventType.MouseUp:
                 canvas.mbm(x, y);
+                break;
+            case EventType.Repaint:
+                canvas.mbs(graphics);
                 break;
         }
     }

@@ -1,6 +1,7 @@
 /*
  * Class 48, the canvas and global game state: the frame tick lyh (and lyi), the clock lyb in
- * milliseconds, the key and pointer state that input sets, and the frame loop that Main runs.
+ * milliseconds, the key and pointer state that input sets, and the frame loop and paint that Main
+ * runs.
  */
 using UnityEngine;
 
@@ -29,6 +30,12 @@ public class brabeza48
         lyh++;
         lyi++;
         lyb = SystemUtils.currentTimeMillis();
+    }
+
+    public void mbs(brabeza144 g)
+    {
+        g.dgu(0);
+        g.dgj(0, 0, brabeza149.dkz, brabeza149.dla);
     }
 
     public void mbh(int key)

@@ -1,3 +1,4 @@
+using Graphics = brabeza144;
 /// <summary>
 /// Callback that draws with the given graphics at position (x, y).
 /// </summary>

@@ -68,7 +68,9 @@ namespace UnityEngine
 
         public static void DrawTextureWithTexCoords(Rect position, Texture image, Rect texCoords)
         {
-            FrameRecord.Add("texture " + image.name + " " + position + " from " + texCoords + " " + color);
+            // The part of the texture is recorded in pixels from its top left corner.
+            Rect px = new Rect(texCoords.x * image.width, (1 - texCoords.y - texCoords.height) * image.height, texCoords.width * image.width, texCoords.height * image.height);
+            FrameRecord.Add("texture " + image.name + " " + position + " from " + px + " " + color);
         }
 
         public static void Label(Rect position, string text)
