@@ -3,3 +3,4 @@ global using _171 = MyVector;
 global using brabeza171 = MyVector;
 global using _173 = MyHashTable;
 global using _178 = DataWriter;
+global using _122 = brabeza122;

@@ -1,8 +1,9 @@
 /*
- * At rest, Res.random(50) returning 0 starts a hop with velocity -2 to -4. Velocity then grows
+ * At rest, Res.juo(50) returning 0 starts a hop with velocity -2 to -4. Velocity then grows
  * each update until offset turns positive, and then everything resets.
  */
 using System.Runtime.CompilerServices;
+using Res = brabeza27;
 
 public class RandomHop
 {
@@ -20,9 +21,9 @@ public class RandomHop
 	{
 		if (this.offset == 0)
 		{
-			if (Res.random(50) == 0)
+			if (Res.juo(50) == 0)
 			{
-				this.velocity = -Res.randomRange(2, 4);
+				this.velocity = -Res.jur(2, 4);
 				this.isHopping = true;
 			}
 		}

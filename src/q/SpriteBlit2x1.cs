@@ -3,7 +3,7 @@
  */
 namespace q
 {
-    public class SpriteBlit2x1 : brabeza278
+    public partial class brabeza280 : brabeza278
     {
         public static void Blit(int[] sp, int[] dp, int Xres, int Yres)
         {

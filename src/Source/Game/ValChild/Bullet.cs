@@ -11,6 +11,7 @@
 using Source.AI;
 using Source.GameFrame;
 using Source.Map;
+using Vector = MyVector;
 
 namespace Source.Game.ValChild
 {
@@ -124,7 +125,7 @@ namespace Source.Game.ValChild
             owner.isSpecialWeapon = true;
             if (isEffect)
             {
-                SoundPlayer.play(42, SoundPlayer.volume);
+                brabeza169.dzy(42, brabeza169.dzo);
             }
             if (bulletId == 235)
             {
@@ -206,7 +207,7 @@ namespace Source.Game.ValChild
             duration = 20;
             if (isEffect)
             {
-                SoundPlayer.play(42, SoundPlayer.volume);
+                brabeza169.dzy(42, brabeza169.dzo);
                 startEffect();
             }
             if (owner.items != null)
