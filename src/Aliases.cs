@@ -13,3 +13,4 @@ global using obvonor27 = brabeza27;
 global using obvonor129_source_0029 = brabeza27;
 global using ___nvtienscript_45_ = brabeza45;
 global using _149 = brabeza149;
+global using _122 = brabeza122;
