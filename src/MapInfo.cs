@@ -41,13 +41,13 @@ public class MapInfo
 		{
 			// The first read gives the point count; each point then takes three reads, added in
 			// order.
-			sbyte num = msg.daf().eet();
+			sbyte num = msg.Reader().readSByte();
 			for (int i = 0; i < num; i++)
 			{
 				_201 point = new _201();
-				point.fif = msg.daf().efg();
-				point.fhi = msg.daf().eex();
-				point.fhj = msg.daf().eex();
+				point.fif = msg.Reader().readNext();
+				point.fhi = msg.Reader().readShort();
+				point.fhj = msg.Reader().readShort();
 				pointMap.ede(point);
 			}
 		}

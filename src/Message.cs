@@ -38,7 +38,7 @@ public class Message
 
     public sbyte[] GetData()
     {
-        return writer.GetData();
+        return writer.toByteArray();
     }
 
     public MessageReader Reader()
@@ -54,9 +54,9 @@ public class Message
     public int ReadInt3Byte()
     {
         // Each value read is offset by 128, lowest byte first: reads of -128, -127, -128 give 256.
-        int n1 = reader.ReadByte() + 128;
-        int n2 = reader.ReadByte() + 128;
-        return ((reader.ReadByte() + 128) * 256 + n2) * 256 + n1;
+        int n1 = reader.readByte() + 128;
+        int n2 = reader.readByte() + 128;
+        return ((reader.readByte() + 128) * 256 + n2) * 256 + n1;
     }
 
     public void Cleanup()

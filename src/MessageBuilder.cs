@@ -1,5 +1,5 @@
 /// <summary>
-/// Wraps a _178 writer: each Write method appends one value, then copies writer.ego() into
+/// Wraps a _178 writer: each Write method appends one value, then copies writer.toByteArray() into
 /// owner.abi, so the owner keeps the bytes written so far. The parameterless constructor leaves
 /// owner null, so only GetData and Close work without one.
 /// </summary>
@@ -20,47 +20,47 @@ public class MessageBuilder
 
 	public virtual void WriteShort(short i)
 	{
-		writer.egc(i);
-		owner.abi = writer.ego();
+		writer.writeShort(i);
+		owner.abi = writer.toByteArray();
 	}
 
 	public virtual void WriteInt(int i)
 	{
-		writer.egf(i);
-		owner.abi = writer.ego();
+		writer.writeInt(i);
+		owner.abi = writer.toByteArray();
 	}
 
 	public virtual void WriteBytes(sbyte[] data)
 	{
-		writer.egb(data);
-		owner.abi = writer.ego();
+		writer.write(data);
+		owner.abi = writer.toByteArray();
 	}
 
 	public virtual sbyte[] GetData()
 	{
-		return writer.ego();
+		return writer.toByteArray();
 	}
 
 	public virtual void Close()
 	{
-		writer.egu();
+		writer.close();
 	}
 
 	public virtual void WriteByte(sbyte b)
 	{
-		writer.efw(b);
-		owner.abi = writer.ego();
+		writer.writeSByte(b);
+		owner.abi = writer.toByteArray();
 	}
 
 	public virtual void WriteString(string name)
 	{
-		writer.egk(name);
-		owner.abi = writer.ego();
+		writer.writeUTF(name);
+		owner.abi = writer.toByteArray();
 	}
 
 	public virtual void WriteBool(bool b)
 	{
-		writer.egh(b);
-		owner.abi = writer.ego();
+		writer.writeBoolean(b);
+		owner.abi = writer.toByteArray();
 	}
 }
