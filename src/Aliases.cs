@@ -7,3 +7,4 @@ global using _10 = brabeza10;
 global using _142 = Message;
 global using MessageReader = DataReader;
 global using MessageWriter = DataWriter;
+global using obvonor129_source_0054 = brabeza54;

@@ -1,8 +1,9 @@
 /*
- * The class Unity calls. Start keeps the running instance in main and creates the canvas (class
- * 48); Update runs one frame of game logic; OnGUI turns each input event into a game key code
- * (KeyMapper) or pointer state, and paints the frame on Repaint. res is the resource folder that
- * image paths are prefixed with.
+ * The class Unity calls. Start keeps the running instance in main, creates the canvas (class 48)
+ * and connects the session to the server of the setting (Resources/server.txt); Update runs one
+ * frame of game logic; OnGUI turns each input event into a game key code (KeyMapper) or pointer
+ * state, and paints the frame on Repaint. res is the resource folder that image paths are
+ * prefixed with.
  */
 using UnityEngine;
 
@@ -16,6 +17,8 @@ public class Main : MonoBehaviour
     {
         main = this;
         canvas = new brabeza48();
+        Session.gI().setHandler(new MessageHandler());
+        Session.gI().connect(Session.setting("host"), int.Parse(Session.setting("port")));
     }
 
     public void Update()

@@ -29,6 +29,7 @@ public class brabeza48
         lyh++;
         lyi++;
         lyb = SystemUtils.currentTimeMillis();
+        Session.gI().update();
     }
 
     public void mbh(int key)

@@ -1,3 +1,8 @@
+using System.Collections.Generic;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using UnityEngine;
 using Xunit;
 
 public class NetworkTests
@@ -20,5 +25,39 @@ public class NetworkTests
         Assert.Equal("ăb", read.Reader().readUTF());
         Assert.Equal(-56, m.command);
         Assert.Equal(258, new Message(m.command, m.GetData()).Reader().readInt());
+    }
+
+    [Fact]
+    public void RequestThrough54IsAnsweredByTheServerThroughTheHandler()
+    {
+        GameServer server = new GameServer(Session.setting("host"), 0, null);
+        int port = server.Start();
+        FrameRecord.Take();
+        Session.gI().setHandler(new MessageHandler());
+        Session.gI().connect(Session.setting("host"), port);
+        brabeza54.ndz().nfv(1);
+        brabeza48 canvas = new brabeza48();
+        for (int i = 0; i < 300 && !FrameRecord.Lines.Contains("log msg 1"); i++)
+        {
+            Thread.Sleep(10);
+            canvas.mbf();
+        }
+        Session.gI().close();
+        server.Stop();
+        Assert.Equal(new List<string> { "log connect ok", "log msg 1" }, FrameRecord.Take());
+    }
+
+    [Fact]
+    public void RefusedConnectionReachesOnConnectionFail()
+    {
+        TcpListener closed = new TcpListener(IPAddress.Parse(Session.setting("host")), 0);
+        closed.Start();
+        int port = ((IPEndPoint)closed.LocalEndpoint).Port;
+        closed.Stop();
+        FrameRecord.Take();
+        Session.gI().setHandler(new MessageHandler());
+        Session.gI().connect(Session.setting("host"), port);
+        Assert.Equal(new List<string> { "log connection fail" }, FrameRecord.Take());
+        Assert.False(Session.gI().isConnected());
     }
 }
