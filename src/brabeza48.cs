@@ -30,6 +30,7 @@ public class brabeza48
         lyh++;
         lyi++;
         lyb = SystemUtils.currentTimeMillis();
+        Session.gI().update();
     }
 
     public void mbs(brabeza144 g)

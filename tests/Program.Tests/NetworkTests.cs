@@ -1,0 +1,63 @@
+using System.Collections.Generic;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using UnityEngine;
+using Xunit;
+
+public class NetworkTests
+{
+    [Fact]
+    public void MessageBuiltWithTheBuilderReadsBackThroughItsReader()
+    {
+        brabeza10 owner = new brabeza10();
+        MessageBuilder b = new MessageBuilder(owner);
+        b.WriteByte(-128);
+        b.WriteByte(-127);
+        b.WriteByte(-128);
+        b.WriteShort(-2);
+        b.WriteString("ăb");
+        Message m = new Message(200);
+        m.Writer().writeInt(258);
+        Message read = new Message(m.command, owner.abi);
+        Assert.Equal(256, read.ReadInt3Byte());
+        Assert.Equal(-2, read.Reader().readShort());
+        Assert.Equal("ăb", read.Reader().readUTF());
+        Assert.Equal(-56, m.command);
+        Assert.Equal(258, new Message(m.command, m.GetData()).Reader().readInt());
+    }
+
+    [Fact]
+    public void RequestThrough54IsAnsweredByTheServerThroughTheHandler()
+    {
+        GameServer server = new GameServer(Session.setting("host"), 0, null);
+        int port = server.Start();
+        FrameRecord.Take();
+        Session.gI().setHandler(new MessageHandler());
+        Session.gI().connect(Session.setting("host"), port);
+        brabeza54.ndz().nfv(1);
+        brabeza48 canvas = new brabeza48();
+        for (int i = 0; i < 300 && !FrameRecord.Lines.Contains("log msg 1"); i++)
+        {
+            Thread.Sleep(10);
+            canvas.mbf();
+        }
+        Session.gI().close();
+        server.Stop();
+        Assert.Equal(new List<string> { "log connect ok", "log msg 1" }, FrameRecord.Take());
+    }
+
+    [Fact]
+    public void RefusedConnectionReachesOnConnectionFail()
+    {
+        TcpListener closed = new TcpListener(IPAddress.Parse(Session.setting("host")), 0);
+        closed.Start();
+        int port = ((IPEndPoint)closed.LocalEndpoint).Port;
+        closed.Stop();
+        FrameRecord.Take();
+        Session.gI().setHandler(new MessageHandler());
+        Session.gI().connect(Session.setting("host"), port);
+        Assert.Equal(new List<string> { "log connection fail" }, FrameRecord.Take());
+        Assert.False(Session.gI().isConnected());
+    }
+}
