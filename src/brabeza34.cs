@@ -92,7 +92,7 @@ public class brabeza34
 
 	public static brabeza34 kcv(int index)
 	{
-		brabeza34 entry = (brabeza34)brabeza199.ezv.edy(index.ToString() ?? "");
+		brabeza34 entry = (brabeza34)brabeza199.ezv.get(index.ToString() ?? "");
 		if (entry == null)
 		{
 			entry = new brabeza34();
@@ -101,7 +101,7 @@ public class brabeza34
 			entry.kcq = -150;
 			entry.kcr = 0;
 			entry.kcp = brabeza48.lyb;
-			brabeza199.ezv.eec(index.ToString() ?? "", entry);
+			brabeza199.ezv.put(index.ToString() ?? "", entry);
 		}
 		return entry;
 	}

@@ -74,7 +74,7 @@ public class brabeza36 : brabeza120
 			int partCount = effect.avw[frameIndex].awu.Length;
 			for (int i = 0; i < partCount; i++)
 			{
-				brabeza124 piece = (brabeza124)effect.avv.edy(effect.avw[frameIndex].awu[i].epe.ToString() ?? "");
+				brabeza124 piece = (brabeza124)effect.avv.get(effect.avw[frameIndex].awu[i].epe.ToString() ?? "");
 				if (piece != null)
 				{
 					g.dhe(effect.avy, piece.caj, piece.cak, piece.cal, piece.can, 0, bix + bjb + effect.avw[frameIndex].awu[i].epc, biy + bjc + effect.avw[frameIndex].awu[i].epd, 0);
@@ -155,12 +155,12 @@ public class brabeza36 : brabeza120
 
 	public brabeza113 kdl(short id)
 	{
-		brabeza113 cached = (brabeza113)brabeza113.avu.edy(id.ToString() ?? "");
+		brabeza113 cached = (brabeza113)brabeza113.avu.get(id.ToString() ?? "");
 		if (cached == null)
 		{
 			// The placeholder is cached too, so later calls return it without calling kdm again.
 			cached = kdm(id);
-			brabeza113.avu.eec(id.ToString() ?? "", cached);
+			brabeza113.avu.put(id.ToString() ?? "", cached);
 		}
 		return cached;
 	}
@@ -200,7 +200,7 @@ public class brabeza36 : brabeza120
 			sbyte[] imageData = new sbyte[reader.jwx()];
 			reader.jwn(ref imageData);
 			result = new brabeza113(dataReader, imageData);
-			brabeza113.avu.eec(id.ToString() ?? "", result);
+			brabeza113.avu.put(id.ToString() ?? "", result);
 			if (brabeza49.mef != 0 && isSave)
 			{
 				kdo(dataeff, id);

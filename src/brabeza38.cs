@@ -266,16 +266,16 @@ public class brabeza38 : brabeza112
 		case 14:
 		case 15:
 		case 20:
-			brabeza184.ejl(g, amount, ass + offsetX, ast, colorType);
+			ImageNumber.paintNumber(g, amount, ass + offsetX, ast, colorType);
 			if (amountAP > 0)
 			{
-				brabeza184.ejl(g, amountAP, ass + offsetX + 12, ast + 12, 19);
+				ImageNumber.paintNumber(g, amountAP, ass + offsetX + 12, ast + 12, 19);
 			}
 			break;
 		case 21:
 		case 22:
 		case 25:
-			brabeza184.ejl(g, amount, ass + offsetX, ast, colorType);
+			ImageNumber.paintNumber(g, amount, ass + offsetX, ast, colorType);
 			break;
 		case 16:
 			// Once the counted value reaches the total, it is drawn with style 23 instead of
@@ -284,25 +284,25 @@ public class brabeza38 : brabeza112
 			{
 				if (doneCount % 4 <= 3 || doneCount >= 8)
 				{
-					brabeza184.ejl(g, shownAmount, ass + offsetX, ast, 23);
+					ImageNumber.paintNumber(g, shownAmount, ass + offsetX, ast, 23);
 				}
 			}
 			else
 			{
-				brabeza184.ejl(g, shownAmount, ass + offsetX, ast, colorType);
+				ImageNumber.paintNumber(g, shownAmount, ass + offsetX, ast, colorType);
 			}
 			// A positive AP amount is drawn as a second number offset down and right, with style
 			// 19.
 			if (amountAP > 0)
 			{
-				brabeza184.ejl(g, amountAP, ass + offsetX + 12, ast + 16, 19);
+				ImageNumber.paintNumber(g, amountAP, ass + offsetX + 12, ast + 16, 19);
 			}
 			break;
 		case 17:
-			brabeza184.ejn(g, amount, ass + offsetX, ast, colorType);
+			ImageNumber.paintIcon(g, amount, ass + offsetX, ast, colorType);
 			if (amountAP > 0)
 			{
-				brabeza184.ejl(g, amountAP, ass + offsetX + 12, ast + 14, 19);
+				ImageNumber.paintNumber(g, amountAP, ass + offsetX + 12, ast + 14, 19);
 			}
 			break;
 		default:

@@ -1,12 +1,14 @@
 /*
  * Class 48, the canvas and global game state: the frame tick lyh (and lyi), the clock lyb in
  * milliseconds, the key and pointer state that input sets, and the frame loop and paint that Main
- * runs.
+ * runs: each frame it updates the characters, the live effects of 51 (dropping the ended ones) and
+ * the cooldowns, and paints them.
  */
 using UnityEngine;
 
 public class brabeza48
 {
+    public static bool lxd;
     public static bool lxl;
     public static bool lxn;
     public static bool lxo;
@@ -19,6 +21,7 @@ public class brabeza48
     public static int lzb;
     public static bool[] lzc = new bool[256];
     public static bool[] lzd = new bool[256];
+    public static brabeza104 lyz = new brabeza104(new sbyte[20 * 13], 20);
 
     public brabeza48()
     {
@@ -31,12 +34,67 @@ public class brabeza48
         lyi++;
         lyb = SystemUtils.currentTimeMillis();
         Session.gI().update();
+        if (brabeza51.mpy != null)
+        {
+            brabeza51.mpy.update();
+        }
+        for (int i = 0; i < brabeza51.mqc.edg(); i++)
+        {
+            ((brabeza123)brabeza51.mqc.edh(i)).update();
+        }
+        for (int i = 0; i < brabeza51.mqi.edg(); i++)
+        {
+            brabeza112 effect = (brabeza112)brabeza51.mqi.edh(i);
+            effect.update();
+            if (effect.auc)
+            {
+                brabeza51.mqi.edm(effect);
+                i--;
+            }
+        }
+        System.Collections.IDictionaryEnumerator e = brabeza199.ezv.getEnumerator();
+        while (e.MoveNext())
+        {
+            brabeza34 entry = (brabeza34)e.Value;
+            entry.kcq = (int)System.Math.Max(-150, entry.kcr - (lyb - entry.kcp));
+        }
     }
 
+    /// <summary>
+    /// Paints the frame: the map seen from the camera (shaken by 104.agp), the marks on the ground,
+    /// the characters and map objects, then the effects.
+    /// </summary>
     public void mbs(brabeza144 g)
     {
         g.dgu(0);
         g.dgj(0, 0, brabeza149.dkz, brabeza149.dla);
+        int shake = brabeza104.agq();
+        g.dgk(shake - brabeza104.afm, shake - brabeza104.afn);
+        for (int i = 0; i < brabeza51.mqi.edg(); i++)
+        {
+            brabeza112 effect = (brabeza112)brabeza51.mqi.edh(i);
+            if (effect.atx < 0)
+            {
+                effect.paint(g);
+            }
+        }
+        for (int i = 0; i < brabeza51.mqc.edg(); i++)
+        {
+            ((brabeza123)brabeza51.mqc.edh(i)).paint(g);
+        }
+        if (brabeza51.mpy != null)
+        {
+            brabeza51.mpy.paint(g);
+        }
+        for (int i = 0; i < brabeza51.mqi.edg(); i++)
+        {
+            brabeza112 effect = (brabeza112)brabeza51.mqi.edh(i);
+            if (effect.atx >= 0)
+            {
+                effect.paint(g);
+            }
+        }
+        g.dgk(brabeza104.afm - shake, brabeza104.afn - shake);
     }
 
     public void mbh(int key)
@@ -73,6 +131,14 @@ public class brabeza48
         lxl = false;
         lxo = false;
         lxn = true;
+    }
+
+    /// <summary>
+    /// Low quality: fewer particles (set with lxd).
+    /// </summary>
+    public static bool mdy()
+    {
+        return lxd;
     }
 
     public static void mcb()

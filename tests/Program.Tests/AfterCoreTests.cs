@@ -35,7 +35,7 @@ public class AfterCoreTests
         b.draw(new GameCanvas());
         List<string> lines = FrameRecord.Take();
         Assert.Equal(3, lines.Count);
-        Assert.StartsWith("texture img/416 -28,168 256x64 from 0,0.75 1x0.25", lines[0]);
+        Assert.StartsWith("texture img/416 -28,168 256x64 from 0,0 256x64", lines[0]);
         Assert.StartsWith("texture img/330 80,172 46x49", lines[1]);
         Assert.StartsWith("texture img/330 82,182 46x49", lines[2]);
     }

@@ -1,0 +1,118 @@
+/*
+ * Class 123, a character on the map: id bib and kind bnj, position bix/biy, height bjk and lift
+ * bjc, its own move bjh/bji and knock back bkh, hit points blc, state blp (4 dying), facing blq/blr
+ * (0 left, 2 right), busy flags bor/bot, mount bmv and buffs bpl. update moves it and paint draws
+ * it as a box of its size. bxe finds a character by kind and id among 51's characters, bxc and bxd
+ * measure distances; a character that is no longer on the map is invalid (bxi).
+ */
+public class brabeza123
+{
+    public int bib;
+    public int bix;
+    public int biy;
+    public int bjb;
+    public int bjc;
+    public int bjh;
+    public int bji;
+    public int bjj = 30;
+    public int bjk = 50;
+    public int bjn;
+    public int bjs;
+    public int bjt;
+    public int bkh;
+    public int blc = 100;
+    public int bld = 100;
+    public int blp;
+    public int blq;
+    public int blr;
+    public int bmc;
+    public brabeza198 bmv;
+    public int bnj;
+    public int bnk;
+    public int bnm = -1;
+    public int bnu;
+    public int bod;
+    public bool bor;
+    public bool bot;
+    public bool bou;
+    public MyVector bpl = new MyVector();
+
+    public virtual void update()
+    {
+        bix += bjh + bkh;
+        biy += bji;
+        if (bkh != 0)
+        {
+            bkh -= bkh / brabeza27.jum(bkh);
+        }
+        if (bjc > 0)
+        {
+            bjc -= 2;
+            if (bjc < 0)
+            {
+                bjc = 0;
+            }
+        }
+    }
+
+    public virtual void paint(brabeza144 g)
+    {
+        g.dgu(blp == 4 ? 8421504 : bnj == 1 ? 16711680 : 255);
+        g.dgj(bix - bjj / 2, biy - bjc - bjk, bjj, bjk);
+    }
+
+    public bool isInScreen()
+    {
+        return bix >= brabeza104.afm && bix <= brabeza104.afm + brabeza149.dkz && biy >= brabeza104.afn && biy <= brabeza104.afn + brabeza149.dla;
+    }
+
+    public bool bxi()
+    {
+        return this != brabeza51.mpy && !brabeza51.mqc.contains(this);
+    }
+
+    public void beginDie(brabeza123 killer)
+    {
+        blc = 0;
+        blp = 4;
+        bjh = 0;
+        bji = 0;
+        bkh = killer == null || killer.bix < bix ? 6 : -6;
+    }
+
+    public void resetAction()
+    {
+        blp = 0;
+        bor = false;
+        bot = false;
+        bjh = 0;
+        bji = 0;
+    }
+
+    public static int bxc(int x1, int y1, int x2, int y2)
+    {
+        return bxd(x2 - x1, y2 - y1);
+    }
+
+    public static int bxd(int dx, int dy)
+    {
+        return (int)System.Math.Sqrt((double)dx * dx + (double)dy * dy);
+    }
+
+    public static brabeza123 bxe(int kind, int id)
+    {
+        if (brabeza51.mpy != null && brabeza51.mpy.bnj == kind && brabeza51.mpy.bib == id)
+        {
+            return brabeza51.mpy;
+        }
+        for (int i = 0; i < brabeza51.mqc.edg(); i++)
+        {
+            brabeza123 c = (brabeza123)brabeza51.mqc.edh(i);
+            if (c.bnj == kind && c.bib == id)
+            {
+                return c;
+            }
+        }
+        return null;
+    }
+}
