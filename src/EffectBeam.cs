@@ -1,3 +1,5 @@
+using EffectBase = brabeza112;
+using Graphics = brabeza144;
 /// <summary>
 /// Draws a fading thick line from (x, y) to (xTo, yTo) and shrinks it each update until it flags
 /// itself for removal. The constructor precomputes the offset and the angle that paint uses. The
@@ -43,7 +45,7 @@ public class EffectBeam : EffectBase {
 		// an offset.
 		dx = this.xTo - x;
 		dy = this.yTo - y;
-		angle = MathUtils.getAngle(dx, dy);
+		angle = brabeza27.juj(dx, dy);
 		width = 10;
 		colorIndex = 0;
 		type = 0;
@@ -60,32 +62,32 @@ public class EffectBeam : EffectBase {
 		// along x; otherwise they are shifted along y.
 		if (!(angle <= 60 || angle >= 120) || (angle > 240 && angle < 300))
 		{
-			g.setColor(colors[colorIndex]);
+			g.dgu(colors[colorIndex]);
 			for (int i = 0; i < width; i++)
 			{
-				g.drawLine(x + i, y, x + i + dx, y + dy);
-				g.drawLine(x - i, y, x - i + dx, y + dy);
+				g.dgm(x + i, y, x + i + dx, y + dy);
+				g.dgm(x - i, y, x - i + dx, y + dy);
 			}
 			// A second pass over half the width draws a narrower core over the outer band.
-			g.setColor(16777215);
+			g.dgu(16777215);
 			for (int j = 0; j < width / 2; j++)
 			{
-				g.drawLine(x + j, y, x + j + dx, y + dy);
-				g.drawLine(x - j, y, x - j + dx, y + dy);
+				g.dgm(x + j, y, x + j + dx, y + dy);
+				g.dgm(x - j, y, x - j + dx, y + dy);
 			}
 			return;
 		}
-		g.setColor(colors[colorIndex]);
-		for (int k = 0; k < width / 2; k++)
+		g.dgu(colors[colorIndex]);
+		for (int k = 0; k < width; k++)
 		{
-			g.drawLine(x, y + k, x + dx, y + dy + k);
-			g.drawLine(x, y - k, x + dx, y + dy - k);
+			g.dgm(x, y + k, x + dx, y + dy + k);
+			g.dgm(x, y - k, x + dx, y + dy - k);
 		}
-		g.setColor(16777215);
+		g.dgu(16777215);
 		for (int l = 0; l < width / 2; l++)
 		{
-			g.drawLine(x, y + l, x + dx, y + dy + l);
-			g.drawLine(x, y - l, x + dx, y + dy - l);
+			g.dgm(x, y + l, x + dx, y + dy + l);
+			g.dgm(x, y - l, x + dx, y + dy - l);
 		}
 	}
 
@@ -115,10 +117,10 @@ public class EffectBeam : EffectBase {
 		// reaches 0 at the 19th, which removes the effect.
 		if (kind == 0)
 		{
-			frame++;
-			if (frame > 2)
+			asx++;
+			if (asx > 2)
 			{
-				frame = 0;
+				asx = 0;
 			}
 			timeLeft--;
 			if (timeLeft <= 0)
@@ -141,7 +143,7 @@ public class EffectBeam : EffectBase {
 	/// </summary>
 	public override void removeEff()
 	{
-		wantDestroy = true;
-		effectType = -1;
+		auc = true;
+		asw = -1;
 	}
 }

@@ -1,15 +1,72 @@
 /*
  * The game's IMessageHandler: the session hands it each server message and the outcome of the
- * connection on the game's thread. Each is logged; README "Network" lists the message codes and
- * their fields, and the call of the game's part that each turns into.
+ * connection on the game's thread. Each is logged and turned into the call of the game's part it
+ * is for; README "Network" lists the message codes and their fields. The map's points are kept in
+ * map.
  */
 using UnityEngine;
 
 public class MessageHandler : IMessageHandler
 {
+	public static MapInfo map = new MapInfo();
+
 	public void onMessage(Message message)
 	{
 		Debug.Log("msg " + message.command);
+		DataReader r = message.Reader();
+		switch (message.command)
+		{
+		case 1:
+			brabeza36.kdn(r.buffer, true);
+			break;
+		case 3:
+			map.ReadPoints(message);
+			break;
+		case 4:
+			brabeza123 c = ohb(r.readByte(), r.readInt());
+			c.bix = r.readShort();
+			c.biy = r.readShort();
+			break;
+		case 6:
+			brabeza51.mqi.ede(new brabeza38(r.readUTF(), r.readShort(), r.readShort(), r.readByte()));
+			break;
+		case 10:
+			brabeza51.mqi.ede(new EffectBeam(r.readByte(), r.readShort(), r.readShort(), r.readShort(), r.readShort()));
+			break;
+		case 11:
+			string key = r.readUTF();
+			string definition = r.readShort().ToString();
+			for (int i = 1; i < 8; i++)
+			{
+				definition += ";" + r.readShort();
+			}
+			brabeza51.mqc.ede(new brabeza36(key, definition));
+			break;
+		}
+	}
+
+	/// <summary>
+	/// The character of that kind and id, put on the map when it is new; the first of kind 0 is
+	/// the player's own.
+	/// </summary>
+	private static brabeza123 ohb(int kind, int id)
+	{
+		brabeza123 c = brabeza123.bxe(kind, id);
+		if (c == null)
+		{
+			c = new brabeza123();
+			c.bnj = kind;
+			c.bib = id;
+			if (kind == 0 && brabeza51.mpy == null)
+			{
+				brabeza51.mpy = c;
+			}
+			else
+			{
+				brabeza51.mqc.ede(c);
+			}
+		}
+		return c;
 	}
 
 	public void onConnectionFail()
