@@ -1,8 +1,8 @@
 // Stand-in for the Unity host: creates the GameObject holding Main and its AudioSource, calls
 // Start, then per frame Update and OnGUI (once per input event of that frame, then once to
 // Repaint), and prints what the Unity stand-in recorded in each frame.
-// Usage: UnityHost [frames] [input script]; a script line is "frame keydown|keyup KeyCode" or
-// "frame down|drag|up x y".
+// Usage: UnityHost [frames] [input script] [ms a frame, 33 by default]; a script line is
+// "frame keydown|keyup KeyCode" or "frame down|drag|up x y".
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -26,11 +26,11 @@ public static class UnityHost
                 }
             }
         }
-        Run(frames, script, Console.Out);
+        Run(frames, script, Console.Out, args.Length > 2 ? int.Parse(args[2]) : 33);
         return 0;
     }
 
-    public static void Run(int frames, List<string[]> script, TextWriter output)
+    public static void Run(int frames, List<string[]> script, TextWriter output, int frameMs = 0)
     {
         GameObject go = new GameObject("Main");
         go.AddComponent<AudioSource>();
@@ -39,6 +39,7 @@ public static class UnityHost
         output.WriteLine("start: " + string.Join("; ", FrameRecord.Take()));
         for (int frame = 1; frame <= frames; frame++)
         {
+            System.Threading.Thread.Sleep(frameMs);
             Call(main, "Update");
             foreach (string[] ev in script)
             {
