@@ -166,11 +166,11 @@ public class DataReader
         int lenght = 0;
         for (int i = 0; i < data.Length; i++)
         {
-            data[i] = this.read();
-            if (this.pos > this.buffer.Length)
+            if (this.pos >= this.buffer.Length)
             {
                 return -1;
             }
+            data[i] = this.read();
             lenght++;
         }
         return lenght;
@@ -179,11 +179,10 @@ public class DataReader
     {
         if (data != null)
         {
-            // If too few bytes remain, nothing is read, and both data and the cursor are left
-            // untouched.
+            // If too few bytes remain, nothing is read and it throws, leaving the cursor untouched.
             if (data.Length + this.pos > this.buffer.Length)
             {
-                return;
+                throw new Exception(" loi doc eof ");
             }
             for (int i = 0; i < data.Length; i++)
             {

@@ -22,7 +22,7 @@ public class DataWriter
     }
     public void write(sbyte value)
     {
-        this.ensureCapacity(0);
+        this.ensureCapacity(1);
         this.buffer[this.pos++] = value;
     }
     public void writeRaw(sbyte value)
@@ -39,9 +39,8 @@ public class DataWriter
     }
     public void writeChar(char value)
     {
-        // Writes a zero byte, then the char cut to its low 8 bits, so characters above 255 lose
-        // their high bits.
-        this.write(0);
+        // Writes the high byte, then the low byte.
+        this.write((sbyte)(value >> 8));
         this.write((sbyte)value);
     }
     public void writeUnsignedByte(byte value)

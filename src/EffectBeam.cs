@@ -48,7 +48,7 @@ public class EffectBeam : EffectBase {
 		angle = brabeza27.juj(dx, dy);
 		width = 10;
 		colorIndex = 0;
-		type = 0;
+		kind = type;
 		timeLeft = 10;
 	}
 

@@ -66,7 +66,7 @@ public class ImageNumber
 			step = 15;
 			break;
 		}
-		int divisor = 10;
+		long divisor = 10;
 		// This offset centers the run on x: 3 digits at step 8 gives offset 8, so the digits land
 		// at x+8, x and x-8.
 		offset += (digits - 1) * (step / 2);

@@ -282,7 +282,7 @@ public class brabeza38 : brabeza112
 			// colorType.
 			if (isCounting && shownAmount == amount)
 			{
-				if (doneCount % 4 <= 3 || doneCount >= 8)
+				if (doneCount % 4 <= 1 || doneCount >= 8)
 				{
 					ImageNumber.paintNumber(g, shownAmount, ass + offsetX, ast, 23);
 				}

@@ -24,6 +24,21 @@ public class CodecTests
         Assert.Equal(0, r.available());
         Assert.Equal(-1, r.readNext());
         Assert.ThrowsAny<Exception>(() => r.read());
+        // Past the first 2048 bytes the buffer grows; a char is written high byte first.
+        DataWriter big = new DataWriter();
+        for (int i = 0; i < 2049; i++)
+        {
+            big.writeByte(i);
+        }
+        big.writeChar('ă');
+        sbyte[] bytes = big.toByteArray();
+        Assert.Equal(new sbyte[] { 0, -1, 1, 3 }, new[] { bytes[2048], bytes[2047], bytes[2049], bytes[2050] });
+        // Short input: readFully throws, read(ref) reports -1.
+        DataReader shortInput = new DataReader(new sbyte[] { 1 });
+        sbyte[] two = new sbyte[2];
+        Assert.ThrowsAny<Exception>(() => shortInput.readFully(ref two));
+        Assert.Equal(-1, shortInput.read(ref two));
+        Assert.Equal(1, two[0]);
     }
 
     [Fact]

@@ -37,6 +37,11 @@ public class EffectCoreTests
         frames = Frames(100);
         Assert.InRange(frames.Count, 26, 30);
         Assert.Equal(2, frames[1].FindAll(l => l.StartsWith("texture res/img/237")).Count);
+        // A large total of type 16 counts up, then blinks in style 23 (sheet 390): shown two
+        // frames, hidden two, shown two, hidden two, then for good.
+        brabeza51.mqi.ede(new brabeza38(2000000, 0, 100, 200, 16));
+        string shown = string.Concat(Frames(100).ConvertAll(f => f.Exists(l => l.Contains("img/390")) ? "x" : "."));
+        Assert.Contains("xx..xx..xxxx", shown);
     }
 
     [Fact]
@@ -52,6 +57,12 @@ public class EffectCoreTests
         FrameRecord.Take();
         slot.kcs(new brabeza144(), 10, 10, 32);
         Assert.Equal(new[] { "texture interface/delay32 10,10 32x32 from 0,96 32x32 #ffffff", "label \"1\" 23,21 6x12 #ffff00" }, FrameRecord.Take());
+        // A cooldown shorter than 5 ms still draws its frame.
+        brabeza34 quick = brabeza34.kcv(4);
+        quick.kcr = 4;
+        quick.kcq = 2;
+        quick.kcs(new brabeza144(), 10, 10, 24);
+        Assert.StartsWith("texture interface/delay24 10,10 24x24 from 0,48 ", FrameRecord.Take()[0]);
         slot.kcp -= 2000;
         new brabeza48().mbf();
         Assert.True(slot.kcu());
@@ -98,6 +109,9 @@ public class EffectCoreTests
         Assert.Equal(19, frames.Count);
         Assert.Equal(30, frames[0].FindAll(l => l.StartsWith("lines")).Count);
         Assert.Equal(2, frames[17].FindAll(l => l.StartsWith("lines")).Count);
+        // Kind 1 pulses: it ends when its time is up, and its width restarts.
+        brabeza51.mqi.ede(new EffectBeam(1, 10, 20, 110, 20));
+        Assert.Equal(10, Frames(100).Count);
     }
 
     [Fact]

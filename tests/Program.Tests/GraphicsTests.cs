@@ -50,5 +50,10 @@ public class GraphicsTests
         // Grouped forms put a separator frame (10) after each three digits.
         Assert.Equal(5, Digits(g => ImageNumber.paintGroupedNumber(g, 1234, 100, 50)).Count);
         Assert.Equal(7, Digits(g => ImageNumber.paintMoney(g, 1234, 100, 50)).Count);
+        // Ten digits: the first painted (x+36) is the 0, the last (x-36) the 1.
+        drawn = Digits(g => ImageNumber.paintNumber(g, 1234567890, 100, 50, 20));
+        Assert.Equal(10, drawn.Count);
+        Assert.StartsWith("texture res/img/228 130,44 12x12 from 0,0 ", drawn[0]);
+        Assert.StartsWith("texture res/img/228 58,44 12x12 from 0,12 ", drawn[9]);
     }
 }
