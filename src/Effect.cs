@@ -8,6 +8,13 @@
  * field the switch itself assigns is frame.
  */
 using System;
+using EffectLine = brabeza99;
+using EffectParticle = brabeza201;
+using EffectSpot = brabeza201;
+using GameGraphics = brabeza144;
+using GameState = brabeza48;
+using RandomUtil = brabeza27;
+using ScreenSize = brabeza149;
 
 public partial class brabeza39 : brabeza112
 {
@@ -23,7 +30,7 @@ public partial class brabeza39 : brabeza112
 			// The common timing formula is tick / frameDelay % frameCount. With frameDelay 2 and a
 			// four-frame sprite, ticks 0 to 7 give frames 0,0,1,1,2,2,3,3 and tick 8 wraps back to
 			// frame 0.
-			switch (typeEffect)
+			switch (asp)
 			{
 			case 0:
 			case 1:
@@ -59,22 +66,22 @@ public partial class brabeza39 : brabeza112
 			case 171:
 				// Plain looping animation at the effect's own position, facing dir. This is shared
 				// by every type listed above.
-				sprite1.paintFrame(tick / frameDelay % sprite1.frameCount, x, y, dir, 3, g);
+				aue.lwa(asw / aux % aue.lvs, ass, ast, atw, 3, g);
 				break;
 			// The projectile plays at x,y while a static marker stays on the target. After tick 15
 			// a second animation also appears 50 pixels above the target.
 			case 178:
-				if (tick > 15)
+				if (asw > 15)
 				{
-					sprite1.paintFrame(tick % sprite1.frameCount, targetX, targetY - 50, 0, 3, g);
+					aue.lwa(asw % aue.lvs, asu, asv - 50, 0, 3, g);
 				}
-				sprite3.paintFrame(0, targetX, targetY, 0, 3, g);
-				sprite2.paintFrame(tick % sprite2.frameCount, x, y, 0, 3, g);
+				aug.lwa(0, asu, asv, 0, 3, g);
+				auf.lwa(asw % auf.lvs, ass, ast, 0, 3, g);
 				break;
 			case 151:
 				// subType picks the sheet row and the tick picks the column inside that row. With
 				// framesPerRow 4 and subType 2, the cell index runs 8 to 11.
-				sprite1.paintCell(subType * sprite1.framesPerRow + tick / frameDelay % sprite1.framesPerRow, x, y, dir, 3, g);
+				aue.lwe(kmh * aue.lvt + asw / aux % aue.lvt, ass, ast, atw, 3, g);
 				break;
 			case 9:
 			case 45:
@@ -83,21 +90,21 @@ public partial class brabeza39 : brabeza112
 			case 65:
 			case 68:
 			case 170:
-				sprite1.paintFrame(tick / frameDelay % sprite1.frameCount, x, y, dir, 33, g);
+				aue.lwa(asw / aux % aue.lvs, ass, ast, atw, 33, g);
 				break;
 			case 149:
-				sprite1.paintCell(tick / frameDelay % sprite1.frameCount, x, y, dir, 33, g);
+				aue.lwe(asw / aux % aue.lvs, ass, ast, atw, 33, g);
 				break;
 			case 141:
 				// Ticks are grouped into a four-step cycle by frameDelay. Steps 0 and 1 go through
 				// paintCellAlt and steps 2 and 3 through paintCell, both with the same index.
-				if (tick / frameDelay % 4 > 1)
+				if (asw / aux % 4 > 1)
 				{
-					sprite1.paintCell(tick / frameDelay % 4, x, y, dir, 33, g);
+					aue.lwe(asw / aux % 4, ass, ast, atw, 33, g);
 				}
 				else
 				{
-					sprite1.paintCellAlt(tick / frameDelay % 4, x, y, dir, 33, g);
+					aue.lwd(asw / aux % 4, ass, ast, atw, 33, g);
 				}
 				break;
 			// In this type x, y and particle coordinates are held in hundredths of a pixel, so
@@ -106,425 +113,425 @@ public partial class brabeza39 : brabeza112
 			{
 				// Only subType 3 draws a trail. Each particle is painted with sprite3 but indexed
 				// with row and sprite1's framesPerRow.
-				if (subType == 3)
+				if (kmh == 3)
 				{
-					for (int i = 0; i < particles.size(); i++)
+					for (int i = 0; i < kmi.edg(); i++)
 					{
-						EffectParticle p = (EffectParticle)particles.elementAt(i);
-						sprite3.paintCell(row * sprite1.framesPerRow + p.tick % sprite1.framesPerRow, p.x / 100, p.y / 100, 0, 3, g);
+						EffectParticle p = (EffectParticle)kmi.edh(i);
+						aug.lwe(kml * aue.lvt + p.fhx % aue.lvt, p.fhi / 100, p.fhj / 100, 0, 3, g);
 					}
 				}
-				sprite1.paintCell(row * sprite1.framesPerRow + tick / frameDelay % sprite1.framesPerRow, x / 100, y / 100, dir, 3, g);
-				if (sprite2 != null)
+				aue.lwe(kml * aue.lvt + asw / aux % aue.lvt, ass / 100, ast / 100, atw, 3, g);
+				if (auf != null)
 				{
 					// The overlay frame is chosen at random on every paint, so it flickers even
 					// while tick stays the same.
-					sprite2.paintFrame(RandomUtil.next(sprite2.frameCount), x / 100, y / 100, dir, 3, g);
+					auf.lwa(RandomUtil.juo(auf.lvs), ass / 100, ast / 100, atw, 3, g);
 				}
 				break;
 			}
 			case 11:
-				for (int i = 0; i < particles.size(); i++)
+				for (int i = 0; i < kmi.edg(); i++)
 				{
-					EffectParticle p = (EffectParticle)particles.elementAt(i);
+					EffectParticle p = (EffectParticle)kmi.edh(i);
 					// Each particle carries its own sprite and age, so particles in one effect can
 					// show different art at different phases.
-					p.sprite.paintFrame(p.tick / frameDelay % p.sprite.frameCount, p.x, p.y, 0, 3, g);
+					p.fij.lwa(p.fhx / aux % p.fij.lvs, p.fhi, p.fhj, 0, 3, g);
 				}
 				break;
 			case 47:
-				for (int i = 0; i < particles.size(); i++)
+				for (int i = 0; i < kmi.edg(); i++)
 				{
-					EffectParticle p = (EffectParticle)particles.elementAt(i);
-					sprite1.paintFrame(p.tick / frameDelay % sprite1.frameCount, p.x, p.y, 0, 3, g);
+					EffectParticle p = (EffectParticle)kmi.edh(i);
+					aue.lwa(p.fhx / aux % aue.lvs, p.fhi, p.fhj, 0, 3, g);
 				}
 				break;
 			case 13:
 				// Particles are drawn first so the main sprite lands on top of them.
-				if (sprite2 != null)
+				if (auf != null)
 				{
-					for (int i = 0; i < particles.size(); i++)
+					for (int i = 0; i < kmi.edg(); i++)
 					{
-						EffectParticle p = (EffectParticle)particles.elementAt(i);
-						sprite2.paintFrame(p.tick % sprite2.frameCount, p.x, p.y, dir, 3, g);
+						EffectParticle p = (EffectParticle)kmi.edh(i);
+						auf.lwa(p.fhx % auf.lvs, p.fhi, p.fhj, atw, 3, g);
 					}
 				}
 				// The main sprite stops once tick passes duration, while the particles keep
 				// drawing. offset shifts the starting phase of the loop.
-				if (!(tick > duration))
+				if (!(asw > asr))
 				{
-					sprite1.paintFrame((tick / frameDelay + offset) % sprite1.frameCount, x, y, dir, 3, g);
-					if (sprite3 != null)
+					aue.lwa((asw / aux + kmk) % aue.lvs, ass, ast, atw, 3, g);
+					if (aug != null)
 					{
-						sprite3.paintFrame(tick % sprite3.frameCount, x, y, dir, 3, g);
+						aug.lwa(asw % aug.lvs, ass, ast, atw, 3, g);
 					}
 				}
 				break;
 			case 16:
 				// The frame comes from RandomUtil.pick(subType) within the sheet row chosen by
 				// row, so it can change on every paint.
-				sprite1.paintCell(row * sprite1.framesPerRow + RandomUtil.pick(subType), x, y, dir, 3, g);
+				aue.lwe(kml * aue.lvt + RandomUtil.juo(kmh), ass, ast, atw, 3, g);
 				break;
 			case 72:
-				sprite1.paintFrame(RandomUtil.pick(subType), x, y, dir, 3, g);
+				aue.lwa(RandomUtil.juo(kmh), ass, ast, atw, 3, g);
 				break;
 			case 19:
 				// sprite1 covers ticks 0 to 5 and sprite2 joins from tick 2, so the two overlap on
 				// ticks 2 to 5.
-				if (tick < 6)
+				if (asw < 6)
 				{
-					sprite1.paintFrame(tick / frameDelay % sprite1.frameCount, x, y, dir, 3, g);
+					aue.lwa(asw / aux % aue.lvs, ass, ast, atw, 3, g);
 				}
-				if (tick > 1)
+				if (asw > 1)
 				{
-					sprite2.paintFrame((tick - 2 / frameDelay) % sprite2.frameCount, x, y, dir, 3, g);
+					auf.lwa((asw - 2 / aux) % auf.lvs, ass, ast, atw, 3, g);
 				}
 				break;
 			case 21:
-				for (int i = 0; i < particles.size(); i++)
+				for (int i = 0; i < kmi.edg(); i++)
 				{
-					EffectParticle p = (EffectParticle)particles.elementAt(i);
+					EffectParticle p = (EffectParticle)kmi.edh(i);
 					// Particle frames are fixed per particle here, not derived from time. A burst
 					// from sprite2 plays only in the first six ticks.
-					sprite1.paintFrame(p.frame, p.x, p.y, 0, 3, g);
+					aue.lwa(p.fhz, p.fhi, p.fhj, 0, 3, g);
 				}
-				if (tick < 6)
+				if (asw < 6)
 				{
-					sprite2.paintFrame(tick / frameDelay % sprite2.frameCount, x, y, dir, 3, g);
+					auf.lwa(asw / aux % auf.lvs, ass, ast, atw, 3, g);
 				}
 				break;
 			case 20:
 				// offset takes the place of dir as the orientation argument.
-				sprite1.paintFrame(tick / frameDelay % sprite1.frameCount, x, y, offset, 3, g);
+				aue.lwa(asw / aux % aue.lvs, ass, ast, kmk, 3, g);
 				break;
 			case 22:
-				for (int i = 0; i < particles.size(); i++)
+				for (int i = 0; i < kmi.edg(); i++)
 				{
-					EffectParticle p = (EffectParticle)particles.elementAt(i);
-					sprite2.paintFrame(p.tick / frameDelay % sprite2.frameCount, p.x, p.y, dir, 3, g);
+					EffectParticle p = (EffectParticle)kmi.edh(i);
+					auf.lwa(p.fhx / aux % auf.lvs, p.fhi, p.fhj, atw, 3, g);
 				}
 				// showMain decides whether the central sprite is drawn on top of the particle
 				// trail.
-				if (showMain)
+				if (kmo)
 				{
-					sprite1.paintFrame(tick / frameDelay % sprite1.frameCount, x, y, dir, 3, g);
+					aue.lwa(asw / aux % aue.lvs, ass, ast, atw, 3, g);
 				}
 				break;
 			case 23:
 				// A muzzle animation plays at the origin for the first six ticks. The main sprite
 				// plays until duration, and particles follow so they draw over both.
-				if (tick < 6)
+				if (asw < 6)
 				{
-					sprite3.paintFrame((tick / frameDelay + offset) % sprite3.frameCount, originX, originY, dir, 3, g);
+					aug.lwa((asw / aux + kmk) % aug.lvs, ate, atf, atw, 3, g);
 				}
-				if (!(tick > duration))
+				if (!(asw > asr))
 				{
-					sprite1.paintFrame((tick / frameDelay + offset) % sprite1.frameCount, x, y, dir, 3, g);
+					aue.lwa((asw / aux + kmk) % aue.lvs, ass, ast, atw, 3, g);
 				}
-				for (int i = 0; i < particles.size(); i++)
+				for (int i = 0; i < kmi.edg(); i++)
 				{
-					EffectParticle p = (EffectParticle)particles.elementAt(i);
-					sprite2.paintFrame(p.tick / frameDelay % sprite2.frameCount, p.x, p.y, dir, 3, g);
+					EffectParticle p = (EffectParticle)kmi.edh(i);
+					auf.lwa(p.fhx / aux % auf.lvs, p.fhi, p.fhj, atw, 3, g);
 				}
 				break;
 			case 26:
 				// Each tick draws frames[tick] and the previous entry mirrored, with dir swapped
 				// between 0 and 2, giving a one-tick afterimage. The second check admits tick up
 				// to frames.Length, so tick - 1 stays inside the array.
-				if (tick < frames.Length)
+				if (asw < aua.Length)
 				{
-					sprite1.paintFrame(frames[tick], x, y, dir, GameGraphics.VCENTER | GameGraphics.HCENTER, g);
+					aue.lwa(aua[asw], ass, ast, atw, 3, g);
 				}
-				if (tick > 0 && tick < frames.Length + 1)
+				if (asw > 0 && asw < aua.Length + 1)
 				{
-					sprite1.paintFrame(frames[tick - 1], x, y, (dir == 0) ? 2 : 0, 33, g);
+					aue.lwa(aua[asw - 1], ass, ast, (atw == 0) ? 2 : 0, 33, g);
 				}
 				break;
 			case 27:
-				if (!(tick > duration))
+				if (!(asw > asr))
 				{
 					// The frame grows every two ticks and then holds at subType. With subType 2,
 					// tick 7 gives 3, which is clamped to 2.
-					int frameIndex = tick / 2;
-					if (frameIndex > subType)
+					int frameIndex = asw / 2;
+					if (frameIndex > kmh)
 					{
-						frameIndex = subType;
+						frameIndex = kmh;
 					}
-					sprite1.paintFrame(frameIndex, x, y, dir, 3, g);
+					aue.lwa(frameIndex, ass, ast, atw, 3, g);
 				}
-				if (subType == 2)
+				if (kmh == 2)
 				{
-					for (int i = 0; i < particles.size(); i++)
+					for (int i = 0; i < kmi.edg(); i++)
 					{
-						EffectParticle p = (EffectParticle)particles.elementAt(i);
-						sprite2.paintFrame(p.tick % sprite2.frameCount, p.x, p.y, dir, 3, g);
+						EffectParticle p = (EffectParticle)kmi.edh(i);
+						auf.lwa(p.fhx % auf.lvs, p.fhi, p.fhj, atw, 3, g);
 					}
 				}
 				break;
 			case 29:
 				// The launch sprite at the origin shows frames 0 and 1 over ticks 0 to 3. The
 				// travelling sprite shows from tick 2 until the tick before duration.
-				if (tick >= 0 && tick < 4)
+				if (asw >= 0 && asw < 4)
 				{
-					sprite1.paintFrame(tick / 2, originX, originY, dir, 3, g);
+					aue.lwa(asw / 2, ate, atf, atw, 3, g);
 				}
-				if (tick < duration && tick > 1)
+				if (asw < asr && asw > 1)
 				{
-					sprite2.paintFrame(0, x, y, dir, 3, g);
+					auf.lwa(0, ass, ast, atw, 3, g);
 				}
-				for (int i = 0; i < particles.size(); i++)
+				for (int i = 0; i < kmi.edg(); i++)
 				{
-					EffectParticle p = (EffectParticle)particles.elementAt(i);
-					sprite3.paintFrame(p.tick % sprite3.frameCount, p.x, p.y, dir, 3, g);
+					EffectParticle p = (EffectParticle)kmi.edh(i);
+					aug.lwa(p.fhx % aug.lvs, p.fhi, p.fhj, atw, 3, g);
 				}
 				break;
 			case 30:
 				// Each list entry is a line with endpoints in thousandths of a pixel. A null entry
 				// is skipped.
-				for (int i = 0; i < particles.size(); i++)
+				for (int i = 0; i < kmi.edg(); i++)
 				{
-					EffectLine line = (EffectLine)particles.elementAt(i);
+					EffectLine line = (EffectLine)kmi.edh(i);
 					if (line != null)
 					{
 						int color = 0;
 						// Two consecutive lines share one colour: entries 4 and 5 both use
 						// colors[2]. Entries past the table fall back to colour 0.
-						if (i / 2 < colors.Length)
+						if (i / 2 < kna.Length)
 						{
-							color = colors[i / 2];
+							color = kna[i / 2];
 						}
-						g.setColor(color);
-						g.drawLine(line.x0 / 1000, line.y0 / 1000, line.x1 / 1000, line.y1 / 1000);
+						g.dgu(color);
+						g.dgm(line.oql / 1000, line.oqm / 1000, line.oqn / 1000, line.oqo / 1000);
 						// Thick lines are drawn a second time one pixel to the right.
-						if (line.thick)
+						if (line.oqv)
 						{
-							g.drawLine(line.x0 / 1000 + 1, line.y0 / 1000, line.x1 / 1000 + 1, line.y1 / 1000);
+							g.dgm(line.oql / 1000 + 1, line.oqm / 1000, line.oqn / 1000 + 1, line.oqo / 1000);
 						}
 					}
 				}
 				break;
 			case 25:
-				sprite1.paintFrame(tick / frameDelay % sprite1.frameCount, x, y, dir, 3, g);
+				aue.lwa(asw / aux % aue.lvs, ass, ast, atw, 3, g);
 				// Only subTypes 1, 2 and 3 add anything beyond the base animation.
-				if (subType != 1 && subType != 2 && !(subType == 3))
+				if (kmh != 1 && kmh != 2 && !(kmh == 3))
 				{
 					break;
 				}
-				if (tick < 4)
+				if (asw < 4)
 				{
 					// This flash uses originX but the effect's current y.
-					sprite2.paintFrame(tick % sprite2.frameCount, originX, y, dir, 3, g);
+					auf.lwa(asw % auf.lvs, ate, ast, atw, 3, g);
 				}
-				if (subType == 2)
+				if (kmh == 2)
 				{
-					for (int i = 0; i < particles.size(); i++)
+					for (int i = 0; i < kmi.edg(); i++)
 					{
-						EffectParticle p = (EffectParticle)particles.elementAt(i);
-						sprite3.paintFrame(p.tick % sprite3.frameCount, p.x, p.y, dir, 3, g);
+						EffectParticle p = (EffectParticle)kmi.edh(i);
+						aug.lwa(p.fhx % aug.lvs, p.fhi, p.fhj, atw, 3, g);
 					}
 				}
 				break;
 			case 35:
-				sprite1.paintFrame(tick / frameDelay % sprite1.frameCount, x, y, dir, 3, g);
+				aue.lwa(asw / aux % aue.lvs, ass, ast, atw, 3, g);
 				break;
 			case 37:
-				for (int i = 0; i < particles.size(); i++)
+				for (int i = 0; i < kmi.edg(); i++)
 				{
-					EffectParticle p = (EffectParticle)particles.elementAt(i);
-					sprite3.paintFrame(p.tick % sprite3.frameCount, p.x, p.y, dir, 3, g);
+					EffectParticle p = (EffectParticle)kmi.edh(i);
+					aug.lwa(p.fhx % aug.lvs, p.fhi, p.fhj, atw, 3, g);
 				}
 				// The origin flash runs frames 0 to 2 over ticks 0 to 5. The body frame is tick /
 				// 2 clamped to 2, so from tick 4 on it holds at frame 2.
-				if (tick >= 0 && tick < 6)
+				if (asw >= 0 && asw < 6)
 				{
-					sprite1.paintFrame(tick / 2, originX, originY, dir, 3, g);
+					aue.lwa(asw / 2, ate, atf, atw, 3, g);
 				}
-				if (tick < duration && tick > 1)
+				if (asw < asr && asw > 1)
 				{
-					int frameIndex = tick / 2;
+					int frameIndex = asw / 2;
 					if (frameIndex > 2)
 					{
 						frameIndex = 2;
 					}
-					sprite2.paintFrame(frameIndex, x, y, dir, 3, g);
+					auf.lwa(frameIndex, ass, ast, atw, 3, g);
 				}
 				break;
 			case 38:
-				for (int i = 0; i < particles.size(); i++)
+				for (int i = 0; i < kmi.edg(); i++)
 				{
-					EffectParticle p = (EffectParticle)particles.elementAt(i);
-					sprite1.paintFrame(p.tick % sprite1.frameCount, p.x, p.y, dir, 3, g);
+					EffectParticle p = (EffectParticle)kmi.edh(i);
+					aue.lwa(p.fhx % aue.lvs, p.fhi, p.fhj, atw, 3, g);
 				}
 				break;
 			case 138:
-				for (int i = 0; i < particles.size(); i++)
+				for (int i = 0; i < kmi.edg(); i++)
 				{
-					EffectParticle p = (EffectParticle)particles.elementAt(i);
+					EffectParticle p = (EffectParticle)kmi.edh(i);
 					// p.frame selects a block of four cells, and the particle's age picks a cell
 					// within it.
-					sprite1.paintCell(p.frame * 4 + p.tick % sprite1.frameCount, p.x, p.y, dir, 3, g);
+					aue.lwe(p.fhz * 4 + p.fhx % aue.lvs, p.fhi, p.fhj, atw, 3, g);
 				}
 				break;
 			case 39:
 			{
 				// Ticks 0 to 2 show frames 0 to 2 in order. After that each paint randomly shows
 				// frame 2 or frame 3.
-				int frameIndex = tick;
+				int frameIndex = asw;
 				if (frameIndex > 2)
 				{
-					frameIndex = 2 + RandomUtil.next(2);
+					frameIndex = 2 + RandomUtil.juo(2);
 				}
-				sprite1.paintFrame(frameIndex, x, y, dir, 3, g);
+				aue.lwa(frameIndex, ass, ast, atw, 3, g);
 				break;
 			}
 			case 40:
 				// On even ticks a second sprite is added 12 pixels lower. On odd ticks the branch
 				// stops after sprite1's fixed frame 3.
-				if (tick % 2 == 0)
+				if (asw % 2 == 0)
 				{
-					sprite2.paintFrame(0, x, y + 12, dir, 3, g);
+					auf.lwa(0, ass, ast + 12, atw, 3, g);
 				}
-				sprite1.paintFrame(3, x, y, dir, 3, g);
-				if (tick % 2 != 0)
+				aue.lwa(3, ass, ast, atw, 3, g);
+				if (asw % 2 != 0)
 				{
 					break;
 				}
-				if (subType == 1 || subType == 2)
+				if (kmh == 1 || kmh == 2)
 				{
 					// The dropped cells fall 14 pixels per tick, so tick 4 places them at y + 68.
 					// subTypes 1 and 2 draw a pair 12 pixels either side of x, and subType 2 uses
 					// cell 1 for the right one. Other subTypes draw a single cell at x.
-					sprite3.paintCell(0, x - 12, y + 12 + tick * 14, dir, 33, g);
-					if (subType == 2)
+					aug.lwe(0, ass - 12, ast + 12 + asw * 14, atw, 33, g);
+					if (kmh == 2)
 					{
-						sprite3.paintCell(1, x + 12, y + 12 + tick * 14, dir, 33, g);
+						aug.lwe(1, ass + 12, ast + 12 + asw * 14, atw, 33, g);
 					}
 					else
 					{
-						sprite3.paintCell(0, x + 12, y + 12 + tick * 14, dir, 33, g);
+						aug.lwe(0, ass + 12, ast + 12 + asw * 14, atw, 33, g);
 					}
 				}
 				else
 				{
-					sprite3.paintCell(0, x, y + 12 + tick * 14, dir, 33, g);
+					aug.lwe(0, ass, ast + 12 + asw * 14, atw, 33, g);
 				}
 				break;
 			case 175:
 				// Both sprite4 and sprite3 get a direction argument of RandomUtil.next(2) * 2,
 				// recomputed on every paint.
-				sprite4.paintFrame(tick / 2 % sprite4.frameCount, x, y + 73 + 10, RandomUtil.next(2) * 2, 33, g);
-				sprite3.paintFrame(0, x, y, RandomUtil.next(2) * 2, 17, g);
-				if (tick % 2 == 0)
+				auh.lwa(asw / 2 % auh.lvs, ass, ast + 73 + 10, RandomUtil.juo(2) * 2, 33, g);
+				aug.lwa(0, ass, ast, RandomUtil.juo(2) * 2, 17, g);
+				if (asw % 2 == 0)
 				{
-					sprite2.paintFrame(0, x, y + 12, dir, 3, g);
+					auf.lwa(0, ass, ast + 12, atw, 3, g);
 				}
-				sprite1.paintFrame(3, x, y, dir, 3, g);
+				aue.lwa(3, ass, ast, atw, 3, g);
 				break;
 			case 120:
 				// An opening animation runs over ticks 0 to 9. After that only particles remain.
-				if (tick < 10)
+				if (asw < 10)
 				{
-					sprite1.paintFrame(tick / 2, x, y, dir, 3, g);
+					aue.lwa(asw / 2, ass, ast, atw, 3, g);
 				}
-				for (int i = 0; i < particles.size(); i++)
+				for (int i = 0; i < kmi.edg(); i++)
 				{
-					EffectParticle p = (EffectParticle)particles.elementAt(i);
+					EffectParticle p = (EffectParticle)kmi.edh(i);
 					// Particles whose frame is below 2 use sprite2 and the rest use sprite3. Each
 					// particle picks its own sheet row.
-					if (p.frame < 2)
+					if (p.fhz < 2)
 					{
-						sprite2.paintCell(p.row * sprite2.framesPerRow + p.tick / 2 % sprite2.framesPerRow, p.x, p.y, 0, 3, g);
+						auf.lwe(p.fib * auf.lvt + p.fhx / 2 % auf.lvt, p.fhi, p.fhj, 0, 3, g);
 					}
 					else
 					{
-						sprite3.paintCell(p.row * sprite3.framesPerRow + p.tick / 2 % sprite3.framesPerRow, p.x, p.y, 0, 3, g);
+						aug.lwe(p.fib * aug.lvt + p.fhx / 2 % aug.lvt, p.fhi, p.fhj, 0, 3, g);
 					}
 				}
 				break;
 			case 168:
-				if (tick < 10)
+				if (asw < 10)
 				{
-					sprite1.paintFrame(tick / 2, x, y, dir, 3, g);
+					aue.lwa(asw / 2, ass, ast, atw, 3, g);
 				}
-				for (int i = 0; i < particles.size(); i++)
+				for (int i = 0; i < kmi.edg(); i++)
 				{
-					EffectParticle p = (EffectParticle)particles.elementAt(i);
-					if (p.frame < 2)
+					EffectParticle p = (EffectParticle)kmi.edh(i);
+					if (p.fhz < 2)
 					{
-						sprite2.paintCell(p.row * sprite2.framesPerRow + p.tick / 2 % sprite2.framesPerRow, p.x, p.y, 0, 3, g);
+						auf.lwe(p.fib * auf.lvt + p.fhx / 2 % auf.lvt, p.fhi, p.fhj, 0, 3, g);
 					}
 					else
 					{
-						sprite3.paintCell(p.row * sprite3.framesPerRow + p.tick / 2 % sprite3.framesPerRow, p.x, p.y, 0, 3, g);
+						aug.lwe(p.fib * aug.lvt + p.fhx / 2 % aug.lvt, p.fhi, p.fhj, 0, 3, g);
 					}
 				}
 				break;
 			case 169:
-				if (tick < 10)
+				if (asw < 10)
 				{
-					sprite1.paintFrame(tick / 2, x, y, dir, 3, g);
+					aue.lwa(asw / 2, ass, ast, atw, 3, g);
 				}
 				break;
 			case 48:
 			case 50:
-				if (tick < 10)
+				if (asw < 10)
 				{
-					sprite1.paintFrame(tick / 2, x, y, dir, 3, g);
+					aue.lwa(asw / 2, ass, ast, atw, 3, g);
 				}
-				for (int i = 0; i < particles.size(); i++)
+				for (int i = 0; i < kmi.edg(); i++)
 				{
-					EffectParticle p = (EffectParticle)particles.elementAt(i);
-					if (p.frame < 2)
+					EffectParticle p = (EffectParticle)kmi.edh(i);
+					if (p.fhz < 2)
 					{
-						sprite2.paintFrame(p.tick / 2 % sprite2.frameCount, p.x, p.y, 0, 3, g);
+						auf.lwa(p.fhx / 2 % auf.lvs, p.fhi, p.fhj, 0, 3, g);
 					}
 					else
 					{
-						sprite3.paintFrame(p.tick / 2 % sprite2.frameCount, p.x, p.y, 0, 3, g);
+						aug.lwa(p.fhx / 2 % auf.lvs, p.fhi, p.fhj, 0, 3, g);
 					}
 				}
 				break;
 			case 49:
 				// The last argument alternates between 0 and 3 with the parity of tick.
-				drawSprite(g, sprite1, frame, x, y, false, tick % 2 * 3);
+				avr(g, aue, asx, ass, ast, false, asw % 2 * 3);
 				break;
 			case 54:
 			{
-				for (int i = 0; i < particles.size(); i++)
+				for (int i = 0; i < kmi.edg(); i++)
 				{
-					EffectParticle p = (EffectParticle)particles.elementAt(i);
+					EffectParticle p = (EffectParticle)kmi.edh(i);
 					// subTypes 1, 3, 10, 11 and 12 show the fixed frame 3. subTypes 4 to 7 animate
 					// within row frame. subType 8 alternates rows 2 and 3 by particle index.
 					// subType 9 alternates rows frame and frame + 1. Any other subType loops the
 					// whole strip.
-					if (!(subType != 1 && subType != 3 && subType != 10 && subType != 11) || subType == 12)
+					if (!(kmh != 1 && kmh != 3 && kmh != 10 && kmh != 11) || kmh == 12)
 					{
-						sprite1.paintFrame(3, p.x, p.y, dir, 3, g);
+						aue.lwa(3, p.fhi, p.fhj, atw, 3, g);
 					}
-					else if (subType >= 4 && !(subType > 7))
+					else if (kmh >= 4 && !(kmh > 7))
 					{
-						sprite1.paintCell(frame * sprite1.framesPerRow + p.tick % sprite1.framesPerRow, p.x, p.y, dir, 3, g);
+						aue.lwe(asx * aue.lvt + p.fhx % aue.lvt, p.fhi, p.fhj, atw, 3, g);
 					}
-					else if (subType == 8)
+					else if (kmh == 8)
 					{
-						sprite1.paintCell((2 + i % 2) * sprite1.framesPerRow + p.tick % sprite1.framesPerRow, p.x, p.y, dir, 3, g);
+						aue.lwe((2 + i % 2) * aue.lvt + p.fhx % aue.lvt, p.fhi, p.fhj, atw, 3, g);
 					}
-					else if (subType == 9)
+					else if (kmh == 9)
 					{
-						sprite1.paintCell((frame + i % 2) * sprite1.framesPerRow + p.tick % sprite1.framesPerRow, p.x, p.y, dir, 3, g);
+						aue.lwe((asx + i % 2) * aue.lvt + p.fhx % aue.lvt, p.fhi, p.fhj, atw, 3, g);
 					}
 					else
 					{
-						sprite1.paintFrame(p.tick % sprite1.frameCount, p.x, p.y, dir, 3, g);
+						aue.lwa(p.fhx % aue.lvs, p.fhi, p.fhj, atw, 3, g);
 					}
 				}
 				// extraParticles is a second list, drawn over the first only when sprite2 exists.
-				if (sprite2 != null)
+				if (auf != null)
 				{
-					for (int i = 0; i < extraParticles.size(); i++)
+					for (int i = 0; i < kmj.edg(); i++)
 					{
-						EffectParticle p = (EffectParticle)extraParticles.elementAt(i);
-						sprite2.paintFrame(p.tick / 2 % sprite2.frameCount, p.x, p.y, dir, 33, g);
+						EffectParticle p = (EffectParticle)kmj.edh(i);
+						auf.lwa(p.fhx / 2 % auf.lvs, p.fhi, p.fhj, atw, 33, g);
 					}
 				}
 				break;
@@ -533,95 +540,95 @@ public partial class brabeza39 : brabeza112
 				// Ticks 0 to 2 play frames 0 to 2 at the target. From tick 3 the frame is 5 - tick
 				// at the effect's own position, so ticks 3, 4 and 5 give frames 2, 1 and 0 in
 				// reverse.
-				if (tick < 3)
+				if (asw < 3)
 				{
-					sprite1.paintFrame(tick, targetX, targetY, dir, GameGraphics.VCENTER | GameGraphics.HCENTER, g);
+					aue.lwa(asw, asu, asv, atw, 3, g);
 				}
 				else
 				{
-					sprite1.paintFrame(5 - tick, x, y, dir, GameGraphics.VCENTER | GameGraphics.HCENTER, g);
+					aue.lwa(5 - asw, ass, ast, atw, 3, g);
 				}
 				break;
 			case 59:
 			case 107:
-				for (int i = 0; i < particles.size(); i++)
+				for (int i = 0; i < kmi.edg(); i++)
 				{
-					EffectParticle p = (EffectParticle)particles.elementAt(i);
-					sprite1.paintFrame(p.frame, p.x, p.y, 0, 3, g);
+					EffectParticle p = (EffectParticle)kmi.edh(i);
+					aue.lwa(p.fhz, p.fhi, p.fhj, 0, 3, g);
 				}
 				break;
 			case 110:
-				for (int i = 0; i < particles.size(); i++)
+				for (int i = 0; i < kmi.edg(); i++)
 				{
-					EffectParticle p = (EffectParticle)particles.elementAt(i);
+					EffectParticle p = (EffectParticle)kmi.edh(i);
 					// Particles of kind 1 take sprite2 cells in blocks of three per subType. All
 					// others take sprite1 cells in blocks of four per subType.
-					if (p.kind == 1)
+					if (p.fid == 1)
 					{
-						sprite2.paintCell(subType * 3 + p.frame, p.x, p.y, 0, 3, g);
+						auf.lwe(kmh * 3 + p.fhz, p.fhi, p.fhj, 0, 3, g);
 					}
 					else
 					{
-						sprite1.paintCell(subType * 4 + p.frame, p.x, p.y, 0, 3, g);
+						aue.lwe(kmh * 4 + p.fhz, p.fhi, p.fhj, 0, 3, g);
 					}
 				}
 				break;
 			case 115:
-				sprite2.paintFrame(0, x, y, 0, 33, g);
-				for (int i = 0; i < particles.size(); i++)
+				auf.lwa(0, ass, ast, 0, 33, g);
+				for (int i = 0; i < kmi.edg(); i++)
 				{
-					EffectParticle p = (EffectParticle)particles.elementAt(i);
-					sprite1.paintFrame(p.frame, p.x, p.y, 0, 3, g);
+					EffectParticle p = (EffectParticle)kmi.edh(i);
+					aue.lwa(p.fhz, p.fhi, p.fhj, 0, 3, g);
 				}
 				break;
 			case 108:
-				for (int i = 0; i < particles.size(); i++)
+				for (int i = 0; i < kmi.edg(); i++)
 				{
-					EffectParticle p = (EffectParticle)particles.elementAt(i);
+					EffectParticle p = (EffectParticle)kmi.edh(i);
 					// A particle's dir here chooses the sprite rather than its orientation: any
 					// nonzero value uses sprite2.
-					if (p.dir != 0)
+					if (p.fhw != 0)
 					{
-						sprite2.paintCell(p.frame + subType * 4, p.x, p.y, 0, 3, g);
+						auf.lwe(p.fhz + kmh * 4, p.fhi, p.fhj, 0, 3, g);
 					}
 					else
 					{
-						sprite1.paintCell(p.frame + subType * 4, p.x, p.y, 0, 3, g);
+						aue.lwe(p.fhz + kmh * 4, p.fhi, p.fhj, 0, 3, g);
 					}
 				}
 				break;
 			case 60:
-				for (int i = 0; i < particles.size(); i++)
+				for (int i = 0; i < kmi.edg(); i++)
 				{
-					EffectParticle p = (EffectParticle)particles.elementAt(i);
-					sprite1.paintFrame(p.frame, p.x, p.y, 0, 3, g);
+					EffectParticle p = (EffectParticle)kmi.edh(i);
+					aue.lwa(p.fhz, p.fhi, p.fhj, 0, 3, g);
 				}
 				// For subType 2 the burst lasts as many ticks as sprite2 has frames. For other
 				// subTypes it lasts six ticks.
-				if (subType == 2)
+				if (kmh == 2)
 				{
-					if (tick < sprite2.frameCount)
+					if (asw < auf.lvs)
 					{
-						sprite2.paintFrame(tick / frameDelay % sprite2.frameCount, x, y, dir, 3, g);
+						auf.lwa(asw / aux % auf.lvs, ass, ast, atw, 3, g);
 					}
 				}
-				else if (tick < 6)
+				else if (asw < 6)
 				{
-					sprite2.paintFrame(tick / frameDelay % sprite2.frameCount, x, y, dir, 3, g);
+					auf.lwa(asw / aux % auf.lvs, ass, ast, atw, 3, g);
 				}
 				break;
 			case 62:
-				for (int i = 0; i < particles.size(); i++)
+				for (int i = 0; i < kmi.edg(); i++)
 				{
-					EffectParticle p = (EffectParticle)particles.elementAt(i);
-					int frameIndex = p.frame;
+					EffectParticle p = (EffectParticle)kmi.edh(i);
+					int frameIndex = p.fhz;
 					// During the last ticks each particle switches to the frame three higher. With
 					// duration 20 this happens from tick 17 on.
-					if (tick > duration - 4)
+					if (asw > asr - 4)
 					{
 						frameIndex += 3;
 					}
-					sprite1.paintFrame(frameIndex, p.x, p.y, dir, 3, g);
+					aue.lwa(frameIndex, p.fhi, p.fhj, atw, 3, g);
 				}
 				break;
 			case 66:
@@ -629,100 +636,100 @@ public partial class brabeza39 : brabeza112
 				// stage is 1 for ticks 0 and 1, 0 in the middle, and counts up near the end. With
 				// duration 10, ticks 7 and 8 give 2 - 1 = 1 and ticks 9 and 10 give 2.
 				int stage = 0;
-				if (tick < 2)
+				if (asw < 2)
 				{
 					stage = 1;
 				}
-				else if (tick > duration - 4)
+				else if (asw > asr - 4)
 				{
-					stage = 2 - (duration - tick) / 2;
+					stage = 2 - (asr - asw) / 2;
 				}
-				sprite1.paintCell(subType * 3 + stage, x, y, dir, 3, g);
+				aue.lwe(kmh * 3 + stage, ass, ast, atw, 3, g);
 				break;
 			}
 			case 63:
-				paintCustomA(g);
+				knk(g);
 				break;
 			case 64:
 				// The same frame is drawn twice, once with dir 0 and once with dir 2, to make a
 				// symmetric image. Nothing wraps tick here, so the frame index grows for as long
 				// as the effect is painted.
-				sprite1.paintFrame(tick / frameDelay, x, y, 0, 3, g);
-				sprite1.paintFrame(tick / frameDelay, x, y, 2, 3, g);
+				aue.lwa(asw / aux, ass, ast, 0, 3, g);
+				aue.lwa(asw / aux, ass, ast, 2, 3, g);
 				break;
 			case 69:
 			case 70:
-				for (int i = 0; i < particles.size(); i++)
+				for (int i = 0; i < kmi.edg(); i++)
 				{
-					EffectParticle p = (EffectParticle)particles.elementAt(i);
+					EffectParticle p = (EffectParticle)kmi.edh(i);
 					// Particles follow the owner's current position plus only their own vertical
 					// offset. owner must be non-null, or the read throws and the catch below logs
 					// it.
-					sprite1.paintFrame(p.frame, owner.x, owner.y + p.y, dir, 33, g);
+					aue.lwa(p.fhz, auv.bix, auv.biy + p.fhj, atw, 33, g);
 				}
 				break;
 			case 83:
-				if (tick < 6)
+				if (asw < 6)
 				{
 					// The six-tick flash sits at the owner's vertical middle, half its height
 					// above owner.y.
-					sprite2.paintFrame(tick, owner.x, owner.y - owner.height / 2, dir, 3, g);
+					auf.lwa(asw, auv.bix, auv.biy - auv.bjk / 2, atw, 3, g);
 				}
-				for (int i = 0; i < particles.size(); i++)
+				for (int i = 0; i < kmi.edg(); i++)
 				{
-					EffectParticle p = (EffectParticle)particles.elementAt(i);
-					sprite1.paintFrame(p.frame, owner.x, owner.y + p.y, dir, 33, g);
+					EffectParticle p = (EffectParticle)kmi.edh(i);
+					aue.lwa(p.fhz, auv.bix, auv.biy + p.fhj, atw, 33, g);
 				}
 				break;
 			case 73:
-				g.setColor(0);
+				g.dgu(0);
 				// A single line from the effect's position to its target, in colour 0. The next
 				// type differs only by colour.
-				g.drawLine(x, y, targetX, targetY);
+				g.dgm(ass, ast, asu, asv);
 				break;
 			case 74:
-				g.setColor(16777215);
-				g.drawLine(x, y, targetX, targetY);
+				g.dgu(16777215);
+				g.dgm(ass, ast, asu, asv);
 				break;
 			case 154:
 			{
 				// colors cycles by tick, so colors must be non-empty. Each particle is joined to
 				// the next and the last to the first, closing the shape. A lone particle draws a
 				// zero-length line to itself.
-				g.setColor(colors[tick % colors.Length]);
-				for (int i = 0; i < particles.size(); i++)
+				g.dgu(kna[asw % kna.Length]);
+				for (int i = 0; i < kmi.edg(); i++)
 				{
-					EffectParticle p = (EffectParticle)particles.elementAt(i);
-					EffectParticle following = (i >= particles.size() - 1) ? ((EffectParticle)particles.elementAt(0)) : ((EffectParticle)particles.elementAt(i + 1));
-					g.drawLine(p.x, p.y, following.x, following.y);
+					EffectParticle p = (EffectParticle)kmi.edh(i);
+					EffectParticle following = (i >= kmi.edg() - 1) ? ((EffectParticle)kmi.edh(0)) : ((EffectParticle)kmi.edh(i + 1));
+					g.dgm(p.fhi, p.fhj, following.fhi, following.fhj);
 				}
 				break;
 			}
 			case 155:
 			{
-				g.setColor(colors[tick % colors.Length]);
-				for (int i = 0; i < particles.size(); i++)
+				g.dgu(kna[asw % kna.Length]);
+				for (int i = 0; i < kmi.edg(); i++)
 				{
-					EffectParticle p = (EffectParticle)particles.elementAt(i);
+					EffectParticle p = (EffectParticle)kmi.edh(i);
 					// The cell index adds each particle's age, modulo 9, to the effect's tick
 					// modulo the frame count, so neighbouring particles stay out of phase.
-					sprite1.paintCell(p.tick % 9 + tick % sprite1.frameCount, p.x, p.y, 0, 3, g);
+					aue.lwe(p.fhx % 9 + asw % aue.lvs, p.fhi, p.fhj, 0, 3, g);
 				}
 				break;
 			}
 			case 75:
 			case 78:
 			{
-				for (int i = 0; i < particles.size(); i++)
+				for (int i = 0; i < kmi.edg(); i++)
 				{
-					EffectParticle p = (EffectParticle)particles.elementAt(i);
-					if (p.frame == 0)
+					EffectParticle p = (EffectParticle)kmi.edh(i);
+					if (p.fhz == 0)
 					{
-						sprite2.paintFrame(p.tick % sprite2.frameCount, p.x, p.y, 0, 3, g);
+						auf.lwa(p.fhx % auf.lvs, p.fhi, p.fhj, 0, 3, g);
 					}
 					else
 					{
-						sprite3.paintFrame(p.tick % sprite3.frameCount, p.x, p.y, 0, 3, g);
+						aug.lwa(p.fhx % aug.lvs, p.fhi, p.fhj, 0, 3, g);
 					}
 				}
 				// The extra ticks shrink as the combined speed bonus grows. A sum of 25 gives 10 /
@@ -735,24 +742,24 @@ public partial class brabeza39 : brabeza112
 				}
 				// The main sprite stays visible for extraTicks beyond duration, alternating frames
 				// 0 and 1 every two ticks.
-				if (tick < duration + extraTicks)
+				if (asw < asr + extraTicks)
 				{
-					sprite1.paintFrame(tick / 2 % 2, x, y, 0, 3, g);
+					aue.lwa(asw / 2 % 2, ass, ast, 0, 3, g);
 				}
 				break;
 			}
 			case 76:
 			{
-				for (int i = 0; i < particles.size(); i++)
+				for (int i = 0; i < kmi.edg(); i++)
 				{
-					EffectParticle p = (EffectParticle)particles.elementAt(i);
-					if (p.frame == 0)
+					EffectParticle p = (EffectParticle)kmi.edh(i);
+					if (p.fhz == 0)
 					{
-						sprite1.paintFrame(p.tick % sprite1.frameCount, p.x, p.y, 0, 3, g);
+						aue.lwa(p.fhx % aue.lvs, p.fhi, p.fhj, 0, 3, g);
 					}
 					else
 					{
-						sprite2.paintFrame(p.tick % sprite2.frameCount, p.x, p.y, 0, 3, g);
+						auf.lwa(p.fhx % auf.lvs, p.fhi, p.fhj, 0, 3, g);
 					}
 				}
 				break;
@@ -760,32 +767,32 @@ public partial class brabeza39 : brabeza112
 			case 79:
 				// Blinks during the opening: odd ticks up to 6 are skipped, and from tick 7 it
 				// draws every time.
-				if (tick > 6 || tick % 2 == 0)
+				if (asw > 6 || asw % 2 == 0)
 				{
-					sprite1.paintFrame(frame, x, y, 0, 3, g);
+					aue.lwa(asx, ass, ast, 0, 3, g);
 				}
 				break;
 			case 177:
-				if (tick > 6 || tick % 2 == 0)
+				if (asw > 6 || asw % 2 == 0)
 				{
-					sprite1.paintFrame(frame, x, y, 0, 3, g);
+					aue.lwa(asx, ass, ast, 0, 3, g);
 				}
 				break;
 			case 84:
 			{
-				for (int i = 0; i < particles.size(); i++)
+				for (int i = 0; i < kmi.edg(); i++)
 				{
-					EffectParticle p = (EffectParticle)particles.elementAt(i);
+					EffectParticle p = (EffectParticle)kmi.edh(i);
 					// Each particle uses its own stored frame and direction.
-					sprite1.paintFrame(p.frame, p.x, p.y, p.dir, 3, g);
+					aue.lwa(p.fhz, p.fhi, p.fhj, p.fhw, 3, g);
 				}
 				break;
 			}
 			case 85:
 			{
-				for (int i = 0; i < particles.size(); i++)
+				for (int i = 0; i < kmi.edg(); i++)
 				{
-					EffectLine line = (EffectLine)particles.elementAt(i);
+					EffectLine line = (EffectLine)kmi.edh(i);
 					if (line == null)
 					{
 						continue;
@@ -793,26 +800,26 @@ public partial class brabeza39 : brabeza112
 					// kind below 4 draws a sprite1 frame at the first endpoint, and kind 4 to 7
 					// uses sprite2. From 8 up the entry is drawn as a coloured line, using the
 					// same pairing and thickness rules as the line-only type.
-					if (line.kind < 4)
+					if (line.oqu < 4)
 					{
-						sprite1.paintFrame(line.frame % sprite1.frameCount, line.x0 / 1000, line.y0 / 1000, 0, 3, g);
+						aue.lwa(line.oqu % aue.lvs, line.oql / 1000, line.oqm / 1000, 0, 3, g);
 						continue;
 					}
-					if (line.kind < 8)
+					if (line.oqu < 8)
 					{
-						sprite2.paintFrame(line.frame % sprite2.frameCount, line.x0 / 1000, line.y0 / 1000, 0, 3, g);
+						auf.lwa(line.oqu % auf.lvs, line.oql / 1000, line.oqm / 1000, 0, 3, g);
 						continue;
 					}
 					int color = 0;
-					if (i / 2 < colors.Length)
+					if (i / 2 < kna.Length)
 					{
-						color = colors[i / 2];
+						color = kna[i / 2];
 					}
-					g.setColor(color);
-					g.drawLine(line.x0 / 1000, line.y0 / 1000, line.x1 / 1000, line.y1 / 1000);
-					if (line.thick)
+					g.dgu(color);
+					g.dgm(line.oql / 1000, line.oqm / 1000, line.oqn / 1000, line.oqo / 1000);
+					if (line.oqv)
 					{
-						g.drawLine(line.x0 / 1000 + 1, line.y0 / 1000, line.x1 / 1000 + 1, line.y1 / 1000);
+						g.dgm(line.oql / 1000 + 1, line.oqm / 1000, line.oqn / 1000 + 1, line.oqo / 1000);
 					}
 				}
 				break;
@@ -820,43 +827,43 @@ public partial class brabeza39 : brabeza112
 			case 2:
 				// The small sprite sits 5 pixels up for ticks 0 to 3. The second sprite's frame is
 				// tick itself, unwrapped.
-				if (tick < 4)
+				if (asw < 4)
 				{
-					sprite1.paintFrame(tick / 2, x, y - 5, 0, 3, g);
+					aue.lwa(asw / 2, ass, ast - 5, 0, 3, g);
 				}
-				sprite2.paintFrame(tick, x, y, 0, 33, g);
+				auf.lwa(asw, ass, ast, 0, 33, g);
 				break;
 			case 14:
-				if (tick < 4)
+				if (asw < 4)
 				{
-					sprite1.paintFrame(tick / frameDelay, x, y, 0, 33, g);
+					aue.lwa(asw / aux, ass, ast, 0, 33, g);
 				}
 				break;
 			case 88:
 				// Cuts frame frames[tick] out of a single-row strip by column. It is skipped when
 				// the image is not loaded or the sequence has ended.
-				if (tick < frames.Length)
+				if (asw < aua.Length)
 				{
-					if (sprite1.getImage() != null)
+					if (aue.lwb() != null)
 					{
-						g.drawRegion(sprite1.getImage(), frames[tick] * sprite1.frameWidth, 0, sprite1.frameWidth, sprite1.frameHeight, 0, x, y, 33);
+						g.dhe(aue.lwb(), aua[asw] * aue.lvq, 0, aue.lvq, aue.lvr, 0, ass, ast, 33);
 					}
 				}
 				break;
 			case 142:
-				if (tick < frames.Length)
+				if (asw < aua.Length)
 				{
-					if (sprite1.getImage() != null)
+					if (aue.lwb() != null)
 					{
 						// Frame 4 draws only the lower half of its cell. With frameHeight 21 the
 						// source starts at row 11 and is 10 rows tall.
-						if (frames[tick] == 4)
+						if (aua[asw] == 4)
 						{
-							g.drawRegion(sprite1.getImage(), frames[tick] * sprite1.frameWidth, sprite1.frameHeight - sprite1.frameHeight / 2, sprite1.frameWidth, sprite1.frameHeight / 2, 0, x, y, 33);
+							g.dhe(aue.lwb(), aua[asw] * aue.lvq, aue.lvr - aue.lvr / 2, aue.lvq, aue.lvr / 2, 0, ass, ast, 33);
 						}
 						else
 						{
-							g.drawRegion(sprite1.getImage(), frames[tick] * sprite1.frameWidth, 0, sprite1.frameWidth, sprite1.frameHeight, 0, x, y, 33);
+							g.dhe(aue.lwb(), aua[asw] * aue.lvq, 0, aue.lvq, aue.lvr, 0, ass, ast, 33);
 						}
 					}
 				}
@@ -865,52 +872,52 @@ public partial class brabeza39 : brabeza112
 			{
 				// The frame rises to 2 and holds there, then falls back after duration by one step
 				// every three ticks. With duration 5, tick 8 gives 1 and tick 11 gives 0.
-				int frameIndex = tick;
-				if (!(tick < duration))
+				int frameIndex = asw;
+				if (!(asw < asr))
 				{
-					frameIndex = 2 - (tick - duration) / 3;
+					frameIndex = 2 - (asw - asr) / 3;
 				}
 				else if (frameIndex > 2)
 				{
 					frameIndex = 2;
 				}
-				sprite1.paintFrame(frameIndex, x, y, 0, 3, g);
+				aue.lwa(frameIndex, ass, ast, 0, 3, g);
 				break;
 			}
 			case 31:
 			{
-				for (int i = 0; i < particles.size(); i++)
+				for (int i = 0; i < kmi.edg(); i++)
 				{
-					EffectParticle p = (EffectParticle)particles.elementAt(i);
+					EffectParticle p = (EffectParticle)kmi.edh(i);
 					// Particles with dir 1 use sprite1 and those with dir 0 use sprite2, offset by
 					// their own frame. Any other dir is not drawn.
-					if (p.dir == 1)
+					if (p.fhw == 1)
 					{
-						sprite1.paintCell(p.tick / 2 % sprite1.frameCount, p.x, p.y, 0, 33, g);
+						aue.lwe(p.fhx / 2 % aue.lvs, p.fhi, p.fhj, 0, 33, g);
 					}
-					else if (p.dir == 0)
+					else if (p.fhw == 0)
 					{
-						sprite2.paintCell((p.frame + p.tick / 2) % sprite2.frameCount, p.x, p.y, 0, 3, g);
+						auf.lwe((p.fhz + p.fhx / 2) % auf.lvs, p.fhi, p.fhj, 0, 3, g);
 					}
 				}
 				break;
 			}
 			case 32:
 			{
-				for (int i = 0; i < particles.size(); i++)
+				for (int i = 0; i < kmi.edg(); i++)
 				{
-					EffectParticle p = (EffectParticle)particles.elementAt(i);
+					EffectParticle p = (EffectParticle)kmi.edh(i);
 					// The frameCount check keeps the modulo from dividing by zero. sprite1 then
 					// runs backward: with four frames, p.tick / 2 of 1 gives cell 3.
-					if (sprite1.frameCount != 0)
+					if (aue.lvs != 0)
 					{
-						if (p.dir == 1)
+						if (p.fhw == 1)
 						{
-							sprite1.paintCell(sprite1.frameCount - p.tick / 2 % sprite1.frameCount, p.x, p.y, 0, 33, g);
+							aue.lwe(aue.lvs - p.fhx / 2 % aue.lvs, p.fhi, p.fhj, 0, 33, g);
 						}
-						else if (p.dir == 0)
+						else if (p.fhw == 0)
 						{
-							sprite2.paintCell((p.frame + p.tick / 2) % sprite2.frameCount, p.x, p.y, 0, 3, g);
+							auf.lwe((p.fhz + p.fhx / 2) % auf.lvs, p.fhi, p.fhj, 0, 3, g);
 						}
 					}
 				}
@@ -919,44 +926,44 @@ public partial class brabeza39 : brabeza112
 			case 87:
 				// Each subType owns a block of three frames, and the third frame of the block is
 				// shown. The position is stored in hundredths.
-				sprite1.paintFrame(subType * 3 + 2, x / 100, y / 100, dir, 3, g);
+				aue.lwa(kmh * 3 + 2, ass / 100, ast / 100, atw, 3, g);
 				break;
 			case 51:
-				if (tick < duration)
+				if (asw < asr)
 				{
-					sprite2.paintFrame(tick % sprite2.frameCount, x, y, dir, 3, g);
-					if (sprite1 != null)
+					auf.lwa(asw % auf.lvs, ass, ast, atw, 3, g);
+					if (aue != null)
 					{
 						// The sprite1 overlay picks a random frame on every paint while tick is
 						// below duration.
-						sprite1.paintFrame(RandomUtil.next(sprite1.frameCount), x, y, dir, 3, g);
+						aue.lwa(RandomUtil.juo(aue.lvs), ass, ast, atw, 3, g);
 					}
 				}
 				break;
 			case 7:
 			{
-				for (int i = 0; i < particles.size(); i++)
+				for (int i = 0; i < kmi.edg(); i++)
 				{
 					// Particles here are EffectSpot entries, and each spot's kind is passed as the
 					// frame.
-					EffectSpot spot = (EffectSpot)particles.elementAt(i);
-					drawSprite(g, sprite1, spot.kind, spot.x, spot.y, false, 0);
+					EffectSpot spot = (EffectSpot)kmi.edh(i);
+					avr(g, aue, spot.fhz, spot.fhi, spot.fhj, false, 0);
 				}
 				break;
 			}
 			case 91:
 			case 92:
-				if (tick < frames.Length)
+				if (asw < aua.Length)
 				{
-					sprite1.paintFrame(frames[tick], x, y, dir, 3, g);
+					aue.lwa(aua[asw], ass, ast, atw, 3, g);
 				}
 				break;
 			case 93:
 			{
-				for (int i = 0; i < particles.size(); i++)
+				for (int i = 0; i < kmi.edg(); i++)
 				{
-					EffectParticle p = (EffectParticle)particles.elementAt(i);
-					sprite1.paintFrame(p.frame, p.x, p.y, 0, 3, g);
+					EffectParticle p = (EffectParticle)kmi.edh(i);
+					aue.lwa(p.fhz, p.fhi, p.fhj, 0, 3, g);
 				}
 				break;
 			}
@@ -965,93 +972,93 @@ public partial class brabeza39 : brabeza112
 				// Before tick 6, sprite1 is hidden whenever tick % 3 is 2, at ticks 2 and 5.
 				// sprite2 runs over ticks 2 to 7, showing frame 0 three times and then frame 1
 				// three times.
-				if (tick % 3 <= 1 || !(tick < 6))
+				if (asw % 3 <= 1 || !(asw < 6))
 				{
-					sprite1.paintFrame(0, x, y, dir, 33, g);
+					aue.lwa(0, ass, ast, atw, 33, g);
 				}
-				if (tick >= 2 && !(tick > 7))
+				if (asw >= 2 && !(asw > 7))
 				{
-					sprite2.paintFrame((tick - 2) / 3, x, y + 5, dir, 33, g);
+					auf.lwa((asw - 2) / 3, ass, ast + 5, atw, 33, g);
 				}
 				break;
 			case 96:
 			{
-				for (int i = 0; i < particles.size(); i++)
+				for (int i = 0; i < kmi.edg(); i++)
 				{
-					EffectSpot spot = (EffectSpot)particles.elementAt(i);
+					EffectSpot spot = (EffectSpot)kmi.edh(i);
 					// All spots share one frame, derived from the effect's tick, so they animate
 					// in step.
-					sprite1.paintFrame(tick / 3 % 3, spot.x, spot.y, 0, 3, g);
+					aue.lwa(asw / 3 % 3, spot.fhi, spot.fhj, 0, 3, g);
 				}
 				break;
 			}
 			case 97:
 				// Odd ticks show sprite2 and even ticks show sprite1.
-				if (tick % 2 == 1)
+				if (asw % 2 == 1)
 				{
-					sprite2.paintFrame(0, x, y, dir, 33, g);
+					auf.lwa(0, ass, ast, atw, 33, g);
 				}
 				else
 				{
-					sprite1.paintFrame(0, x, y, dir, 33, g);
+					aue.lwa(0, ass, ast, atw, 33, g);
 				}
 				break;
 			case 82:
 				// The loop is shifted three frames ahead. A sprite1 burst covers only the first
 				// four ticks.
-				sprite2.paintFrame((tick / frameDelay + 3) % sprite2.frameCount, x, y, dir, 33, g);
-				if (tick < 4)
+				auf.lwa((asw / aux + 3) % auf.lvs, ass, ast, atw, 33, g);
+				if (asw < 4)
 				{
-					sprite1.paintFrame(tick / frameDelay % sprite1.frameCount, x, y, dir, 33, g);
+					aue.lwa(asw / aux % aue.lvs, ass, ast, atw, 33, g);
 				}
 				break;
 			case 98:
-				if (tick < 12)
+				if (asw < 12)
 				{
 					// Cells 0 to 3 play over ticks 0 to 11, three ticks each. Particles loop five
 					// frames by age.
-					sprite1.paintCell(tick / 3, x, y, 0, 33, g);
+					aue.lwe(asw / 3, ass, ast, 0, 33, g);
 				}
-				for (int i = 0; i < particles.size(); i++)
+				for (int i = 0; i < kmi.edg(); i++)
 				{
-					EffectParticle p = (EffectParticle)particles.elementAt(i);
-					sprite2.paintFrame(p.tick % 5, p.x, p.y, 0, 3, g);
+					EffectParticle p = (EffectParticle)kmi.edh(i);
+					auf.lwa(p.fhx % 5, p.fhi, p.fhj, 0, 3, g);
 				}
 				break;
 			case 99:
-				if (tick < 8)
+				if (asw < 8)
 				{
-					sprite2.paintCell(tick / 2, x, y, 0, 33, g);
-					sprite1.paintFrame(tick / 2, x, y, 0, 33, g);
+					auf.lwe(asw / 2, ass, ast, 0, 33, g);
+					aue.lwa(asw / 2, ass, ast, 0, 33, g);
 				}
-				for (int i = 0; i < particles.size(); i++)
+				for (int i = 0; i < kmi.edg(); i++)
 				{
-					EffectParticle p = (EffectParticle)particles.elementAt(i);
-					sprite3.paintFrame(p.tick % 5, p.x, p.y, 0, 3, g);
+					EffectParticle p = (EffectParticle)kmi.edh(i);
+					aug.lwa(p.fhx % 5, p.fhi, p.fhj, 0, 3, g);
 				}
 				break;
 			case 172:
-				sprite1.paintCell(tick / 3, x, y, 0, 33, g);
+				aue.lwe(asw / 3, ass, ast, 0, 33, g);
 				break;
 			case 173:
-				sprite1.paintFrame(tick / 2, x, y, dir, 3, g);
+				aue.lwa(asw / 2, ass, ast, atw, 3, g);
 				break;
 			case 176:
-				sprite1.paintFrame(tick, x, y, dir, 3, g);
+				aue.lwa(asw, ass, ast, atw, 3, g);
 				break;
 			case 174:
 				// Drawn at the current position of target, which must be non-null.
-				sprite1.paintFrame(tick / 2 % sprite1.frameCount, target.x, target.y, 0, 33, g);
+				aue.lwa(asw / 2 % aue.lvs, kmn.bix, kmn.biy, 0, 33, g);
 				break;
 			case 101:
 			{
-				for (int i = 0; i < particles.size(); i++)
+				for (int i = 0; i < kmi.edg(); i++)
 				{
-					EffectParticle p = (EffectParticle)particles.elementAt(i);
+					EffectParticle p = (EffectParticle)kmi.edh(i);
 					// Positions are relative to the owner. Nothing is drawn while owner is null.
-					if (owner != null)
+					if (auv != null)
 					{
-						sprite1.paintFrame(p.tick, owner.x + p.x, owner.y + p.y, 0, 3, g);
+						aue.lwa(p.fhx, auv.bix + p.fhi, auv.biy + p.fhj, 0, 3, g);
 					}
 				}
 				break;
@@ -1059,51 +1066,51 @@ public partial class brabeza39 : brabeza112
 			case 102:
 				// Three phases. Ticks 0 to 9 play sprite1. Ticks 10 to 25 cycle sprite2 frames 0
 				// to 2. From tick 26 on, frames 3 and 4 alternate.
-				if (tick < 10)
+				if (asw < 10)
 				{
-					sprite1.paintFrame(tick / 2 % sprite1.frameCount, x, y, 0, 3, g);
+					aue.lwa(asw / 2 % aue.lvs, ass, ast, 0, 3, g);
 				}
-				else if (tick < 26)
+				else if (asw < 26)
 				{
-					sprite2.paintFrame(tick / 2 % 3, x, y, 0, 3, g);
+					auf.lwa(asw / 2 % 3, ass, ast, 0, 3, g);
 				}
 				else
 				{
-					sprite2.paintFrame(3 + tick / 2 % 2, x, y, 0, 3, g);
+					auf.lwa(3 + asw / 2 % 2, ass, ast, 0, 3, g);
 				}
 				break;
 			case 103:
 				// Both bounds are checked, so a negative tick draws nothing.
-				if (tick < frames.Length && !(tick < 0))
+				if (asw < aua.Length && !(asw < 0))
 				{
-					sprite1.paintFrame(frames[tick], x, y, dir, 33, g);
+					aue.lwa(aua[asw], ass, ast, atw, 33, g);
 				}
 				break;
 			case 104:
 			{
-				for (int i = 0; i < particles.size(); i++)
+				for (int i = 0; i < kmi.edg(); i++)
 				{
-					EffectParticle p = (EffectParticle)particles.elementAt(i);
+					EffectParticle p = (EffectParticle)kmi.edh(i);
 					// x is offset by the camera's x while y is used as stored, so these particles
 					// keep their horizontal place relative to the view.
-					sprite1.paintFrame(p.tick, GameScreen.camera.x + p.x, p.y, 0, 3, g);
+					aue.lwa(p.fhx, brabeza104.afm + p.fhi, p.fhj, 0, 3, g);
 				}
 				break;
 			}
 			case 105:
 			{
-				for (int i = 0; i < particles.size(); i++)
+				for (int i = 0; i < kmi.edg(); i++)
 				{
-					EffectParticle p = (EffectParticle)particles.elementAt(i);
-					sprite1.paintFrame(p.frame, GameScreen.camera.x + p.x, p.y, 0, 3, g);
+					EffectParticle p = (EffectParticle)kmi.edh(i);
+					aue.lwa(p.fhz, brabeza104.afm + p.fhi, p.fhj, 0, 3, g);
 				}
 				break;
 			}
 			case 106:
-				sprite1.paintFrame(tick / 2 % sprite1.frameCount, x, y, 0, 33, g);
+				aue.lwa(asw / 2 % aue.lvs, ass, ast, 0, 33, g);
 				break;
 			case 109:
-				sprite1.paintFrame(tick / frameDelay % sprite1.frameCount, x, y, dir, 0, g);
+				aue.lwa(asw / aux % aue.lvs, ass, ast, atw, 0, g);
 				break;
 			case 111:
 			{
@@ -1111,65 +1118,65 @@ public partial class brabeza39 : brabeza112
 				// own random direction argument.
 				for (int i = 0; i < 5; i++)
 				{
-					sprite1.paintFrame(0, x, y - i * sprite1.frameHeight + 5, RandomUtil.next(2) * 2, 33, g);
+					aue.lwa(0, ass, ast - i * aue.lvr + 5, RandomUtil.juo(2) * 2, 33, g);
 				}
-				sprite3.paintFrame(tick / 2 % sprite3.frameCount, x, y + 9, 0, 33, g);
-				for (int i = 0; i < particles.size(); i++)
+				aug.lwa(asw / 2 % aug.lvs, ass, ast + 9, 0, 33, g);
+				for (int i = 0; i < kmi.edg(); i++)
 				{
-					EffectParticle p = (EffectParticle)particles.elementAt(i);
-					sprite2.paintCell(p.frame, x + p.x, y + p.y, dir, 33, g);
+					EffectParticle p = (EffectParticle)kmi.edh(i);
+					auf.lwe(p.fhz, ass + p.fhi, ast + p.fhj, atw, 33, g);
 				}
 				break;
 			}
 			case 112:
-				sprite1.paintCell(subType * 4 + frame, x, y, dir, 3, g);
+				aue.lwe(kmh * 4 + asx, ass, ast, atw, 3, g);
 				break;
 			case 113:
 			{
 				// The loop runs backward so particle 0 is painted last and ends up on top.
 				// Coordinates are in thousandths.
-				for (int i = particles.size() - 1; i >= 0; i--)
+				for (int i = kmi.edg() - 1; i >= 0; i--)
 				{
-					EffectParticle p = (EffectParticle)particles.elementAt(i);
-					sprite2.paintCell(p.frame * sprite2.framesPerRow + p.tick / 3 % sprite2.framesPerRow, p.x / 1000, p.y / 1000, 0, 33, g);
+					EffectParticle p = (EffectParticle)kmi.edh(i);
+					auf.lwe(p.fhz * auf.lvt + p.fhx / 3 % auf.lvt, p.fhi / 1000, p.fhj / 1000, 0, 33, g);
 				}
-				if (tick / 3 < sprite1.frameCount)
+				if (asw / 3 < aue.lvs)
 				{
-					sprite1.paintFrame(tick / 3, x, y, dir, 33, g);
+					aue.lwa(asw / 3, ass, ast, atw, 33, g);
 				}
 				break;
 			}
 			case 116:
 			{
-				for (int i = 0; i < particles.size(); i++)
+				for (int i = 0; i < kmi.edg(); i++)
 				{
-					EffectParticle p = (EffectParticle)particles.elementAt(i);
-					sprite1.paintFrame(p.tick % sprite1.frameCount, p.x, p.y, 0, 3, g);
+					EffectParticle p = (EffectParticle)kmi.edh(i);
+					aue.lwa(p.fhx % aue.lvs, p.fhi, p.fhj, 0, 3, g);
 				}
 				break;
 			}
 			case 117:
 				// Only in the last two ticks up to duration does the frame become duration - tick,
 				// giving 1 and then 0. Otherwise frame 0 is shown.
-				if (tick > duration - 2 && !(tick > duration))
+				if (asw > asr - 2 && !(asw > asr))
 				{
-					sprite1.paintFrame(duration - tick, x, y, 0, 3, g);
+					aue.lwa(asr - asw, ass, ast, 0, 3, g);
 				}
 				else
 				{
-					sprite1.paintFrame(0, x, y, 0, 3, g);
+					aue.lwa(0, ass, ast, 0, 3, g);
 				}
 				break;
 			case 119:
 			{
-				for (int i = 0; i < particles.size(); i++)
+				for (int i = 0; i < kmi.edg(); i++)
 				{
-					EffectParticle p = (EffectParticle)particles.elementAt(i);
+					EffectParticle p = (EffectParticle)kmi.edh(i);
 					// Each particle steps through the shared frames table by its own age. It
 					// disappears once its age passes the table's end.
-					if (p.tick < frames.Length)
+					if (p.fhx < aua.Length)
 					{
-						sprite1.paintCell(frames[p.tick], p.x, p.y, 0, 3, g);
+						aue.lwe(aua[p.fhx], p.fhi, p.fhj, 0, 3, g);
 					}
 				}
 				break;
@@ -1177,139 +1184,139 @@ public partial class brabeza39 : brabeza112
 			case 121:
 				// This overwrites the frame field. tick / 2 is clamped to the last entry, so the
 				// final colour holds.
-				frame = tick / 2;
-				if (!(frame < frames.Length))
+				asx = asw / 2;
+				if (!(asx < aua.Length))
 				{
-					frame = frames.Length - 1;
+					asx = aua.Length - 1;
 				}
 				// frames holds colours here. The whole visible screen is filled from the camera's
 				// corner, on every tick before 10 and on even ticks after that, so the end of the
 				// flash flickers.
-				if (tick < 10 || tick % 2 == 0)
+				if (asw < 10 || asw % 2 == 0)
 				{
-					g.setColor(frames[frame]);
-					g.fillRect(GameScreen.camera.x, GameScreen.camera.y, ScreenSize.width, ScreenSize.height);
+					g.dgu(aua[asx]);
+					g.dgj(brabeza104.afm, brabeza104.afn, ScreenSize.dkz, ScreenSize.dla);
 				}
 				break;
 			case 122:
-				sprite1.paintCell(tick / frameDelay, x, y, dir, 3, g);
+				aue.lwe(asw / aux, ass, ast, atw, 3, g);
 				break;
 			case 123:
-				sprite1.paintCell(subType * sprite1.framesPerRow + tick / frameDelay, x, y, dir, 3, g);
+				aue.lwe(kmh * aue.lvt + asw / aux, ass, ast, atw, 3, g);
 				break;
 			case 124:
 				// Entry 5 is drawn as two 30-by-21 regions of the image at x - 15 and x + 15.
 				// Every other entry is an ordinary cell.
-				if (frames[tick] == 5)
+				if (aua[asw] == 5)
 				{
-					if (sprite1.getImage() != null)
+					if (aue.lwb() != null)
 					{
-						g.drawRegion(sprite1.getImage(), 0, 0, 30, 21, 0, x - 15, y, 3);
-						g.drawRegion(sprite1.getImage(), 19, 0, 30, 21, 0, x + 15, y, 3);
+						g.dhe(aue.lwb(), 0, 0, 30, 21, 0, ass - 15, ast, 3);
+						g.dhe(aue.lwb(), 19, 0, 30, 21, 0, ass + 15, ast, 3);
 					}
 				}
 				else
 				{
-					sprite1.paintCell(frames[tick], x, y, 0, 3, g);
+					aue.lwe(aua[asw], ass, ast, 0, 3, g);
 				}
 				break;
 			case 125:
 			{
-				int shakeX = x;
+				int shakeX = ass;
 				// Adds a random horizontal jitter from RandomUtil.nextSigned(3) on ticks 0 to 2
 				// and 11 to 13.
-				if (tick < 3 || (tick > 10 && tick < 14))
+				if (asw < 3 || (asw > 10 && asw < 14))
 				{
-					shakeX += RandomUtil.nextSigned(3);
+					shakeX += RandomUtil.jup(3);
 				}
-				sprite1.paintCell(frames[tick], shakeX, y, 0, 33, g);
+				aue.lwe(aua[asw], shakeX, ast, 0, 33, g);
 				break;
 			}
 			case 127:
 			{
-				int drawY = y;
+				int drawY = ast;
 				// yOffsets lifts the sprite by a per-tick amount. Past the end of the table it
 				// rests at y.
-				if (tick < yOffsets.Length)
+				if (asw < kmt.Length)
 				{
-					drawY -= yOffsets[tick];
+					drawY -= kmt[asw];
 				}
 				// When the last digit of subType is 4 to 9 but not 7, two cells alternate every
 				// three ticks. For example, subType 15 animates and subType 17 stays on cell frame
 				// * 2.
-				if (subType % 10 > 3 && !(subType % 10 == 7))
+				if (kmh % 10 > 3 && !(kmh % 10 == 7))
 				{
-					sprite1.paintCell(frame * 2 + tick / 3 % 2, x, drawY, 0, 3, g);
+					aue.lwe(asx * 2 + asw / 3 % 2, ass, drawY, 0, 3, g);
 				}
 				else
 				{
-					sprite1.paintCell(frame * 2, x, drawY, 0, 3, g);
+					aue.lwe(asx * 2, ass, drawY, 0, 3, g);
 				}
 				break;
 			}
 			case 128:
-				sprite1.paintFrame(frame * 2, x / 100, y / 100, dir, 3, g);
+				aue.lwa(asx * 2, ass / 100, ast / 100, atw, 3, g);
 				break;
 			case 126:
 			{
 				// States 0 and 3 use the even frame of the pair frame * 2 and all other states use
 				// the odd one.
-				if (state == 0 || state == 3)
+				if (asq == 0 || asq == 3)
 				{
-					sprite1.paintFrame(frame * 2, x / 100, y / 100, dir, 3, g);
+					aue.lwa(asx * 2, ass / 100, ast / 100, atw, 3, g);
 				}
 				else
 				{
-					sprite1.paintFrame(frame * 2 + 1, x / 100, y / 100, dir, 3, g);
+					aue.lwa(asx * 2 + 1, ass / 100, ast / 100, atw, 3, g);
 				}
-				if (frame == 1)
+				if (asx == 1)
 				{
-					sprite2.paintFrame(frame / 2 % sprite2.frameCount, originX, originY, dir, 3, g);
+					auf.lwa(asx / 2 % auf.lvs, ate, atf, atw, 3, g);
 				}
-				for (int i = 0; i < particles.size(); i++)
+				for (int i = 0; i < kmi.edg(); i++)
 				{
-					EffectSpot spot = (EffectSpot)particles.elementAt(i);
+					EffectSpot spot = (EffectSpot)kmi.edh(i);
 					// Spots of kind 0 animate with sprite2 and spots of kind 1 show sprite3's
 					// first frame. Other kinds draw nothing.
-					if (spot.kind == 0)
+					if (spot.fhz == 0)
 					{
-						sprite2.paintFrame(spot.tick / 2 % sprite2.frameCount, spot.x, spot.y, dir, 3, g);
+						auf.lwa(spot.fhx / 2 % auf.lvs, spot.fhi, spot.fhj, atw, 3, g);
 					}
-					if (spot.kind == 1)
+					if (spot.fhz == 1)
 					{
-						sprite3.paintFrame(0, spot.x, spot.y, dir, 3, g);
+						aug.lwa(0, spot.fhi, spot.fhj, atw, 3, g);
 					}
 				}
 				break;
 			}
 			case 130:
-				if (owner != null)
+				if (auv != null)
 				{
-					for (int i = 0; i < particles.size(); i++)
+					for (int i = 0; i < kmi.edg(); i++)
 					{
-						EffectParticle p = (EffectParticle)particles.elementAt(i);
+						EffectParticle p = (EffectParticle)kmi.edh(i);
 						// Cells are placed relative to the owner and are skipped while owner is
 						// null.
-						sprite1.paintCell(p.frame, owner.x + p.x, owner.y + p.y, 0, 33, g);
+						aue.lwe(p.fhz, auv.bix + p.fhi, auv.biy + p.fhj, 0, 33, g);
 					}
 				}
 				break;
 			case 131:
-				if (owner != null)
+				if (auv != null)
 				{
-					sprite1.paintCell(3 + tick / 2 % sprite1.framesPerRow, owner.x, owner.y + 4, 0, 33, g);
+					aue.lwe(3 + asw / 2 % aue.lvt, auv.bix, auv.biy + 4, 0, 33, g);
 				}
 				break;
 			case 132:
 				// subType 1 shows a random one of the first three cells of its row. Other subTypes
 				// count down from cell 3, one per tick.
-				if (subType == 1)
+				if (kmh == 1)
 				{
-					sprite1.paintCell(subType * sprite1.framesPerRow + RandomUtil.next(3), x, y, 0, 3, g);
+					aue.lwe(kmh * aue.lvt + RandomUtil.juo(3), ass, ast, 0, 3, g);
 				}
 				else
 				{
-					sprite1.paintCell(subType * sprite1.framesPerRow + (3 - tick), x, y, 0, 3, g);
+					aue.lwe(kmh * aue.lvt + (3 - asw), ass, ast, 0, 3, g);
 				}
 				break;
 			case 133:
@@ -1317,55 +1324,55 @@ public partial class brabeza39 : brabeza112
 				int frameIndex = 1;
 				// Frame 0 marks the first two ticks and the ticks after duration - 3, and frame 1
 				// fills the middle. With duration 10 the closing frame 0 starts at tick 8.
-				if (tick < 2 || tick > duration - 3)
+				if (asw < 2 || asw > asr - 3)
 				{
 					frameIndex = 0;
 				}
-				sprite1.paintFrame(frameIndex, x, y, 0, 3, g);
+				aue.lwa(frameIndex, ass, ast, 0, 3, g);
 				break;
 			}
 			case 134:
 			{
 				int frameIndex = 1;
-				if (tick < 2 || tick > duration - 3)
+				if (asw < 2 || asw > asr - 3)
 				{
 					frameIndex = 0;
-					sprite1.paintFrame(frameIndex, x, y, 0, 3, g);
+					aue.lwa(frameIndex, ass, ast, 0, 3, g);
 				}
 				else
 				{
-					sprite1.paintFrame(frameIndex, x, y, 0, 3, g);
+					aue.lwa(frameIndex, ass, ast, 0, 3, g);
 					// During the middle phase a random overlay cell is added at a fixed offset up
 					// and to the left.
-					sprite2.paintCell(subType * sprite2.framesPerRow + RandomUtil.next(3), x - 38, y - 40, 0, 0, g);
+					auf.lwe(kmh * auf.lvt + RandomUtil.juo(3), ass - 38, ast - 40, 0, 0, g);
 				}
 				break;
 			}
 			case 136:
-				if (tick < frameSets.Length)
+				if (asw < kmq.Length)
 				{
 					// Each tick can layer several cells: every entry of frameSets[tick] is drawn
 					// in order at the same spot.
-					for (int i = 0; i < frameSets[tick].Length; i++)
+					for (int i = 0; i < kmq[asw].Length; i++)
 					{
-						sprite1.paintCell(frameSets[tick][i], x, y, 0, 3, g);
+						aue.lwe(kmq[asw][i], ass, ast, 0, 3, g);
 					}
 				}
 				break;
 			case 137:
 			{
-				for (int i = 0; i < particles.size(); i++)
+				for (int i = 0; i < kmi.edg(); i++)
 				{
-					EffectParticle p = (EffectParticle)particles.elementAt(i);
-					sprite1.paintFrame(p.tick / 4 % sprite1.frameCount, p.x, p.y, dir, 33, g);
+					EffectParticle p = (EffectParticle)kmi.edh(i);
+					aue.lwa(p.fhx / 4 % aue.lvs, p.fhi, p.fhj, atw, 33, g);
 				}
 				break;
 			}
 			case 139:
 				// A negative entry in frames leaves that tick blank.
-				if (!(frames[tick] < 0))
+				if (!(aua[asw] < 0))
 				{
-					sprite1.paintCell(frames[tick], x, y, 0, 33, g);
+					aue.lwe(aua[asw], ass, ast, 0, 33, g);
 				}
 				break;
 			case 140:
@@ -1373,62 +1380,62 @@ public partial class brabeza39 : brabeza112
 			{
 				// shift rotates the drawing order by zero or one. With three particles and shift 1
 				// the order is 1, 2, 0, so each is still drawn once.
-				int shift = RandomUtil.next(2);
+				int shift = RandomUtil.juo(2);
 				int i = 0;
-				while (i < particles.size())
+				while (i < kmi.edg())
 				{
 					int index = i + shift;
-					if (!(index < particles.size()))
+					if (!(index < kmi.edg()))
 					{
 						index = 0;
 					}
-					EffectParticle p = (EffectParticle)particles.elementAt(index);
-					if (p.frame == 1)
+					EffectParticle p = (EffectParticle)kmi.edh(index);
+					if (p.fhz == 1)
 					{
-						if (tick > duration - 2)
+						if (asw > asr - 2)
 						{
 							// Writes the shared frame field. In the last ticks every particle uses
 							// cell 3, and before that each gets a random cell.
-							frame = 3;
+							asx = 3;
 						}
 						else
 						{
-							frame = RandomUtil.next(3);
+							asx = RandomUtil.juo(3);
 						}
 						// Particles with frame 1 are shown only by type 140. Type 167 still
 						// consumes a random number for them but draws nothing.
-						if (typeEffect == 140)
+						if (asp == 140)
 						{
-							sprite1.paintCell(frame, p.x, p.y, 0, 33, g);
+							aue.lwe(asx, p.fhi, p.fhj, 0, 33, g);
 						}
 					}
 					else
 					{
-						if (tick > duration - 2)
+						if (asw > asr - 2)
 						{
-							frame = 3;
+							asx = 3;
 						}
 						else
 						{
-							frame = RandomUtil.next(3);
+							asx = RandomUtil.juo(3);
 						}
 						int offsetX = 0;
 						int offsetY = 0;
 						// Type 167 moves the other particles down 10 pixels and 10 pixels sideways
 						// toward the side given by dir, for dir 0 or 2.
-						if (typeEffect == 167)
+						if (asp == 167)
 						{
-							if (dir == 0)
+							if (atw == 0)
 							{
 								offsetX = 10;
 							}
-							else if (dir == 2)
+							else if (atw == 2)
 							{
 								offsetX = -10;
 							}
 							offsetY = 10;
 						}
-						sprite2.paintCell(frame, p.x + offsetX, p.y + offsetY, 0, 33, g);
+						auf.lwe(asx, p.fhi + offsetX, p.fhj + offsetY, 0, 33, g);
 					}
 					i++;
 				}
@@ -1436,40 +1443,40 @@ public partial class brabeza39 : brabeza112
 			}
 			case 146:
 			{
-				for (int i = 0; i < particles.size(); i++)
+				for (int i = 0; i < kmi.edg(); i++)
 				{
-					EffectParticle p = (EffectParticle)particles.elementAt(i);
+					EffectParticle p = (EffectParticle)kmi.edh(i);
 					// Positions are in thousandths. The frame cycles over 3, 4 and 5 by particle
 					// age.
-					sprite1.paintFrame(3 + p.tick % 3, p.x / 1000, p.y / 1000, dir, 3, g);
+					aue.lwa(3 + p.fhx % 3, p.fhi / 1000, p.fhj / 1000, atw, 3, g);
 				}
 				break;
 			}
 			case 147:
-				paintCustomB(g);
+				knl(g);
 				break;
 			case 148:
-				sprite1.paintCell(0, x, y, 0, 3, g);
+				aue.lwe(0, ass, ast, 0, 3, g);
 				break;
 			case 152:
 				// frames loops with tick, and negative entries leave gaps in the loop.
-				if (!(frames[tick % frames.Length] < 0))
+				if (!(aua[asw % aua.Length] < 0))
 				{
-					sprite1.paintFrame(frames[tick % frames.Length], x, y, dir, 33, g);
+					aue.lwa(aua[asw % aua.Length], ass, ast, atw, 33, g);
 				}
 				break;
 			case 153:
 			{
-				sprite1.paintFrame(frame, x, y, 0, 33, g);
+				aue.lwa(asx, ass, ast, 0, 33, g);
 				// A random glow frame is drawn 4 pixels above, and each particle appears on
 				// roughly a random half of the paints.
-				sprite2.paintFrame(RandomUtil.next(4), x, y - 4, 0, 33, g);
-				for (int i = 0; i < particles.size(); i++)
+				auf.lwa(RandomUtil.juo(4), ass, ast - 4, 0, 33, g);
+				for (int i = 0; i < kmi.edg(); i++)
 				{
-					EffectParticle p = (EffectParticle)particles.elementAt(i);
-					if (RandomUtil.next(2) == 0)
+					EffectParticle p = (EffectParticle)kmi.edh(i);
+					if (RandomUtil.juo(2) == 0)
 					{
-						sprite3.paintCell(RandomUtil.next(4) + p.frame * 4, p.x, p.y, dir, 3, g);
+						aug.lwe(RandomUtil.juo(4) + p.fhz * 4, p.fhi, p.fhj, atw, 3, g);
 					}
 				}
 				break;
@@ -1477,54 +1484,54 @@ public partial class brabeza39 : brabeza112
 			case 156:
 				// The frame comes from the global GameState.effectFrame, so every effect of this
 				// type shows the same frame. originY serves as a vertical offset from y.
-				sprite1.paintFrame(GameState.effectFrame, x, y + originY, dir, 33, g);
+				aue.lwa(GameState.effectFrame, ass, ast + atf, atw, 33, g);
 				break;
 			case 157:
 				// Ticks 0 to 9 cycle cells 0 to 2. From tick 10 the cells step forward from 3, one
 				// every two ticks.
-				if (!(tick < 10))
+				if (!(asw < 10))
 				{
-					sprite1.paintCell(3 + (tick - 10) / 2, x, y, dir, 33, g);
+					aue.lwe(3 + (asw - 10) / 2, ass, ast, atw, 33, g);
 				}
 				else
 				{
-					sprite1.paintCell(tick / 2 % 3, x, y, dir, 33, g);
+					aue.lwe(asw / 2 % 3, ass, ast, atw, 33, g);
 				}
 				break;
 			case 158:
 			{
-				if (tick < 35)
+				if (asw < 35)
 				{
 					// dirSign moves the origin sprites to the side facing dir. The base shows
 					// until tick 35 and a flickering sprite4 until tick 30, rising one pixel every
 					// eight ticks.
-					sprite2.paintFrame(0, originX - dirSign * 3, originY + 12, dir, 33, g);
+					auf.lwa(0, ate - ath * 3, atf + 12, atw, 33, g);
 				}
-				sprite1.paintFrame(tick / 3 % sprite1.frameCount, x, y + 5, dir, 33, g);
-				if (tick < 30)
+				aue.lwa(asw / 3 % aue.lvs, ass, ast + 5, atw, 33, g);
+				if (asw < 30)
 				{
-					sprite4.paintFrame(RandomUtil.next(4), originX - dirSign * 13, originY + 6 - tick / 8, dir, 3, g);
+					auh.lwa(RandomUtil.juo(4), ate - ath * 13, atf + 6 - asw / 8, atw, 3, g);
 				}
-				for (int i = 0; i < particles.size(); i++)
+				for (int i = 0; i < kmi.edg(); i++)
 				{
-					EffectParticle p = (EffectParticle)particles.elementAt(i);
-					if (RandomUtil.next(2) == 0)
+					EffectParticle p = (EffectParticle)kmi.edh(i);
+					if (RandomUtil.juo(2) == 0)
 					{
-						sprite3.paintCell(RandomUtil.next(4) + p.frame * 4, p.x, p.y, dir, 3, g);
+						aug.lwe(RandomUtil.juo(4) + p.fhz * 4, p.fhi, p.fhj, atw, 3, g);
 					}
 				}
 				break;
 			}
 			case 160:
 			{
-				for (int i = 0; i < particles.size(); i++)
+				for (int i = 0; i < kmi.edg(); i++)
 				{
-					EffectParticle p = (EffectParticle)particles.elementAt(i);
+					EffectParticle p = (EffectParticle)kmi.edh(i);
 					// Hidden particles are skipped. Visible ones use their own frame and dir
 					// within row subType.
-					if (!p.hidden)
+					if (p.fid == 0)
 					{
-						sprite1.paintCell(subType * sprite1.framesPerRow + p.frame, p.x, p.y, p.dir, 3, g);
+						aue.lwe(kmh * aue.lvt + p.fhz, p.fhi, p.fhj, p.fhw, 3, g);
 					}
 				}
 				break;
@@ -1534,73 +1541,80 @@ public partial class brabeza39 : brabeza112
 				// Before tick 20 - offset a fixed cell is held. The next sequenceLength ticks play
 				// frameSets[sequenceIndex]: with offset 5, tick 17 reads entry 2. Particle
 				// positions are in hundredths.
-				if (tick < 20 - offset)
+				if (asw < 20 - kmk)
 				{
-					sprite1.paintCell(subType * sprite1.framesPerRow + frame, x, y, 0, 3, g);
+					aue.lwe(kmh * aue.lvt + asx, ass, ast, 0, 3, g);
 				}
-				else if (tick < 20 + sequenceLength - offset)
+				else if (asw < 20 + kmm - kmk)
 				{
-					sprite2.paintCell(subType * sprite2.framesPerRow + frameSets[sequenceIndex][tick - (20 - offset)], x, y, 0, 3, g);
+					auf.lwe(kmh * auf.lvt + kmq[kmx][asw - (20 - kmk)], ass, ast, 0, 3, g);
 				}
-				for (int i = 0; i < particles.size(); i++)
+				for (int i = 0; i < kmi.edg(); i++)
 				{
-					EffectParticle p = (EffectParticle)particles.elementAt(i);
-					sprite1.paintCell(subType * sprite1.framesPerRow + p.frame, p.x / 100, p.y / 100, 0, 3, g);
+					EffectParticle p = (EffectParticle)kmi.edh(i);
+					aue.lwe(kmh * aue.lvt + p.fhz, p.fhi / 100, p.fhj / 100, 0, 3, g);
 				}
 				break;
 			}
 			case 162:
 				// sprite1 shows only between ticks 116 and 164, with its position in hundredths.
-				if (tick > 115 && tick < 165)
+				if (asw > 115 && asw < 165)
 				{
-					sprite1.paintFrame(tick / 3 % sprite1.framesPerRow, x / 100, y / 100, dir, 3, g);
+					aue.lwa(asw / 3 % aue.lvt, ass / 100, ast / 100, atw, 3, g);
 				}
-				if (tick >= 20 && tick < 25)
+				if (asw >= 20 && asw < 25)
 				{
-					if (sprite2.getImage() != null)
+					if (auf.lwb() != null)
 					{
 						// Over ticks 20 to 24 the visible top of sprite2 grows by 15 rows per
 						// tick, from 30 to 90. From tick 25 it stays at 90.
-						g.drawRegion(sprite2.getImage(), 0, 0, sprite2.frameWidth, 30 + (tick - 20) * 15, 0, originX, originY, 33);
+						g.dhe(auf.lwb(), 0, 0, auf.lvq, 30 + (asw - 20) * 15, 0, ate, atf, 33);
 					}
 				}
-				else if (!(tick < 25))
+				else if (!(asw < 25))
 				{
-					g.drawRegion(sprite2.getImage(), 0, 0, sprite2.frameWidth, 90, 0, originX, originY, 33);
+					g.dhe(auf.lwb(), 0, 0, auf.lvq, 90, 0, ate, atf, 33);
 				}
-				sprite3.paintFrame(tick / 3 % sprite3.framesPerRow, originX, originY + 5, dir, 33, g);
-				if (tick < 60)
+				aug.lwa(asw / 3 % aug.lvt, ate, atf + 5, atw, 33, g);
+				if (asw < 60)
 				{
 					// Before tick 60, sprite4 jitters sideways by a random amount on every paint.
-					sprite4.paintFrame(0, x + RandomUtil.nextSigned(2), y, dir, 3, g);
+					auh.lwa(0, ass + RandomUtil.jup(2), ast, atw, 3, g);
 				}
 				break;
 			case 163:
-				sprite1.paintFrame(tick / 3 % sprite1.framesPerRow, originX, originY - 6, dir, 33, g);
+				aue.lwa(asw / 3 % aue.lvt, ate, atf - 6, atw, 33, g);
 				break;
 			case 165:
 				// Drawn at the target's vertical middle with fixedFrame, independent of tick.
-				sprite1.paintFrame(fixedFrame, target.x, target.y - target.height / 2, 0, 3, g);
+				aue.lwa(kmv, kmn.bix, kmn.biy - kmn.bjk / 2, 0, 3, g);
 				break;
 			case 179:
 			{
 				// Same as the earlier yOffsets branch: a lift per tick, with two cells alternating
 				// when the last digit of subType is 4 to 9 but not 7.
-				int drawY = y;
-				if (tick < yOffsets.Length)
+				int drawY = ast;
+				if (asw < kmt.Length)
 				{
-					drawY -= yOffsets[tick];
+					drawY -= kmt[asw];
 				}
-				if (subType % 10 > 3 && !(subType % 10 == 7))
+				if (kmh % 10 > 3 && !(kmh % 10 == 7))
 				{
-					sprite1.paintCell(frame * 2 + tick / 3 % 2, x, drawY, 0, 3, g);
+					aue.lwe(asx * 2 + asw / 3 % 2, ass, drawY, 0, 3, g);
 				}
 				else
 				{
-					sprite1.paintCell(frame * 2, x, drawY, 0, 3, g);
+					aue.lwe(asx * 2, ass, drawY, 0, 3, g);
 				}
 				break;
 			}
+			// These types are drawn by paint(g, xOBJ, yOBJ).
+			case 95:
+			case 100:
+			case 144:
+			case 145:
+				paint(g, 0, 0);
+				break;
 			// These types draw nothing in this method.
 			case 15:
 			case 33:
@@ -1608,11 +1622,7 @@ public partial class brabeza39 : brabeza112
 			case 44:
 			case 67:
 			case 94:
-			case 95:
-			case 100:
 			case 129:
-			case 144:
-			case 145:
 			case 164:
 			case 166:
 				break;
@@ -1622,7 +1632,7 @@ public partial class brabeza39 : brabeza112
 		{
 			// Any exception from a branch is logged with typeEffect and the exception, and goes no
 			// further. The rest of that effect's drawing for this call is lost.
-			Logger.log("loi End typeeff=" + typeEffect.ToString() + "   , error: " + ex);
+			UnityEngine.Debug.Log("loi End typeeff=" + asp.ToString() + "   , error: " + ex);
 		}
 	}
 }

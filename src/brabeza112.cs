@@ -97,7 +97,8 @@ public class brabeza112
     }
 
     /// <summary>
-    /// Faces along dx and, given a path, sets it to run from (ass, ast) by (dx, dy) at speed asz.
+    /// Faces along dx and, given a path, sets it to run from (ass, ast) by (dx, dy) at speed asz;
+    /// without one, the effect itself moves (ata, atb) at speed asz and arrives at asr.
     /// </summary>
     public brabeza202 avk(int dx, int dy, brabeza202 path)
     {
@@ -105,6 +106,12 @@ public class brabeza112
         ath = dx < 0 ? -1 : 1;
         if (path == null)
         {
+            if (asz > 0)
+            {
+                asr = System.Math.Max(1, (int)System.Math.Sqrt((double)dx * dx + (double)dy * dy) / asz);
+                ata = dx / asr;
+                atb = dy / asr;
+            }
             return null;
         }
         return avl(dx, dy, path, ass, ast, ass + dx, ast + dy);
