@@ -122,6 +122,9 @@ public partial class brabeza39 : brabeza112
             case 93:
                 kox();
                 break;
+            case 98:
+                koq();
+                break;
             case 120:
                 kot();
                 break;
@@ -282,6 +285,7 @@ public partial class brabeza39 : brabeza112
             case 69:
             case 70:
             case 83:
+            case 98:
             case 120:
             case 168:
                 knz();

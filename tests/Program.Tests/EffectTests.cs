@@ -4,8 +4,9 @@ using Xunit;
 
 public class EffectTests
 {
-    // (spawner, type, subtype) of the 39 effects that 41's code spawns: l = mxl, k = mxk (timed),
-    // m = mxm (to a point), o = mxo (on a target).
+    // (spawner, type, subtype) of the 39 effects that 41's code spawns, and last two that
+    // paint(g, xOBJ, yOBJ) draws: l = mxl, k = mxk (timed), m = mxm (to a point), o = mxo (on a
+    // target).
     static readonly (char, int, int)[] Spawned =
     {
         ('l', 0, 0), ('l', 1, 0), ('l', 2, 0), ('l', 3, 0), ('l', 4, 2), ('l', 5, 0), ('l', 8, 0), ('l', 9, 0),
@@ -22,7 +23,7 @@ public class EffectTests
         ('l', 164, 0), ('l', 166, 0), ('l', 167, 0), ('l', 168, 2), ('l', 170, 0), ('l', 172, 0), ('l', 173, 0),
         ('l', 174, 0), ('l', 178, 0), ('k', 30, 0), ('k', 53, 0), ('k', 85, 0), ('k', 132, 1), ('k', 171, 0),
         ('m', 13, 2), ('m', 62, 0), ('o', 13, 1), ('o', 22, 0), ('o', 24, 0), ('o', 37, 2), ('o', 49, 0),
-        ('o', 102, 0),
+        ('o', 102, 0), ('l', 100, 0), ('k', 144, 1),
     };
 
     static brabeza123 OnlyTarget(int id, int x)
