@@ -63,3 +63,4 @@ global using obvonor_201 = brabeza201;
 global using obvonor_202 = brabeza202;
 global using obvonor_51 = brabeza51;
 global using obvonor199 = brabeza199;
+global using brabeza108 = MainBuff;

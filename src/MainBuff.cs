@@ -1,3 +1,10 @@
+using Player = brabeza123;
+using Effect = brabeza201;
+using mSystem = brabeza48;
+using GameCanvas = brabeza145;
+using FrameImage = brabeza45;
+using mGraphics = brabeza144;
+
 /// <summary>
 /// Holds one timed status effect for a Player and draws it either as a sprite strip picked from a
 /// running counter or as a list of Effect particles kept in vecEffBuff. The constructor picks the
@@ -147,15 +154,15 @@ public class MainBuff
         {
           // fhs and fht copy fhi and fhj as the restart point, so update can send the particle
           // back there when fhx reaches fhy.
-          Effect effect = new Effect(MyRandom.jup(22), 8 - MyRandom.juo(18));
+          Effect effect = new Effect(brabeza27.jup(22), 8 - brabeza27.juo(18));
           // A random starting frame keeps the particles out of step, and paint adds fhx to it and
           // wraps by lvs.
-          effect.fhz = MyRandom.juo((int) this.frameMain.lvs);
+          effect.fhz = brabeza27.juo((int) this.frameMain.lvs);
           effect.fhs = effect.fhi;
           effect.fht = effect.fhj;
           effect.fhq = 0;
-          effect.fhr = -MyRandom.jur(2, 4);
-          effect.fhy = MyRandom.jur(15, 20);
+          effect.fhr = -brabeza27.jur(2, 4);
+          effect.fhy = brabeza27.jur(15, 20);
           this.vecEffBuff.ede((object) effect);
         }
         break;
@@ -216,10 +223,10 @@ public class MainBuff
         for (int index = 0; index < count; ++index)
         {
           Effect effect = new Effect();
-          effect.fhi = (sbyte) MyRandom.jup(15);
-          effect.fhj = (sbyte) (10 - MyRandom.juo(40));
+          effect.fhi = (sbyte) brabeza27.jup(15);
+          effect.fhj = (sbyte) (10 - brabeza27.juo(40));
           // fhw is used as both the width and the height of the square in paint.
-          effect.fhw = (sbyte) (1 + MyRandom.juo(3));
+          effect.fhw = (sbyte) (1 + brabeza27.juo(3));
           // A step of -4 per update carries the square toward the -70 threshold in update, where
           // it respawns.
           effect.fhr = -4;
@@ -237,7 +244,7 @@ public class MainBuff
         for (int index = 0; index < count; ++index)
         {
           Effect effect = new Effect();
-          effect.fhz = MyRandom.juo(4);
+          effect.fhz = brabeza27.juo(4);
           // Eight columns 8 apart. Index 0 gives -16, 1 and 2 give -8, 3 and 4 give 0, and 7 gives
           // 16. Indices 8-15 repeat the same columns.
           effect.fhi = (sbyte) (-16 + (index % 8 + 1) / 2 * 8);
@@ -282,12 +289,12 @@ public class MainBuff
           {
             effect.fhw = (sbyte) 1;
             effect.fhj = (sbyte) -50;
-            effect.fhz = MyRandom.juo((int) this.frameSub.lvs);
+            effect.fhz = brabeza27.juo((int) this.frameSub.lvs);
           }
           else
           {
             effect.fhw = (sbyte) 0;
-            effect.fhz = MyRandom.juo((int) this.frameMain.lvs);
+            effect.fhz = brabeza27.juo((int) this.frameMain.lvs);
           }
           effect.fhs = effect.fhi;
           effect.fht = effect.fhj;
@@ -401,11 +408,11 @@ public class MainBuff
   {
     for (int index = 0; index < 10; ++index)
     {
-      Effect effect = new Effect(this.originX + MyRandom.jup(20), this.originY - MyRandom.juo(30) + 10);
-      effect.fhr = -2 - MyRandom.juo(4);
+      Effect effect = new Effect(this.originX + brabeza27.jup(20), this.originY - brabeza27.juo(30) + 10);
+      effect.fhr = -2 - brabeza27.juo(4);
       effect.fhw = (sbyte) 0;
-      effect.fhz = MyRandom.juo((int) this.frameSub.lvs);
-      effect.fhy = MyRandom.jur(12, 20);
+      effect.fhz = brabeza27.juo((int) this.frameSub.lvs);
+      effect.fhy = brabeza27.jur(12, 20);
       this.vecEffBuff.ede((object) effect);
     }
   }
@@ -730,11 +737,11 @@ public class MainBuff
         {
           for (int index = 0; index < 4; ++index)
           {
-            Effect effect = new Effect(this.originX + MyRandom.jup(20), this.originY - MyRandom.juo(30) + 10);
-            effect.fhr = -2 - MyRandom.juo(4);
+            Effect effect = new Effect(this.originX + brabeza27.jup(20), this.originY - brabeza27.juo(30) + 10);
+            effect.fhr = -2 - brabeza27.juo(4);
             effect.fhw = (sbyte) 0;
-            effect.fhz = MyRandom.juo((int) this.frameSub.lvs);
-            effect.fhy = MyRandom.jur(12, 20);
+            effect.fhz = brabeza27.juo((int) this.frameSub.lvs);
+            effect.fhy = brabeza27.jur(12, 20);
             this.vecEffBuff.ede((object) effect);
           }
         }
@@ -827,9 +834,9 @@ public class MainBuff
             }
             else
             {
-              effect.fhi = (sbyte) MyRandom.jup(15);
-              effect.fhj = (sbyte) (10 - MyRandom.juo(40));
-              effect.fhw = (sbyte) (1 + MyRandom.juo(3));
+              effect.fhi = (sbyte) brabeza27.jup(15);
+              effect.fhj = (sbyte) (10 - brabeza27.juo(40));
+              effect.fhw = (sbyte) (1 + brabeza27.juo(3));
             }
           }
         }
@@ -1100,9 +1107,9 @@ public class MainBuff
           /// </summary>
           public Effect resetEffect(Effect p)
           {
-            p.fhz = (sbyte) MyRandom.juo(5);
-            p.fhi = (sbyte) MyRandom.jup(15);
-            p.fhj = (sbyte) (10 - MyRandom.juo(40));
+            p.fhz = (sbyte) brabeza27.juo(5);
+            p.fhi = (sbyte) brabeza27.jup(15);
+            p.fhj = (sbyte) (10 - brabeza27.juo(40));
             if ((int) this.type == 1010)
               p.fhw = (sbyte) 0;
             else if ((int) this.type == 1011)

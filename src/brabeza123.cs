@@ -1,9 +1,11 @@
 /*
  * Class 123, a character on the map: id bib and kind bnj, position bix/biy, height bjk and lift
  * bjc, its own move bjh/bji and knock back bkh, hit points blc, state blp (4 dying), facing blq/blr
- * (0 left, 2 right), busy flags bor/bot, mount bmv and buffs bpl. update moves it and paint draws
- * it as a box of its size. bxe finds a character by kind and id among 51's characters, bxc and bxd
- * measure distances; a character that is no longer on the map is invalid (bxi).
+ * (0 left, 2 right), busy flags bor/bot, mount bmv and buffs bpl (MainBuff). update moves it and
+ * its buffs (dropping ended ones) and paint draws it as a box of its size between its buffs' back
+ * and front passes; bzy puts it in a state (MainBuff 2057). bxe finds a character by kind and id
+ * among 51's characters, bxc and bxd measure distances; a character that is no longer on the map
+ * is invalid (bxi).
  */
 public class brabeza123
 {
@@ -39,6 +41,15 @@ public class brabeza123
 
     public virtual void update()
     {
+        for (int i = 0; i < bpl.edg(); i++)
+        {
+            MainBuff buff = (MainBuff)bpl.edh(i);
+            buff.update();
+            if (buff.isEnd)
+            {
+                bpl.edl(i--);
+            }
+        }
         bix += bjh + bkh;
         biy += bji;
         if (bkh != 0)
@@ -57,8 +68,21 @@ public class brabeza123
 
     public virtual void paint(brabeza144 g)
     {
+        for (int i = 0; i < bpl.edg(); i++)
+        {
+            ((MainBuff)bpl.edh(i)).paint(g, bix, biy);
+        }
         g.dgu(blp == 4 ? 8421504 : bnj == 1 ? 16711680 : 255);
         g.dgj(bix - bjj / 2, biy - bjc - bjk, bjj, bjk);
+        for (int i = 0; i < bpl.edg(); i++)
+        {
+            ((MainBuff)bpl.edh(i)).paintFront(g, bix, biy, this);
+        }
+    }
+
+    public void bzy(int state, int time)
+    {
+        blp = state;
     }
 
     public bool isInScreen()

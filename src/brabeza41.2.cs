@@ -801,7 +801,7 @@ public partial class brabeza41 : brabeza112
                     this.asx = -1;
                     break;
                 // Cases 179 and 241 pick one of two sprite sets. bpl is scanned, and the first
-                // entry whose anb is 2037 selects the first set and sets asx to 1.
+                // entry whose type is 2037 selects the first set and sets asx to 1.
                 case 179:
                 case 241:
                     this.asr = 26;
@@ -809,7 +809,7 @@ public partial class brabeza41 : brabeza112
                     {
                         for (int buffIndex = 0; buffIndex < this.auu.bpl.edg(); buffIndex++)
                         {
-                            if (((brabeza108)this.auu.bpl.edh(buffIndex)).anb == 2037)
+                            if (((brabeza108)this.auu.bpl.edh(buffIndex)).type == 2037)
                             {
                                 this.aue = new brabeza45(267, 46, 53);
                                 this.auf = new brabeza45(270, 80, 47);

@@ -1,0 +1,57 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+using Xunit;
+
+public class BuffTests
+{
+    [Fact]
+    public void EachBuffTypeRunsAroundItsOwnerUntilItsTimeHasPassed()
+    {
+        // Types with no paint case only count down their time; four types also draw in front.
+        int[] unpainted = { 1004, 2037, 2040, 2057, 2061, 2064 };
+        int[] front = { 2028, 2032, 2053, 2060 };
+        foreach (FieldInfo f in typeof(MainBuff).GetFields().Where(f => f.IsLiteral))
+        {
+            short type = (short)f.GetValue(null);
+            brabeza123 owner = new brabeza123 { bix = 100, biy = 200 };
+            MainBuff buff = new MainBuff(type) { owner = owner };
+            brabeza48.lyb = 5000;
+            buff.setTime(1000);
+            owner.bpl.ede(buff);
+            HashSet<string> drawn = new HashSet<string>();
+            List<string> lines = null;
+            bool inFront = false;
+            for (brabeza48.lyh = 0; brabeza48.lyh < 24; brabeza48.lyh++)
+            {
+                owner.update();
+                FrameRecord.Take();
+                owner.paint(new brabeza144());
+                lines = FrameRecord.Take();
+                // The owner's body is the box at 85,150 30x50; the back pass comes before it.
+                int body = lines.FindIndex(l => l.Contains(" 85,150 30x50 "));
+                Assert.True(body >= 0, type + "");
+                inFront |= body < lines.Count - 1;
+                drawn.UnionWith(lines.Where((l, i) => i != body));
+            }
+            Assert.True(unpainted.Contains(type) ? drawn.Count == 0 : drawn.Count > 1, type + " " + drawn.Count);
+            Assert.Equal(front.Contains(type), inFront);
+            // What the last frame drew lies around the owner (100, 200).
+            foreach (string l in lines)
+            {
+                string[] r = l.Split(' ');
+                float[] at = r[2].Split(',').Concat(r[3].Split('x')).Select(float.Parse).ToArray();
+                Assert.InRange(at[0] + at[2] / 2, 0, 200);
+                Assert.InRange(at[1] + at[3] / 2, 50, 300);
+            }
+            brabeza48.lyb = 6000;
+            owner.update();
+            Assert.Equal(1, owner.bpl.edg());
+            brabeza48.lyb = 6001;
+            owner.update();
+            Assert.True(buff.isEnd);
+            Assert.Equal(0, owner.bpl.edg());
+        }
+    }
+}
