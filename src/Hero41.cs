@@ -1,3 +1,11 @@
+using Character = brabeza123;
+using EffectManager = brabeza51;
+using GhostPoint = brabeza201;
+using MotionPoint = brabeza202;
+using Res = brabeza27;
+using SoundManager = brabeza169;
+using TargetRef = brabeza187;
+
 public partial class brabeza41 : brabeza112
 {
 	/// <summary>
@@ -6,7 +14,7 @@ public partial class brabeza41 : brabeza112
 	/// frames 21–26, and holds ley and auu together from frame 27. Sounds, shakes and sparks fire
 	/// on fixed frames.
 	/// </summary>
-	public void UpdateSkillThrow()
+	public void lqc()
 	{
 		if (this.asw >= this.asr || this.lnd(3))
 		{
@@ -179,7 +187,7 @@ public partial class brabeza41 : brabeza112
 	/// Runs the same lift-and-hold sequence as the throw, shifted to frames 1–14. Hits fall on
 	/// frames 8 and 12. asp 183 and 215 change the trail and the spark choice.
 	/// </summary>
-	public void UpdateSkillLift()
+	public void lqd()
 	{
 		if (this.asw >= this.asr || this.lnd(3))
 		{
@@ -310,7 +318,7 @@ public partial class brabeza41 : brabeza112
 	/// Same lift frames as UpdateSkillLift. Its trail points rise with fiy -4 and keep their
 	/// anchor, and the lfa entries are aged in stagger.
 	/// </summary>
-	public void UpdateSkillUppercut()
+	public void lqe()
 	{
 		if (this.asw >= this.asr || this.lnd(3))
 		{
@@ -416,7 +424,7 @@ public partial class brabeza41 : brabeza112
 	/// Fires repeated shots at the targets in auz from auu and from afterimages stored in lfa. The
 	/// move ends on lnd(1), or at asr only after lez has emptied, so late entries finish.
 	/// </summary>
-	public void UpdateSkillBarrage()
+	public void lqf()
 	{
 		if ((this.asw >= this.asr && this.lez.edg() == 0) || this.lnd(1))
 		{

@@ -8,17 +8,22 @@
  * effect lists have drained.
  */
 using UnityEngine;
+using BIT = brabeza27;
+using BlueLaser = brabeza169;
+using camera = brabeza104;
+using CharaRef = brabeza187;
+using SoundManager = brabeza51;
+using g_Chara = brabeza123;
+using g_Eff = brabeza201;
+using g_Shot = brabeza202;
 
 /// <summary>
 /// 攻撃！
 /// </summary>
 public partial class brabeza41 : brabeza112
 {
-	/// <summary>
-	/// When true, EffGo2 also pushes a BlueLaser on every fourth tick of its firing window.
-	/// </summary>
-	public bool flag;
-	public g_Chara target;   //プレイヤー
+	// lew (flag): when true, EffGo2 also pushes a BlueLaser on every fourth tick of its firing
+	// window. ley is the target (プレイヤー), ata/atb the step (移動量x/y).
 
 	/// <summary>
 	/// saveX and saveY receive the camera position at tick 14 of the fire-rain patterns, when the
@@ -26,25 +31,18 @@ public partial class brabeza41 : brabeza112
 	/// </summary>
 	private int saveX;    //カメラのX座標を保存
 	private int saveY;    //カメラのY座標を保存
-	private int velX;     //移動量x
-	private int velY;     //移動量y
-	/// <summary>
-	/// Heading of the homing projectile, turned toward the target by at most 15 per tick.
-	/// </summary>
-	private int baseAngle;   //進行方向の角度
+	// speed and shotCnt were fields of the enemy base (g_Enemy); no 41 member is known for them.
+	private int speed;
+	private int shotCnt;
+	// lft (baseAngle): heading of the homing projectile, turned toward the target by at most 15 per
+	// tick (進行方向の角度).
 
-	/// <summary>
-	/// Primary projectiles or flames that are advanced each tick and play their impact effects when
-	/// they expire.
-	/// </summary>
-	public MyVector list_e;
-	/// <summary>
-	/// Secondary trail, spark and smoke effects, often spawned from list_e entries.
-	/// </summary>
-	public MyVector list_e2;
+	// lez (list_e): primary projectiles or flames that are advanced each tick and play their impact
+	// effects when they expire. lfa (list_e2): secondary trail, spark and smoke effects, often
+	// spawned from list_e entries.
 
 
-	public void setting()
+	public void lhp()
 	{
 		int disX;   //ターゲットとの距離x座標
 		int disY;   //ターゲットとの距離y座標
@@ -52,54 +50,54 @@ public partial class brabeza41 : brabeza112
 
 		// When mtype is -1, the starting position is recorded before moving; for any other mtype
 		// the position is recorded after the move instead.
-		if (mtype == -1)
+		if (asp == -1)
 		{
 			g_Eff eff = new g_Eff();
-			eff.Ex = x;
-			eff.Ey = y;
+			eff.fhi = ass;
+			eff.fhj = ast;
 
-			list_e.Add(eff);
+			lez.addElement(eff);
 		}
 
 		// A missing, dead or hidden target, or a spent timer, forces nowCount to actionRate so
 		// that the pattern ends.
-		if (target == null || target.isDead || nowCount >= actionRate || target.isHidden)
+		if (ley == null || ley.blp == 4 || asw >= asr || ley.bxi())
 		{
-			nowCount = actionRate;
+			asw = asr;
 			return;
 		}
 		else
 		{
-			disX = target.x - x;
+			disX = ley.bix - ass;
 			// Aims at the target's vertical middle by subtracting half of yHan from target.y.
-			disY = target.y - (target.yHan >> 1) - y;
+			disY = ley.biy - (ley.bjk >> 1) - ast;
 			shotCnt++;
 
 			// The shot stops when it is within 16 on both axes, or once shotCnt passes actionRate.
-			if (BIT.ABS(disX) < 16 && BIT.ABS(disY) < 16 || shotCnt > actionRate)
+			if (BIT.jum(disX) < 16 && BIT.jum(disY) < 16 || shotCnt > asr)
 			{
-				nowCount = actionRate;
+				asw = asr;
 				return;
 			}
 			else
 			{
-				targetAngle = BIT.mkAngle(disX, disY);
+				targetAngle = BIT.juj(disX, disY);
 
 				// Turning only happens when the target is within 90 of the heading or more than 64
 				// away (64 squared is 4096).
-				if (BIT.ABS(targetAngle - baseAngle) < 90 || disX * disX + disY * disY > 4096)
+				if (BIT.jum(targetAngle - lft) < 90 || disX * disX + disY * disY > 4096)
 				{
-					if (BIT.ABS(targetAngle - baseAngle) < 15)
+					if (BIT.jum(targetAngle - lft) < 15)
 					{
-						baseAngle = targetAngle;
+						lft = targetAngle;
 					}
-					else if (targetAngle - baseAngle >= 0 && targetAngle - baseAngle < 180 || targetAngle - baseAngle < -180)
+					else if (targetAngle - lft >= 0 && targetAngle - lft < 180 || targetAngle - lft < -180)
 					{
-						baseAngle = BIT.roundAngle(baseAngle + 15);
+						lft = BIT.juk(lft + 15);
 					}
 					else
 					{
-						baseAngle = BIT.roundAngle(baseAngle - 15);
+						lft = BIT.juk(lft - 15);
 					}
 				}
 
@@ -111,70 +109,70 @@ public partial class brabeza41 : brabeza112
 				}
 
 				// Scales speed by the trig value and shifts right 10, which divides by 1024.
-				velX = (speed * BIT.mmCos(baseAngle)) >> 10;
-				velY = (speed * BIT.mmSin(baseAngle)) >> 10;
-				disX += velX;
+				ata = (speed * BIT.jug(lft)) >> 10;
+				atb = (speed * BIT.juf(lft)) >> 10;
+				disX += ata;
 
 				//ゲーム内座標軸の正規化
-				x += disX >> 10;
+				ass += disX >> 10;
 				// The position moves by the target offset plus the velocity, divided by 1024
 				// through the shift.
-				disY += velY;
-				y += disY >> 10;
+				disY += atb;
+				ast += disY >> 10;
 
-				if (mtype != -1)
+				if (asp != -1)
 				{
 					g_Eff eff = new g_Eff();
-					eff.Ex = x;
-					eff.Ey = y;
+					eff.fhi = ass;
+					eff.fhj = ast;
 
-					list_e.Add(eff);
+					lez.addElement(eff);
 				}
 			}
 		}
 	}
 
 
-	private void EffGo()
+	private void lhq()
 	{
-		for (int i = 0; i < list_e2.Size(); i++)
+		for (int i = 0; i < lfa.size(); i++)
 		{
-			g_Eff eff = (g_Eff)list_e2.Get(i);
-			eff.count++;
+			g_Eff eff = (g_Eff)lfa.elementAt(i);
+			eff.fhx++;
 
 			// Decrementing i after DeleteAt keeps the element that slides into slot i from being
 			// skipped.
-			if (eff.count >= eff.maxCount)
+			if (eff.fhx >= eff.fhy)
 			{
-				list_e2.DeleteAt(i);
+				lfa.removeElementAt(i);
 				i--;
 			}
 		}
 
-		for (int i = 0; i < list_e.Size(); i++)
+		for (int i = 0; i < lez.size(); i++)
 		{
-			g_Shot shot = (g_Shot)list_e.Get(i);
-			shot.update();
+			g_Shot shot = (g_Shot)lez.elementAt(i);
+			shot.fjj();
 
-			if (shot.count >= shot.maxCount)
+			if (shot.fiv >= shot.fiu)
 			{
-				SoundManager.playSE(25, 4, shot.x, shot.y, (sbyte)shot.dir, flag_volume);
+				SoundManager.mxl(25, 4, shot.fir, shot.fis, (sbyte)shot.fit, auv);
 
-				list_e.DeleteAt(i);
+				lez.removeElementAt(i);
 				i--;
 			}
 			else
 			{
 				// Each living shot leaves a 5-tick trail mark at its current position.
-				g_Eff gEff = new g_Eff(shot.x, shot.y);
-				gEff.maxCount = 5;
+				g_Eff gEff = new g_Eff(shot.fir, shot.fis);
+				gEff.fhy = 5;
 
-				list_e2.Add(gEff);
+				lfa.addElement(gEff);
 			}
 		}
 
 		// The pattern ends only after the timer is spent and every trail has faded.
-		if (nowCount >= actionRate && list_e2.Size() == 0)
+		if (asw >= asr && lfa.size() == 0)
 		{
 			removeEff();
 		}
@@ -184,24 +182,24 @@ public partial class brabeza41 : brabeza112
 	/// <summary>
 	/// 全方位へ発射ver
 	/// </summary>
-	private void EffGo2()
+	private void lhr()
 	{
-		for (int i = 0; i < list_e2.Size(); i++)
+		for (int i = 0; i < lfa.size(); i++)
 		{
-			g_Eff eff = (g_Eff)list_e2.Get(i);
-			eff.count++;
+			g_Eff eff = (g_Eff)lfa.elementAt(i);
+			eff.fhx++;
 
 			// An eType 1 spark restarts its count once at 6, so it lives 18 ticks instead of 12.
-			if (eff.eType == 1 && eff.count >= 6)
+			if (eff.fhz == 1 && eff.fhx >= 6)
 			{
-				eff.eType = 0;
-				eff.count = 0;
+				eff.fhz = 0;
+				eff.fhx = 0;
 			}
 
 			// A spark is removed once count reaches 12.
-			if (eff.count / 3 >= 4)
+			if (eff.fhx / 3 >= 4)
 			{
-				list_e2.Delete(eff);
+				lfa.removeElement(eff);
 				i--;
 			}
 
@@ -210,14 +208,14 @@ public partial class brabeza41 : brabeza112
 		// Volleys fire on even ticks from 12 to 30. Fans grow with s: at tick 12, s=0 gives 4
 		// sparks at radius 30 spaced 25 apart; at tick 28, s=4 gives 8 sparks at radius 170 spaced
 		// 12 apart.
-		if (nowCount >= 12 && nowCount % 2 == 0 && nowCount <= 30)
+		if (asw >= 12 && asw % 2 == 0 && asw <= 30)
 		{
-			int s = (nowCount - 12) / 4;
+			int s = (asw - 12) / 4;
 			int count = 4 + s;
 			int spd = 30 + 35 * s;
 			int addAngle = 100 / count;
 
-			if (nowCount % 4 == 0)
+			if (asw % 4 == 0)
 			{
 				// At tick 12 the fan starts at 230 and steps down to 230, 205, 180, 155.
 				int trueAngle = (180 + (count) * addAngle / 2);
@@ -226,28 +224,28 @@ public partial class brabeza41 : brabeza112
 				{
 					g_Eff eff = new g_Eff();
 
-					eff.Ex = x + BIT.mmCos(BIT.roundAngle(trueAngle)) * spd / 1000;
-					eff.Ey = y + BIT.mmSin(BIT.roundAngle(trueAngle)) * spd / 1000;
+					eff.fhi = ass + BIT.jug(BIT.juk(trueAngle)) * spd / 1000;
+					eff.fhj = ast + BIT.juf(BIT.juk(trueAngle)) * spd / 1000;
 
-					if (mtype == 244)
+					if (asp == 244)
 					{
-						eff.eType = 1;
+						eff.fhz = 1;
 					}
 
 					// A spark is kept, with sound, only when tileIsLoss returns 0 or 2 at its
 					// position.
-					int attack = Chip.mapLayer1.tileIsLoss(eff.Ex, eff.Ey);
+					int attack = brabeza48.lyz.ahl(eff.fhi, eff.fhj);
 
 					if (attack == 0 || attack == 2)
 					{
-						list_e2.Add(eff);
+						lfa.addElement(eff);
 
 						if (i % 2 == 0)
 						{
-							SoundManager.playSE(110, 0, eff.Ex, eff.Ey, volume_SE, flag_volume);
+							SoundManager.mxl(110, 0, eff.fhi, eff.fhj, atw, auv);
 						}
 
-						SoundManager.playSE(63, 0, eff.Ex, eff.Ey + 5, volume_SE, flag_volume);
+						SoundManager.mxl(63, 0, eff.fhi, eff.fhj + 5, atw, auv);
 					}
 
 					trueAngle -= addAngle;
@@ -256,7 +254,7 @@ public partial class brabeza41 : brabeza112
 
 			// Ticks 2 mod 4 fire the mirrored fan around 360, 15 farther out. At tick 14 the
 			// angles are 310, 335, 360, 385 before roundAngle.
-			if (nowCount % 4 == 2)
+			if (asw % 4 == 2)
 			{
 				spd = spd + 15;
 				int trueAngle = (360 - (count) * addAngle / 2);
@@ -264,69 +262,69 @@ public partial class brabeza41 : brabeza112
 				for (int i = 0; i < count; i++)
 				{
 					g_Eff eff = new g_Eff();
-					eff.Ex = x + BIT.mmCos(BIT.roundAngle(trueAngle)) * spd / 1000;
-					eff.Ey = y + BIT.mmSin(BIT.roundAngle(trueAngle)) * spd / 1000;
+					eff.fhi = ass + BIT.jug(BIT.juk(trueAngle)) * spd / 1000;
+					eff.fhj = ast + BIT.juf(BIT.juk(trueAngle)) * spd / 1000;
 
-					if (mtype == 244)
+					if (asp == 244)
 					{
-						eff.eType = 1;
+						eff.fhz = 1;
 					}
 
-					int attack = Chip.mapLayer1.tileIsLoss(eff.Ex, eff.Ey);
+					int attack = brabeza48.lyz.ahl(eff.fhi, eff.fhj);
 
 					if (attack == 0 || attack == 2)
 					{
-						list_e2.Add(eff);
+						lfa.addElement(eff);
 
 						if (i % 2 == 0)
 						{
-							SoundManager.playSE(110, 0, eff.Ex, eff.Ey, volume_SE, flag_volume);
+							SoundManager.mxl(110, 0, eff.fhi, eff.fhj, atw, auv);
 						}
 
-						SoundManager.playSE(63, 0, eff.Ex, eff.Ey + 5, volume_SE, flag_volume);
+						SoundManager.mxl(63, 0, eff.fhi, eff.fhj + 5, atw, auv);
 					}
 
 					trueAngle += addAngle;
 				}
 			}
 
-			if (flag == true && nowCount % 4 == 0)
+			if (lew == true && asw % 4 == 0)
 			{
-				BlueLaser.push(41, BlueLaser.defaultDir);
+				BlueLaser.dzy(41, BlueLaser.dzo);
 			}
 		}
 
-		if (nowCount >= actionRate && list_e2.Size() == 0)
+		if (asw >= asr && lfa.size() == 0)
 		{
 			removeEff();
 		}
 
 	}
 
-	private void EffGo3()
+	private void lhs()
 	{
-		for (int i = 0; i < list_e.Size(); i++)
+		for (int i = 0; i < lez.size(); i++)
 		{
-			g_Eff eff = (g_Eff)list_e.Get(i);
+			g_Eff eff = (g_Eff)lez.elementAt(i);
 
 			// addE advances the flame. On expiry it has a half chance to shake the screen and a
 			// quarter chance to play extra sounds.
-			eff.addE();
+			eff.fil();
 
-			if (eff.count >= eff.maxCount)
+			if (eff.fhx >= eff.fhy)
 			{
-				if (BIT.rand(2) == 0)
+				if (BIT.juo(2) == 0)
 				{
-					shakeScreen(5);
+					lta(5);
 				}
 
-				list_e.Delete(eff);
-				SoundManager.playSE(2, 0, eff.Ex, eff.Ey, volume_SE, flag_volume);
+				lez.removeElement(eff);
+				SoundManager.mxl(2, 0, eff.fhi, eff.fhj, atw, auv);
 
-				if (BIT.rand(4) == 0)
+				if (BIT.juo(4) == 0)
 				{
-					SoundManager.playSE(110, 1, eff.Ex, eff.Ey, volume_SE, flag_volume);
-					SoundManager.playSE(63, 0, eff.Ex, eff.Ey + 5, volume_SE, flag_volume);
+					SoundManager.mxl(110, 1, eff.fhi, eff.fhj, atw, auv);
+					SoundManager.mxl(63, 0, eff.fhi, eff.fhj + 5, atw, auv);
 				}
 
 				i--;
@@ -334,76 +332,76 @@ public partial class brabeza41 : brabeza112
 		}
 
 		// The camera shake ramps from 30 at tick 7 to 180 at tick 12.
-		if (nowCount >= 7 && nowCount <= 12 && flag_counter(1) == false)
+		if (asw >= 7 && asw <= 12 && lnd(1) == false)
 		{
-			camera.shake = (nowCount - 6) * 30;
+			camera.agp = (asw - 6) * 30;
 		}
 
-		if (nowCount >= 14 && nowCount <= 26)
+		if (asw >= 14 && asw <= 26)
 		{
 			// The aim point is locked on the target's position at tick 14, so later flames fall
 			// there even if the target moves.
-			if (nowCount == 14 && flag_counter(3) == false)
+			if (asw == 14 && lnd(3) == false)
 			{
-				py = target.y;
-				px = target.x;
-				saveX = camera.x;
-				saveY = camera.y;
+				asv = ley.biy;
+				asu = ley.bix;
+				saveX = camera.afm;
+				saveY = camera.afn;
 			}
 
-			if (flag_counter(1) == false)
+			if (lnd(1) == false)
 			{
 				camera.zoom = true;
 			}
 
 			// Extra screen shakes land at ticks 20 and 25.
-			if (nowCount > 15 && nowCount < 26 && nowCount % 5 == 0)
+			if (asw > 15 && asw < 26 && asw % 5 == 0)
 			{
-				shakeScreen(15);
+				lta(15);
 			}
 
 			// On odd ticks 17 to 25 it spawns BIT.rand_range(2, 4) flames scattered around the aim
 			// point, each starting three moveY steps above it.
-			if (nowCount > 15 && nowCount % 2 == 1 && nowCount <= 25)
+			if (asw > 15 && asw % 2 == 1 && asw <= 25)
 			{
-				int count = BIT.rand_range(2, 4);
+				int count = BIT.jur(2, 4);
 
 				for (int i = 0; i < count; i++)
 				{
 					g_Eff eff = new g_Eff();
-					eff.moveY = BIT.rand_range(25, 35);
-					eff.Ex = px + BIT.rand_between(0, 50);
-					eff.Ey = py - eff.moveY * 3 + BIT.rand_between(0, 20) + 5;
-					eff.eType = BIT.rand(fireImages.count);
-					eff.maxCount = 3;
+					eff.fhr = BIT.jur(25, 35);
+					eff.fhi = asu + BIT.juq(0, 50);
+					eff.fhj = asv - eff.fhr * 3 + BIT.juq(0, 20) + 5;
+					eff.fhz = BIT.juo(aue.lvt);
+					eff.fhy = 3;
 
-					list_e.Add(eff);
+					lez.addElement(eff);
 				}
 			}
 			
 			// Within ticks 14 to 26 this fires at ticks 19 and 25.
-			if (nowCount % 6 == 1)
+			if (asw % 6 == 1)
 			{
-				setBlue(0, target);
-				setFlagCounter(1, 6, 12, false);
+				avp(0, ley);
+				lsf(1, 6, 12, false);
 			}
 		}
 
-		if (nowCount == 27 && flag_counter(1) == false)
+		if (asw == 27 && lnd(1) == false)
 		{
-			camera.shake = 80;
+			camera.agp = 80;
 			camera.zoom = false;
 		}
 
 		// After the burst of 80 at tick 27, the shake steps down to 60, 40 and 20.
-		if (nowCount > 27 && nowCount <= 30 && flag_counter(1) == false)
+		if (asw > 27 && asw <= 30 && lnd(1) == false)
 		{
-			camera.shake = 80 - (nowCount - 27) * 20;
+			camera.agp = 80 - (asw - 27) * 20;
 		}
 
-		if (nowCount >= actionRate)
+		if (asw >= asr)
 		{
-			if (flag_counter(1) == false)
+			if (lnd(1) == false)
 			{
 				camera.zoom = false;
 			}
@@ -412,20 +410,20 @@ public partial class brabeza41 : brabeza112
 		}
 	}
 
-	private void EffGo4()
+	private void lht()
 	{
 		int aaa = 0;
 
-		for (; aaa < list_e2.Size(); aaa++)
+		for (; aaa < lfa.size(); aaa++)
 		{
-			g_Eff eff = (g_Eff)list_e2.Get(aaa);
-			eff.count++;
+			g_Eff eff = (g_Eff)lfa.elementAt(aaa);
+			eff.fhx++;
 			// Smoke drifts by moveY each tick and is removed once count reaches smokeImages.count.
-			eff.Ey += eff.moveY;
+			eff.fhj += eff.fhr;
 
-			if (eff.count >= smokeImages.count)
+			if (eff.fhx >= aug.lvt)
 			{
-				list_e2.DeleteAt(aaa);
+				lfa.removeElementAt(aaa);
 				aaa--;
 			}
 
@@ -433,47 +431,47 @@ public partial class brabeza41 : brabeza112
 
 		int a = 0;
 
-		while (a < list_e.Size())
+		while (a < lez.size())
 		{
-			g_Eff eff = (g_Eff)list_e.Get(a);
+			g_Eff eff = (g_Eff)lez.elementAt(a);
 
 			// Each flame spawns a smoke puff 30 above itself every tick, rising 4 per tick.
-			g_Eff gEff = new g_Eff(eff.Ex, eff.Ey - 30);
-			gEff.moveY = -4;
-			list_e2.Add(gEff);
+			g_Eff gEff = new g_Eff(eff.fhi, eff.fhj - 30);
+			gEff.fhr = -4;
+			lfa.addElement(gEff);
 
-			eff.addE();
+			eff.fil();
 
-			if (eff.count >= eff.maxCount)
+			if (eff.fhx >= eff.fhy)
 			{
-				if (BIT.rand(2) == 0)
+				if (BIT.juo(2) == 0)
 				{
-					shakeScreen(5);
+					lta(5);
 				}
 
-				list_e.Delete(eff);
+				lez.removeElement(eff);
 
-				if (BIT.rand(2) == 0)
+				if (BIT.juo(2) == 0)
 				{
 					// The impact sound variant is masg_shot + 1, or 0 when mtype is 228.
-					sbyte se = (sbyte)(masg_shot + 1);
+					sbyte se = (sbyte)(atr + 1);
 					
-					if (mtype == 228)
+					if (asp == 228)
 					{
 						se = 0;
 					}
 					
-					SoundManager.playSE(141, se, eff.Ex, eff.Ey, volume_SE, flag_volume);
+					SoundManager.mxl(141, se, eff.fhi, eff.fhj, atw, auv);
 				}
 				else
 				{
-					SoundManager.playSE(2, 0, eff.Ex, eff.Ey, volume_SE, flag_volume);
+					SoundManager.mxl(2, 0, eff.fhi, eff.fhj, atw, auv);
 				}
 
-				if (BIT.rand(2) == 0)
+				if (BIT.juo(2) == 0)
 				{
-					SoundManager.playSE(110, 1, eff.Ex, eff.Ey, volume_SE, flag_volume);
-					SoundManager.playSE(63, 0, eff.Ex, eff.Ey + 5, volume_SE, flag_volume);
+					SoundManager.mxl(110, 1, eff.fhi, eff.fhj, atw, auv);
+					SoundManager.mxl(63, 0, eff.fhi, eff.fhj + 5, atw, auv);
 				}
 
 				a--;
@@ -484,77 +482,77 @@ public partial class brabeza41 : brabeza112
 
 		// The camera is hidden for ticks 4 to 26. It is shown again only at tick 27 and only while
 		// flag_counter(1) is false.
-		if (nowCount >= 4 && nowCount <= 26)
+		if (asw >= 4 && asw <= 26)
 		{
 			camera.visible = false;
 		}
 
-		if (nowCount >= 7 && nowCount <= 12 && flag_counter(1) == false)
+		if (asw >= 7 && asw <= 12 && lnd(1) == false)
 		{
-			camera.shake = (nowCount - 6) * 40;
+			camera.agp = (asw - 6) * 40;
 		}
 
-		if (nowCount >= 14 && nowCount <= 26)
+		if (asw >= 14 && asw <= 26)
 		{
 
-			if (nowCount == 14 && flag_counter(3) == false)
+			if (asw == 14 && lnd(3) == false)
 			{ //火球の狙いを定めるカウンタフラグ
-				py = target.y;
-				px = target.x;
-				saveX = camera.x;
-				saveY = camera.y;
+				asv = ley.biy;
+				asu = ley.bix;
+				saveX = camera.afm;
+				saveY = camera.afn;
 			}
 
-			if (flag_counter(1) == false)
+			if (lnd(1) == false)
 			{
 				camera.zoom = true;
 			}
 
-			if (nowCount > 15 && nowCount < 26 && nowCount % 5 == 0)
+			if (asw > 15 && asw < 26 && asw % 5 == 0)
 			{
-				shakeScreen(15);
+				lta(15);
 			}
 
-			if (nowCount > 15 && nowCount % 2 == 1 && nowCount <= 25)
+			if (asw > 15 && asw % 2 == 1 && asw <= 25)
 			{
-				int c = BIT.rand_range(2, 4);
+				int c = BIT.jur(2, 4);
 
 				for (int i = 0; i < c; i++)
 				{
 					g_Eff efa = new g_Eff();
-					efa.moveY = BIT.rand_range(25, 35);
+					efa.fhr = BIT.jur(25, 35);
 
-					efa.Ex = px + BIT.rand_between(0, 50);
-					efa.Ey = py - efa.moveY * 3 + BIT.rand_between(0, 20) + 5;
-					efa.eType = BIT.rand(fireImages.count);
-					efa.maxCount = 3;
+					efa.fhi = asu + BIT.juq(0, 50);
+					efa.fhj = asv - efa.fhr * 3 + BIT.juq(0, 20) + 5;
+					efa.fhz = BIT.juo(aue.lvt);
+					efa.fhy = 3;
 
-					list_e.Add(efa);
+					lez.addElement(efa);
 				}
 			}
 
-			if (nowCount % 6 == 1)
+			if (asw % 6 == 1)
 			{
-				setBlue(0, target);
-				setFlagCounter(1, 6, 12, false);
+				avp(0, ley);
+				lsf(1, 6, 12, false);
 			}
 		}
 
-		if (nowCount == 27 && flag_counter(1) == false)
+		if (asw == 27 && lnd(1) == false)
 		{
-			camera.shake = 80;
+			camera.agp = 80;
 			camera.zoom = false;
 			camera.visible = true;
 		}
 
-		if (nowCount > 27 && nowCount <= 30 && flag_counter(1) == false)
+		if (asw > 27 && asw <= 30 && lnd(1) == false)
 		{
-			camera.shake = 80 - (nowCount - 27) * 20;
+			camera.agp = 80 - (asw - 27) * 20;
 		}
 
-		if (nowCount >= actionRate)
+		if (asw >= asr)
 		{
-			if (flag_counter(1) == false)
+			if (lnd(1) == false)
 			{
 				camera.zoom = false;
 			}
@@ -563,80 +561,80 @@ public partial class brabeza41 : brabeza112
 		}
 	}
 
-	private void EffGo5()
+	private void lhu()
 	{
-		for (int i = 0; i < list_e2.Size(); i++)
+		for (int i = 0; i < lfa.size(); i++)
 		{
-			g_Eff eff = (g_Eff)list_e2.Get(i);
+			g_Eff eff = (g_Eff)lfa.elementAt(i);
 
-			eff.addE();
+			eff.fil();
 
 			// eType 0 sparks are removed when count reaches 10; other types are removed at their
 			// own maxCount.
-			if (eff.eType == 0)
+			if (eff.fhz == 0)
 			{
-				if (eff.count / 2 >= 5)
+				if (eff.fhx / 2 >= 5)
 				{
-					list_e2.Delete(eff);
+					lfa.removeElement(eff);
 					i--;
 				}
 			}
-			else if (eff.count >= eff.maxCount)
+			else if (eff.fhx >= eff.fhy)
 			{
-				list_e2.Delete(eff);
+				lfa.removeElement(eff);
 				i--;
 			}
 		}
 
-		for (int i = 0; i < list_e.Size(); i++)
+		for (int i = 0; i < lez.size(); i++)
 		{
-			g_Eff eff = (g_Eff)list_e.Get(i);
+			g_Eff eff = (g_Eff)lez.elementAt(i);
 
-			eff.addE();
+			eff.fil();
 
 			// Burst shots keep positions multiplied by 1000, so spark positions are divided back
 			// down. maxCount is rand_range(8, 10) plus the random starting count, so the remaining
 			// life stays rand_range(8, 10).
-			if (eff.eType == 1 && nowCount % 4 == 0)
+			if (eff.fhz == 1 && asw % 4 == 0)
 			{
 				g_Eff gEff = new g_Eff();
-				gEff.Ex = eff.Ex / 1000;
-				gEff.Ey = eff.Ey / 1000;
-				gEff.eType = 1;
-				gEff.maxCount = BIT.rand_range(8, 10);
-				gEff.count = BIT.rand(3);
-				gEff.maxCount += gEff.count;
-				list_e2.Add(gEff);
+				gEff.fhi = eff.fhi / 1000;
+				gEff.fhj = eff.fhj / 1000;
+				gEff.fhz = 1;
+				gEff.fhy = BIT.jur(8, 10);
+				gEff.fhx = BIT.juo(3);
+				gEff.fhy += gEff.fhx;
+				lfa.addElement(gEff);
 			}
 
-			if (eff.count >= eff.maxCount)
+			if (eff.fhx >= eff.fhy)
 			{
-				shakeScreen(15);
-				list_e.Delete(eff);
+				lta(15);
+				lez.removeElement(eff);
 				i--;
 			}
 		}
 
 		// During the first 10 ticks, each tick has a half chance to emit a rising particle near
 		// the enemy.
-		if (nowCount <= 10 && BIT.rand(2) == 0)
+		if (asw <= 10 && BIT.juo(2) == 0)
 		{
 			g_Eff eff = new g_Eff();
-			eff.Ex = x + BIT.rand_int(10);
-			eff.Ey = y - 10 - BIT.rand(20);
-			eff.moveX = BIT.rand_int(3);
-			eff.moveY = -BIT.rand_range(3, 7);
-			list_e2.Add(eff);
+			eff.fhi = ass + BIT.jup(10);
+			eff.fhj = ast - 10 - BIT.juo(20);
+			eff.fhq = BIT.jup(3);
+			eff.fhr = -BIT.jur(3, 7);
+			lfa.addElement(eff);
 		}
 
 		// The first ring has 12 shots at 30 spacing for mtype 3. Otherwise it has 16 shots at 22
 		// spacing, because 360/16 truncates, so the last shot sits at 330.
-		if (nowCount == 15)
+		if (asw == 15)
 		{
-			shakeScreen(15);
+			lta(15);
 			int c = 12;
 
-			if (mtype != 3)
+			if (asp != 3)
 			{
 				c = 16;
 			}
@@ -649,26 +647,26 @@ public partial class brabeza41 : brabeza112
 
 				// Vertical speed uses half of shotSpeed, so the rings spread as flattened
 				// ellipses.
-				g_Eff eff = new g_Eff(x * 1000, y * 1000);
-				eff.moveX = BIT.mmCos(addAngle) * shotSpeed;
-				eff.moveY = BIT.mmSin(addAngle) * (shotSpeed / 2);
-				eff.maxCount = 7;
-				eff.eType = 0;
+				g_Eff eff = new g_Eff(ass * 1000, ast * 1000);
+				eff.fhq = BIT.jug(addAngle) * asz;
+				eff.fhr = BIT.juf(addAngle) * (asz / 2);
+				eff.fhy = 7;
+				eff.fhz = 0;
 
-				list_e.Add(eff);
+				lez.addElement(eff);
 
 				addAngle += 360 / c;
 			}
 		}
 
-		if (nowCount == 20)
+		if (asw == 20)
 		{
-			shakeScreen(15);
-			setFlagCounter(1, 6, 12, true);
+			lta(15);
+			lsf(1, 6, 12, true);
 			int c = 15;
 			int s = 16;
 
-			if (mtype != 3)
+			if (asp != 3)
 			{
 				s = 20;
 			}
@@ -679,24 +677,24 @@ public partial class brabeza41 : brabeza112
 			{
 				c %= 360;
 
-				g_Eff eff = new g_Eff(x * 1000, y * 1000);
-				eff.moveX = BIT.mmCos(c) * shotSpeed;
-				eff.moveY = BIT.mmSin(c) * (shotSpeed / 2);
-				eff.maxCount = 12;
-				eff.imageNo = BIT.rand(fireImages.count);
-				eff.eType = 1;
+				g_Eff eff = new g_Eff(ass * 1000, ast * 1000);
+				eff.fhq = BIT.jug(c) * asz;
+				eff.fhr = BIT.juf(c) * (asz / 2);
+				eff.fhy = 12;
+				eff.fib = BIT.juo(aue.lvt);
+				eff.fhz = 1;
 
-				list_e.Add(eff);
+				lez.addElement(eff);
 
 				c += 360 / s;
 			}
 		}
 
 		// Only when mtype is not 3, a third ring of 24 shots starts at 30 and is spaced 15 apart.
-		if (mtype != 3 && nowCount == 23)
+		if (asp != 3 && asw == 23)
 		{
-			shakeScreen(15);
-			setFlagCounter(1, 6, 12, true);
+			lta(15);
+			lsf(1, 6, 12, true);
 			int c = 30;
 			int s = 24;
 
@@ -704,14 +702,14 @@ public partial class brabeza41 : brabeza112
 			{
 				c %= 360;
 
-				g_Eff eff = new g_Eff(x * 1000, y * 1000);
-				eff.moveX = BIT.mmCos(c) * shotSpeed;
-				eff.moveY = BIT.mmSin(c) * (shotSpeed / 2);
-				eff.maxCount = 16;
-				eff.imageNo = BIT.rand(fireImages.count);
-				eff.eType = 1;
+				g_Eff eff = new g_Eff(ass * 1000, ast * 1000);
+				eff.fhq = BIT.jug(c) * asz;
+				eff.fhr = BIT.juf(c) * (asz / 2);
+				eff.fhy = 16;
+				eff.fib = BIT.juo(aue.lvt);
+				eff.fhz = 1;
 
-				list_e.Add(eff);
+				lez.addElement(eff);
 
 				c += 360 / s;
 			}
@@ -719,24 +717,24 @@ public partial class brabeza41 : brabeza112
 
 		// setBlue(1, …) is applied to every non-null entry of targetList, each looked up through
 		// g_Chara.find.
-		if (nowCount == 26)
+		if (asw == 26)
 		{
-			for (int i = 0; i < targetList.Size(); i++)
+			for (int i = 0; i < auz.size(); i++)
 			{
-				CharaRef charaRef = (CharaRef)targetList.Get(i);
+				CharaRef charaRef = (CharaRef)auz.elementAt(i);
 
 				if (charaRef != null)
 				{
-					g_Chara chara = g_Chara.find(charaRef.type, charaRef.id);
-					setBlue(1, chara);
+					g_Chara chara = g_Chara.bxe(charaRef.ely, charaRef.elz);
+					avp(1, chara);
 				}
 			}
 		}
 
 		// This pattern waits for both effect lists to empty before it ends.
-		if (nowCount >= actionRate && list_e.Size() == 0 && list_e2.Size() == 0)
+		if (asw >= asr && lez.size() == 0 && lfa.size() == 0)
 		{
-			if (flag_counter(1) == false)
+			if (lnd(1) == false)
 			{
 				camera.zoom = false;
 			}

@@ -7,6 +7,13 @@
  * asu/asv, ass/ast and ata/atb are all set before avt() is called.
  */
 using UnityEngine;
+using EffectManager = brabeza51;
+using GameScreen = brabeza48;
+using NewTest201 = brabeza201;
+using NewTest202 = brabeza202;
+using RandomHelper = brabeza27;
+using SoundManager = brabeza169;
+using UnitRPG = brabeza123;
 
 public partial class brabeza41 : brabeza112
 {

@@ -7,129 +7,135 @@
  * checks sets the timeline.
  */
 using UnityEngine;
+using Character = brabeza123;
+using EffectSpawner = brabeza51;
+using MathUtil = brabeza27;
+using Particle = brabeza201;
+using Projectile = brabeza202;
+using TargetInfo = brabeza187;
 
 public partial class brabeza41 : brabeza112
 {
-		private void UpdateExplosion()
+		private void lhv()
 		{
 			// Removing an expired spark shifts later items down, so i is stepped back to avoid
 			// skipping the next one.
-			for (int i = 0; i < lez.Count(); i++)
+			for (int i = 0; i < lez.size(); i++)
 			{
-				Particle spark = (Particle)lez.ElementAt(i);
-				spark.Update();
-				if (spark.Frame >= spark.MaxFrame)
+				Particle spark = (Particle)lez.elementAt(i);
+				spark.fil();
+				if (spark.fhx >= spark.fhy)
 				{
-					PlaySound(15);
-					lez.Remove(spark);
+					lta(15);
+					lez.removeElement(spark);
 					i--;
 				}
 			}
-			if (Tick == 7)
+			if (asw == 7)
 			{
-				PlaySound(15);
+				lta(15);
 				int count = 12;
 				// Skill 3 gets 12 sparks, spaced 360/12 = 30 degrees apart; other skills get 16,
 				// spaced 22 degrees because of integer division.
-				if (SkillId != 3)
+				if (asp != 3)
 				{
 					count = 16;
 				}
 				// angle is not reset for each source, so a later source's ring continues from
 				// where the previous one stopped, wrapped by the modulo.
 				int angle = 0;
-				for (int j = 0; j < lfa.Count(); j++)
+				for (int j = 0; j < lfa.size(); j++)
 				{
-					Particle source = (Particle)lfa.ElementAt(j);
+					Particle source = (Particle)lfa.elementAt(j);
 					for (int k = 0; k < count; k++)
 					{
 						angle %= 360;
 						// Source positions are scaled by 1000, the same scale InitExplosion uses
 						// for OriginX and OriginY.
-						Particle particle = new Particle(source.X * 1000, source.Y * 1000);
-						particle.SpeedX = MathUtil.Cos(angle) * Speed;
+						Particle particle = new Particle(source.fhi * 1000, source.fhj * 1000);
+						particle.fhq = MathUtil.jug(angle) * asz;
 						// Vertical speed uses half of Speed, which flattens the ring into a wide
 						// ellipse.
-						particle.SpeedY = MathUtil.Sin(angle) * (Speed / 2);
-						particle.MaxFrame = 7;
-						particle.State = 0;
-						lez.Add(particle);
+						particle.fhr = MathUtil.juf(angle) * (asz / 2);
+						particle.fhy = 7;
+						particle.fhz = 0;
+						lez.addElement(particle);
 						angle += 360 / count;
 					}
 				}
 			}
-			if (Tick == 12)
+			if (asw == 12)
 			{
-				PlaySound(15);
-				ShakeScreen(1, 6, 12, true);
+				lta(15);
+				lsf(1, 6, 12, true);
 				int angle2 = 15;
 				// The second ring starts at 15 degrees. It has 16 sparks 22 degrees apart for
 				// skill 3, otherwise 20 sparks 18 degrees apart, each with a random Delay.
 				int count2 = 16;
-				if (SkillId != 3)
+				if (asp != 3)
 				{
 					count2 = 20;
 				}
-				for (int l = 0; l < lfa.Count(); l++)
+				for (int l = 0; l < lfa.size(); l++)
 				{
-					Particle source2 = (Particle)lfa.ElementAt(l);
+					Particle source2 = (Particle)lfa.elementAt(l);
 					for (int m = 0; m < count2; m++)
 					{
 						angle2 %= 360;
-						Particle particle2 = new Particle(source2.X * 1000, source2.Y * 1000);
-						particle2.SpeedX = MathUtil.Cos(angle2) * Speed;
-						particle2.SpeedY = MathUtil.Sin(angle2) * (Speed / 2);
-						particle2.MaxFrame = 12;
-						particle2.Delay = MathUtil.Random(Template.MaxDelay);
-						particle2.State = 1;
-						lez.Add(particle2);
+						Particle particle2 = new Particle(source2.fhi * 1000, source2.fhj * 1000);
+						particle2.fhq = MathUtil.jug(angle2) * asz;
+						particle2.fhr = MathUtil.juf(angle2) * (asz / 2);
+						particle2.fhy = 12;
+						particle2.fib = MathUtil.juo(aue.lvt);
+						particle2.fhz = 1;
+						lez.addElement(particle2);
 						angle2 += 360 / count2;
 					}
 				}
 			}
-			if (Tick == 26)
+			if (asw == 26)
 			{
-				for (int n = 0; n < Targets.Count(); n++)
+				for (int n = 0; n < auz.size(); n++)
 				{
-					TargetInfo info = (TargetInfo)Targets.ElementAt(n);
+					TargetInfo info = (TargetInfo)auz.elementAt(n);
 					if (info != null)
 					{
-						Character target = Character.Find(info.Type, info.Id);
-						Damage(1, target);
+						Character target = Character.bxe(info.ely, info.elz);
+						avp(1, target);
 					}
 				}
 			}
 			// The effect ends only after Duration and after every spark has expired. Flag 1 leaves
 			// the owner's busy state untouched.
-			if (Tick >= Duration && lez.Count() == 0)
+			if (asw >= asr && lez.size() == 0)
 			{
-				if (!HasFlag(1))
+				if (!lnd(1))
 				{
-					Owner.IsBusy = false;
+					auu.bor = false;
 				}
 				removeEff();
 			}
 		}
 
-		private void InitExplosion()
+		private void lhw()
 		{
-			Duration = 25;
-			Speed = 5;
+			asr = 25;
+			asz = 5;
 			for (int i = 0; i < 16; i++)
 			{
 				Particle spark = new Particle();
-				spark.X = OriginX * 1000;
-				spark.Y = OriginY * 1000;
+				spark.fhi = ass * 1000;
+				spark.fhj = ast * 1000;
 				// 225*i/10 steps by 22.5 degrees with integer rounding: i=1 gives 22, i=2 gives
 				// 45, i=3 gives 67. Doubling SpeedX makes the burst twice as wide as it is tall.
-				spark.SpeedX = 2 * MathUtil.Cos(225 * i / 10) * Speed;
-				spark.SpeedY = MathUtil.Sin(225 * i / 10) * Speed;
-				spark.Frame = 0;
-				lez.Add(spark);
+				spark.fhq = 2 * MathUtil.jug(225 * i / 10) * asz;
+				spark.fhr = MathUtil.juf(225 * i / 10) * asz;
+				spark.fhx = 0;
+				lez.addElement(spark);
 			}
 		}
 
-		private void UpdateSpiral()
+		private void lhx()
 		{
 			// lfw grows by 5 each tick and is divided by 1024 when used, so the spawn radius
 			// widens slowly outward.
@@ -141,7 +147,7 @@ public partial class brabeza41 : brabeza112
 			{
 				for (int i = 0; i < lfv.Length; i++)
 				{
-					EffectSpawner.Spawn(166, 0, 2 * MathUtil.Cos(lfv[i]) * lfw / 1024 + OriginX, MathUtil.Sin(lfv[i]) * lfw / 1024 + OriginY, Layer, Parent);
+					EffectSpawner.mxl(166, 0, 2 * MathUtil.jug(lfv[i]) * lfw / 1024 + ass, MathUtil.juf(lfv[i]) * lfw / 1024 + ast, atw, auv);
 					lfv[i] += 15;
 					if (lfv[i] > 360)
 					{
@@ -157,247 +163,247 @@ public partial class brabeza41 : brabeza112
 			}
 		}
 
-		private void UpdateMeteor()
+		private void lhy()
 		{
-			for (int i = 0; i < lfa.Count(); i++)
+			for (int i = 0; i < lfa.size(); i++)
 			{
-				Particle smoke = (Particle)lfa.ElementAt(i);
-				smoke.Update();
-				if (smoke.Frame >= smoke.MaxFrame)
+				Particle smoke = (Particle)lfa.elementAt(i);
+				smoke.fil();
+				if (smoke.fhx >= smoke.fhy)
 				{
-					lfa.Remove(smoke);
+					lfa.removeElement(smoke);
 					i--;
 				}
 			}
-			for (int j = 0; j < lez.Count(); j++)
+			for (int j = 0; j < lez.size(); j++)
 			{
-				Particle meteor = (Particle)lez.ElementAt(j);
+				Particle meteor = (Particle)lez.elementAt(j);
 				// A meteor only counts frames while it is inside its Delay; Update runs only once
 				// Frame reaches Delay.
-				if (meteor.Frame >= meteor.Delay)
+				if (meteor.fhx >= meteor.fib)
 				{
-					if (SkillId == 230)
+					if (asp == 230)
 					{
-						Particle trail = new Particle(meteor.X, meteor.Y - 25);
-						trail.SpeedY = -4;
-						trail.Frame = MathUtil.Random(2);
-						trail.MaxFrame = 6;
-						lfa.Add(trail);
+						Particle trail = new Particle(meteor.fhi, meteor.fhj - 25);
+						trail.fhr = -4;
+						trail.fhx = MathUtil.juo(2);
+						trail.fhy = 6;
+						lfa.addElement(trail);
 					}
-					meteor.Update();
+					meteor.fil();
 				}
 				else
 				{
-					meteor.Frame++;
+					meteor.fhx++;
 				}
 				// State 0 is the fall. When MaxFrame is reached the meteor stops, switches to
 				// state 1 with a new 10 to 12 frame life, and spawns landing effects.
-				if (meteor.State == 0)
+				if (meteor.fhz == 0)
 				{
-					if (meteor.Frame >= meteor.MaxFrame)
+					if (meteor.fhx >= meteor.fhy)
 					{
-						meteor.SpeedY = 0;
-						meteor.State = 1;
-						meteor.MaxFrame = MathUtil.RandomRange(10, 12);
-						meteor.Frame = 0;
-						EffectSpawner.Spawn(17, MathUtil.RandomRange(20, 30), meteor.X, meteor.Y, Layer, Parent);
-						if (MathUtil.Random(2) == 0)
+						meteor.fhr = 0;
+						meteor.fhz = 1;
+						meteor.fhy = MathUtil.jur(10, 12);
+						meteor.fhx = 0;
+						EffectSpawner.mxl(17, MathUtil.jur(20, 30), meteor.fhi, meteor.fhj, atw, auv);
+						if (MathUtil.juo(2) == 0)
 						{
-							EffectSpawner.Spawn(110, 2, meteor.X, meteor.Y, Layer, Parent);
+							EffectSpawner.mxl(110, 2, meteor.fhi, meteor.fhj, atw, auv);
 						}
 					}
 				}
-				else if (meteor.State == 1 && meteor.Frame == meteor.MaxFrame)
+				else if (meteor.fhz == 1 && meteor.fhx == meteor.fhy)
 				{
-					EffectSpawner.Spawn(14, 0, meteor.X, meteor.Y, Layer, Parent);
-					lez.Remove(meteor);
+					EffectSpawner.mxl(14, 0, meteor.fhi, meteor.fhj, atw, auv);
+					lez.removeElement(meteor);
 					j--;
 				}
 			}
-			if (Tick <= 25 && MathUtil.Random(4) == 0)
+			if (asw <= 25 && MathUtil.juo(4) == 0)
 			{
 				Particle smoke2 = new Particle();
-				smoke2.X = OriginX + MathUtil.RandomSigned(15);
-				smoke2.Y = OriginY - MathUtil.Random(20);
-				smoke2.SpeedX = MathUtil.RandomSigned(3);
-				smoke2.SpeedY = -MathUtil.RandomRange(3, 7);
-				smoke2.MaxFrame = 10;
-				lfa.Add(smoke2);
+				smoke2.fhi = ass + MathUtil.jup(15);
+				smoke2.fhj = ast - MathUtil.juo(20);
+				smoke2.fhq = MathUtil.jup(3);
+				smoke2.fhr = -MathUtil.jur(3, 7);
+				smoke2.fhy = 10;
+				lfa.addElement(smoke2);
 			}
-			if (SkillId == 230 && Tick >= 16 && Tick < 20)
+			if (asp == 230 && asw >= 16 && asw < 20)
 			{
 				Particle meteor2 = new Particle();
-				meteor2.SpeedY = MathUtil.RandomRange(30, 40);
-				meteor2.Size = MathUtil.RandomRange(25, 35);
-				meteor2.Delay = 10;
-				meteor2.X = Owner.X + MathUtil.RandomSigned(GameCanvas.Width / 2);
+				meteor2.fhr = MathUtil.jur(30, 40);
+				meteor2.fhw = MathUtil.jur(25, 35);
+				meteor2.fib = 10;
+				meteor2.fhi = auu.bix + MathUtil.jup(brabeza149.dkz / 2);
 				// Starting height is four SpeedY steps plus 60 above the owner. MaxFrame adds 5
 				// frames, the Delay and a random extra to that.
-				meteor2.Y = Owner.Y - meteor2.SpeedY * 4 - 60;
-				meteor2.State = 0;
-				meteor2.MaxFrame = 5 + meteor2.Delay + MathUtil.Random(3);
-				lez.Add(meteor2);
+				meteor2.fhj = auu.biy - meteor2.fhr * 4 - 60;
+				meteor2.fhz = 0;
+				meteor2.fhy = 5 + meteor2.fib + MathUtil.juo(3);
+				lez.addElement(meteor2);
 			}
-			if (Tick == 20)
+			if (asw == 20)
 			{
-				PlaySound(15);
-				for (int k = 0; k < Targets.Count(); k++)
+				lta(15);
+				for (int k = 0; k < auz.size(); k++)
 				{
-					TargetInfo info = (TargetInfo)Targets.ElementAt(k);
+					TargetInfo info = (TargetInfo)auz.elementAt(k);
 					if (info == null)
 					{
 						continue;
 					}
-					Character target = Character.Find(info.Type, info.Id);
+					Character target = Character.bxe(info.ely, info.elz);
 					if (target != null)
 					{
 						Particle meteor3 = new Particle();
-						meteor3.SpeedY = MathUtil.RandomRange(30, 40);
-						meteor3.Size = MathUtil.RandomRange(25, 35);
-						meteor3.MaxFrame = 4;
-						meteor3.X = target.X;
+						meteor3.fhr = MathUtil.jur(30, 40);
+						meteor3.fhw = MathUtil.jur(25, 35);
+						meteor3.fhy = 4;
+						meteor3.fhi = target.bix;
 						// With SpeedY 35 and MaxFrame 4, the meteor starts 140 above the target
 						// plus a random 0 to 4. Damage follows four ticks later, at Tick 24.
-						meteor3.Y = target.Y - meteor3.SpeedY * meteor3.MaxFrame + MathUtil.Random(5);
-						meteor3.State = 0;
-						lez.Add(meteor3);
+						meteor3.fhj = target.biy - meteor3.fhr * meteor3.fhy + MathUtil.juo(5);
+						meteor3.fhz = 0;
+						lez.addElement(meteor3);
 					}
 				}
-				if (!HasFlag(1))
+				if (!lnd(1))
 				{
 					for (int l = 0; l < 5; l++)
 					{
 						Particle meteor4 = new Particle();
-						meteor4.SpeedY = MathUtil.RandomRange(30, 40);
-						meteor4.Size = MathUtil.RandomRange(25, 35);
+						meteor4.fhr = MathUtil.jur(30, 40);
+						meteor4.fhw = MathUtil.jur(25, 35);
 						// Delays of 0, 3, 6, 9 and 12 stagger the five extra meteors.
-						meteor4.Delay = l * 3;
-						meteor4.X = Owner.X + MathUtil.RandomSigned(GameCanvas.Width / 2);
-						meteor4.Y = Owner.Y - meteor4.SpeedY * 4 - 60;
-						meteor4.State = 0;
-						meteor4.MaxFrame = 5 + meteor4.Delay + MathUtil.Random(3);
-						lez.Add(meteor4);
+						meteor4.fib = l * 3;
+						meteor4.fhi = auu.bix + MathUtil.jup(brabeza149.dkz / 2);
+						meteor4.fhj = auu.biy - meteor4.fhr * 4 - 60;
+						meteor4.fhz = 0;
+						meteor4.fhy = 5 + meteor4.fib + MathUtil.juo(3);
+						lez.addElement(meteor4);
 					}
 				}
 			}
-			if (Tick == 24)
+			if (asw == 24)
 			{
-				ShakeScreen(1, 6, 12, true);
-				for (int m = 0; m < Targets.Count(); m++)
+				lsf(1, 6, 12, true);
+				for (int m = 0; m < auz.size(); m++)
 				{
-					TargetInfo info2 = (TargetInfo)Targets.ElementAt(m);
+					TargetInfo info2 = (TargetInfo)auz.elementAt(m);
 					if (info2 == null)
 					{
 						continue;
 					}
-					Character target2 = Character.Find(info2.Type, info2.Id);
-					Damage(1, target2);
+					Character target2 = Character.bxe(info2.ely, info2.elz);
+					avp(1, target2);
 				}
 			}
-			if (Tick >= Duration && lez.Count() == 0)
+			if (asw >= asr && lez.size() == 0)
 			{
 				removeEff();
 			}
 		}
 
-		private void UpdateShot()
+		private void lhz()
 		{
 			int index = 0;
 			Particle smoke;
-			for (; index < lfa.Count(); index++)
+			for (; index < lfa.size(); index++)
 			{
-				smoke = (Particle)lfa.ElementAt(index);
-				smoke.Update();
+				smoke = (Particle)lfa.elementAt(index);
+				smoke.fil();
 				// Smoke is dropped once Frame reaches 10, since Frame/2 >= 5.
-				if (smoke.Frame / 2 >= 5)
+				if (smoke.fhx / 2 >= 5)
 				{
-					lfa.Remove(smoke);
+					lfa.removeElement(smoke);
 					index--;
 				}
 			}
 			int shotIndex = 0;
-			while (shotIndex < lez.Count())
+			while (shotIndex < lez.size())
 			{
-				Projectile shot = (Projectile)lez.ElementAt(shotIndex);
-				shot.Update();
-				Particle trail = new Particle(shot.X, shot.Y);
-				trail.SpeedX = MathUtil.RandomSigned(3);
-				trail.SpeedY = -MathUtil.RandomRange(3, 7);
+				Projectile shot = (Projectile)lez.elementAt(shotIndex);
+				shot.fjj();
+				Particle trail = new Particle(shot.fir, shot.fis);
+				trail.fhq = MathUtil.jup(3);
+				trail.fhr = -MathUtil.jur(3, 7);
 				// Every live shot adds one trail particle per tick, so lfa cannot empty while a
 				// shot is still in flight.
-				lfa.Add(trail);
-				if (shot.Step == shot.TotalSteps)
+				lfa.addElement(trail);
+				if (shot.fiv == shot.fiu)
 				{
-					if (!HasFlag(2))
+					if (!lnd(2))
 					{
-						Damage(1, ley);
+						avp(1, ley);
 					}
-					if (SkillId == 231)
+					if (asp == 231)
 					{
 						// Without flag 3 and with the target within 60 of the owner, two effects
 						// spawn on either side of the impact. Otherwise both are offset behind the
 						// shot by Direction and shifted up or down by the sign of DirY.
-						if (!HasFlag(3) && Character.Distance(Owner.X, Owner.Y, ley.X, ley.Y) < 60)
+						if (!lnd(3) && Character.bxc(auu.bix, auu.biy, ley.bix, ley.biy) < 60)
 						{
-							EffectSpawner.Spawn(142, 1, shot.X - 30, shot.Y + 8, Layer, Parent);
-							EffectSpawner.Spawn(142, 1, shot.X + 30, shot.Y + 8, Layer, Parent);
+							EffectSpawner.mxl(142, 1, shot.fir - 30, shot.fis + 8, atw, auv);
+							EffectSpawner.mxl(142, 1, shot.fir + 30, shot.fis + 8, atw, auv);
 						}
 						else
 						{
 							int side = 1;
-							if (shot.DirY < 0)
+							if (shot.fiy < 0)
 							{
 								side = -1;
 							}
-							if (shot.DirY == 0)
+							if (shot.fiy == 0)
 							{
 								side = 0;
 							}
-							EffectSpawner.Spawn(142, 0, shot.X - 40 * Direction, shot.Y + 8 - side * 15, Layer, Parent);
-							EffectSpawner.Spawn(142, 1, shot.X - 20 * Direction, shot.Y + 8 - side * 7, Layer, Parent);
+							EffectSpawner.mxl(142, 0, shot.fir - 40 * ath, shot.fis + 8 - side * 15, atw, auv);
+							EffectSpawner.mxl(142, 1, shot.fir - 20 * ath, shot.fis + 8 - side * 7, atw, auv);
 						}
 					}
-					EffectSpawner.Spawn(88, 0, shot.X, shot.Y + 8, Layer, Parent);
-					ShakeScreen(2, 6, 12, true);
-					lez.Remove(shot);
+					EffectSpawner.mxl(88, 0, shot.fir, shot.fis + 8, atw, auv);
+					lsf(2, 6, 12, true);
+					lez.removeElement(shot);
 					// The decrement cancels the increment that follows, so the item that moves
 					// into this index is not skipped.
 					shotIndex--;
 				}
 				shotIndex++;
 			}
-			if (Tick <= 15 && MathUtil.Random(4) == 0)
+			if (asw <= 15 && MathUtil.juo(4) == 0)
 			{
 				Particle smoke2 = new Particle();
-				smoke2.X = OriginX + MathUtil.RandomSigned(15);
-				smoke2.Y = OriginY - MathUtil.Random(20);
-				smoke2.SpeedX = MathUtil.RandomSigned(3);
-				smoke2.SpeedY = -MathUtil.RandomRange(3, 7);
-				lfa.Add(smoke2);
+				smoke2.fhi = ass + MathUtil.jup(15);
+				smoke2.fhj = ast - MathUtil.juo(20);
+				smoke2.fhq = MathUtil.jup(3);
+				smoke2.fhr = -MathUtil.jur(3, 7);
+				lfa.addElement(smoke2);
 			}
-			if (Tick == 18)
+			if (asw == 18)
 			{
 				// Without flag 2 the aim point is taken from ley's current position; with it set,
 				// the existing TargetX and TargetY are used.
-				if (!HasFlag(2))
+				if (!lnd(2))
 				{
-					TargetX = ley.X;
-					TargetY = ley.Y;
+					asu = ley.bix;
+					asv = ley.biy;
 				}
 				Projectile newShot = new Projectile();
 				// The shot starts 75 units ahead of the origin in the facing Direction, and the
 				// deltas are measured from that start point.
-				int deltaX = TargetX - (OriginX + Direction * 75);
-				int deltaY = TargetY - OriginY;
-				newShot = SetupProjectile(deltaX, deltaY, newShot, OriginX + Direction * 75, OriginY, TargetX, TargetY);
-				lez.Add(newShot);
-				ShakeScreen(2, 6, 12, true);
-				EffectSpawner.Spawn(110, 2, newShot.X, newShot.Y, Layer, Parent);
-				EffectSpawner.Spawn(110, 2, newShot.X, newShot.Y, Layer, Parent);
+				int deltaX = asu - (ass + ath * 75);
+				int deltaY = asv - ast;
+				newShot = avl(deltaX, deltaY, newShot, ass + ath * 75, ast, asu, asv);
+				lez.addElement(newShot);
+				lsf(2, 6, 12, true);
+				EffectSpawner.mxl(110, 2, newShot.fir, newShot.fis, atw, auv);
+				EffectSpawner.mxl(110, 2, newShot.fir, newShot.fis, atw, auv);
 			}
 			// Only the smoke list is checked here, which is enough because a flying shot keeps
 			// refilling it.
-			if (Tick >= Duration && lfa.Count() == 0)
+			if (asw >= asr && lfa.size() == 0)
 			{
 				removeEff();
 			}

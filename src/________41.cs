@@ -8,7 +8,6 @@
  * while anything is still in flight; the last three routines keep no lists and act on single
  * frames or at the end.
  */
-using Mod;
 
 public partial class brabeza41 : brabeza112
 {
@@ -32,7 +31,7 @@ public partial class brabeza41 : brabeza112
 			missile.fjj();
 			// When asp is 232 and lxd is false, an extra fixed entry (fhy 7, fhz 1) is added at
 			// the missile on even frames only.
-			if (this.asp == 232 && this.asw % 2 == 0 && !global::________48.lxd)
+			if (this.asp == 232 && this.asw % 2 == 0 && !________48.lxd)
 			{
 				________201 glow = new ________201();
 				glow.fhi = missile.fir;
@@ -149,7 +148,7 @@ public partial class brabeza41 : brabeza112
 		{
 			________202 missile = (________202)this.lez.edh(j);
 			missile.fjj();
-			if (this.asp == 234 && !global::________48.lxd)
+			if (this.asp == 234 && !________48.lxd)
 			{
 				________201 glow = new ________201();
 				glow.fhi = missile.fir;
@@ -170,7 +169,7 @@ public partial class brabeza41 : brabeza112
 				this.lsf(5, 6, 12, true);
 				// Arrival here sets agp, calls lsf and three mxl effects, then removes the missile
 				// with no snapping or hold.
-				global::________104.agp = ________27.jur(6, 12);
+				________104.agp = ________27.jur(6, 12);
 				________51.mxl(18, 0, missile.fir, missile.fis, this.atw, this.auv);
 				________51.mxl(63, 0, missile.fir, missile.fis, this.atw, this.auv);
 				________51.mxl(110, 0, missile.fir, missile.fis, this.atw, this.auv);
@@ -200,7 +199,7 @@ public partial class brabeza41 : brabeza112
 		}
 		// Volleys always fire on frames 15 and 20. When asp is 234 and lxd is false they also fire
 		// on 12 and 17, giving four volleys instead of two.
-		if (this.asw == 15 || this.asw == 20 || ((this.asw == 12 || this.asw == 17) && this.asp == 234 && !global::________48.lxd))
+		if (this.asw == 15 || this.asw == 20 || ((this.asw == 12 || this.asw == 17) && this.asp == 234 && !________48.lxd))
 		{
 			this.lta(15);
 			// One start point per volley, 160 above ast and offset by ath * 40, is shared by every
@@ -436,7 +435,7 @@ public partial class brabeza41 : brabeza112
 			}
 			// Frame 16 hits every valid auz victim with two mxl effects and avp(1), then sets agp
 			// to 10 and, if lnd(1) is false, moves auu down by 4 on biy.
-			global::________104.agp = 10;
+			________104.agp = 10;
 			if (!this.lnd(1))
 			{
 				this.auu.biy += 4;

@@ -1,9 +1,9 @@
 /*
  * Class 104, the map and its camera: the camera's place afm/afn, the screen shake agp (the picture
- * jumps by up to agp pixels and calms down), the map scale agh, the mode agu and the things lying
- * on the map afl (201 points that can be picked up). A map is a grid of 24 pixel tiles aha, agw
- * wide: ahl tells the tile at a point (0 air, 1 ground, 2 ledge; below the grid is ground), ahw
- * whether the map is a town.
+ * jumps by up to agp pixels and calms down; zoom and visible are set by 41's fire rain), the map
+ * scale agh, the mode agu and the things lying on the map afl (201 points that can be picked up). A
+ * map is a grid of 24 pixel tiles aha, agw wide: ahl tells the tile at a point (0 air, 1 ground, 2
+ * ledge; below the grid is ground), ahw whether the map is a town.
  */
 public class brabeza104
 {
@@ -13,6 +13,8 @@ public class brabeza104
     public static int agh = 1;
     public static int agp;
     public static int agu;
+    public static bool zoom;
+    public static bool visible = true;
     public sbyte[] aha;
     public int agw;
     public bool agx;

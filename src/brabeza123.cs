@@ -1,11 +1,11 @@
 /*
  * Class 123, a character on the map: id bib and kind bnj, position bix/biy, height bjk and lift
  * bjc, its own move bjh/bji and knock back bkh, hit points blc, state blp (4 dying), facing blq/blr
- * (0 left, 2 right), busy flags bor/bot, mount bmv and buffs bpl (MainBuff). update moves it and
- * its buffs (dropping ended ones) and paint draws it as a box of its size between its buffs' back
- * and front passes; bzy puts it in a state (MainBuff 2057). bxe finds a character by kind and id
- * among 51's characters, bxc and bxd measure distances; a character that is no longer on the map
- * is invalid (bxi).
+ * (0 left, 2 right), busy flags bor/bot (and isGetting, isRandomAttack for 41's boss moves), mount
+ * bmv and buffs bpl (MainBuff). update moves it and its buffs (dropping ended ones) and paint draws
+ * it as a box of its size between its buffs' back and front passes; bzy puts it in a state
+ * (MainBuff 2057). bxe finds a character by kind and id among 51's characters, bxc and bxd measure
+ * distances; a character that is no longer on the map is invalid (bxi).
  */
 public class brabeza123
 {
@@ -18,7 +18,9 @@ public class brabeza123
     public int bji;
     public int bjj = 30;
     public int bjk = 50;
+    public int bjl = 2;
     public int bjn;
+    public int bjq;
     public int bjs;
     public int bjt;
     public int bkh;
@@ -31,12 +33,17 @@ public class brabeza123
     public brabeza198 bmv;
     public int bnj;
     public int bnk;
+    public int bnf;
     public int bnm = -1;
     public int bnu;
     public int bod;
     public bool bor;
     public bool bot;
     public bool bou;
+    public bool bov = true;
+    public bool isGetting;
+    public bool isRandomAttack;
+    public object bpi;
     public MyVector bpl = new MyVector();
 
     public virtual void update()
@@ -72,12 +79,21 @@ public class brabeza123
         {
             ((MainBuff)bpl.edh(i)).paint(g, bix, biy);
         }
-        g.dgu(blp == 4 ? 8421504 : bnj == 1 ? 16711680 : 255);
-        g.dgj(bix - bjj / 2, biy - bjc - bjk, bjj, bjk);
+        bxw(g, bix, biy, bjq, blr, false);
         for (int i = 0; i < bpl.edg(); i++)
         {
             ((MainBuff)bpl.edh(i)).paintFront(g, bix, biy, this);
         }
+    }
+
+    public void bxw(brabeza144 g, int x, int y, int frame, int transform, bool shadow)
+    {
+        g.dgu(blp == 4 ? 8421504 : bnj == 1 ? 16711680 : 255);
+        g.dgj(x - bjj / 2, y - bjc - bjk, bjj, bjk);
+    }
+
+    public void bwx()
+    {
     }
 
     public void bzy(int state, int time)

@@ -1,14 +1,18 @@
 /*
  * Class 144, the graphics the game paints with: a colour, a translation and a clip, drawing
  * rectangles, lines, arcs, images and regions of images through Unity's GUI and GL. Anchors are
- * J2ME's (1 centre x, 2 centre y, 8 right, 32 bottom); transforms 2, 1 mirror and 5, 6 turn by 90
- * degrees.
+ * J2ME's (1 centre x, 2 centre y, 4 left del, 8 right dem, 16 top den, 32 bottom deo); transforms
+ * 2, 1 mirror and 5, 6 turn by 90 degrees.
  */
 using System;
 using UnityEngine;
 
 public class brabeza144
 {
+    public const int del = 4;
+    public const int dem = 8;
+    public const int den = 16;
+    public const int deo = 32;
     public int dgo;
     public int dgp;
     private Color dgq = new Color(0, 0, 0);

@@ -1,7 +1,8 @@
 /*
  * Class 202, a path: position fir/fis, end fiz/fja, speed fix/fiy per step, step fiv of fiu, a
  * delay fit past the end, the transform fiq, kind fiw, extras fjb/fje/fjf, a done flag fip and the
- * target fjg. fjj takes one step; fji takes one and stops at the end.
+ * target fjg; rT and nonAttack (41's missiles: hit at the end, ticks kept past it). fjj takes one
+ * step; fji takes one and stops at the end.
  */
 public class brabeza202
 {
@@ -21,6 +22,8 @@ public class brabeza202
     public int fje;
     public int fjf;
     public brabeza123 fjg;
+    public int rT;
+    public int nonAttack;
 
     public brabeza202()
     {

@@ -2,8 +2,8 @@
  * Class 51, the game screen's effect manager: the live effects mqi (updated and painted by the
  * canvas each frame), the characters on the map mqc with the player's own mpy and the focus mpz,
  * and the HUD's effect entries mtu. mxl, mxk, mxm and mxo spawn a small effect (39) with a place,
- * a lifetime, an end point or a target; mxy a floating number (38), myr a mark on the ground under
- * the characters.
+ * a lifetime, an end point or a target; mxt a skill effect (41) from x, y at a target; mxy a
+ * floating number (38), myr a mark on the ground under the characters.
  */
 public class brabeza51
 {
@@ -38,6 +38,17 @@ public class brabeza51
     {
         brabeza39 effect = new brabeza39((short)type, (sbyte)sub, x, y, (short)id, (sbyte)kind, (sbyte)dir, obj, 0);
         if (!effect.auc)
+        {
+            mqi.ede(effect);
+        }
+    }
+
+    public static void mxt(int type, brabeza123 caster, brabeza187 target, int x, int y)
+    {
+        MyVector vec = new MyVector();
+        vec.ede(target);
+        brabeza41 effect = new brabeza41(type, 0, caster, vec, x, y);
+        if (effect.CreateEffectSkill())
         {
             mqi.ede(effect);
         }
