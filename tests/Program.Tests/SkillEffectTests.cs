@@ -1,0 +1,56 @@
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+public class SkillEffectTests
+{
+    [Fact]
+    public void DashSkillCarriesItsCasterToTheTargetHitsItAndEnds()
+    {
+        // Sounds play through the AudioSource beside Main, as under the host.
+        GameObject host = new GameObject("Main");
+        host.AddComponent<AudioSource>();
+        Main.main = host.AddComponent<Main>();
+        brabeza51.mqi.edn();
+        brabeza51.mqc.edn();
+        brabeza123 caster = new brabeza123 { bib = 1, bix = 100, biy = 200 };
+        brabeza123 target = new brabeza123 { bib = 2, bnj = 1, bix = 190, biy = 200 };
+        brabeza51.mpy = caster;
+        brabeza51.mqc.ede(target);
+        // 51.mxt builds the 41 from a hit record of the target and keeps it when CreateEffectSkill
+        // accepts it: skill 29 (lku) makes the caster busy and plans a 90 px dash in 20 px steps.
+        brabeza51.mxt(29, caster, new brabeza187 { ely = 1, elz = 2 }, caster.bix, caster.biy);
+        brabeza41 dash = (brabeza41)brabeza51.mqi.edh(0);
+        Assert.Equal((1, 4, 22), (brabeza51.mqi.edg(), dash.asr, dash.ata));
+        Assert.True(caster.bor);
+        // The canvas updates and paints it with the characters: it draws its sheet (img/8) at the
+        // caster, who moves 22 px a frame.
+        brabeza48 canvas = new brabeza48();
+        for (int frame = 1; frame <= 4; frame++)
+        {
+            canvas.mbf();
+            FrameRecord.Take();
+            canvas.mbs(new brabeza144());
+            Assert.Single(FrameRecord.Take(), l => l.StartsWith("texture res/img/8 "));
+            Assert.Equal(100 + 22 * (frame - 1), caster.bix);
+        }
+        // Its last step (asw 4, run directly to see what it spawns before the 39s run): it stops
+        // the caster, plays sound 9, hits the target (a 39 of kind 2 on it and a knock back),
+        // spawns 39s 26 and 93 and removes itself; the next frame drops it.
+        caster.update();
+        dash.update();
+        Assert.True(dash.auc);
+        Assert.False(caster.bor);
+        Assert.Equal((188, 0), (caster.bix, caster.bjh));
+        Assert.Contains("sound sound/9", FrameRecord.Take());
+        Assert.NotEqual(0, target.bkh);
+        IEnumerable<int> spawned = Enumerable.Range(1, brabeza51.mqi.edg() - 1).Select(i => ((brabeza39)brabeza51.mqi.edh(i)).asp);
+        Assert.Equal(new[] { 2, 26, 93 }, spawned);
+        canvas.mbf();
+        Assert.False(brabeza51.mqi.contains(dash));
+        brabeza51.mpy = null;
+        brabeza51.mqi.edn();
+        brabeza51.mqc.edn();
+    }
+}
