@@ -51,6 +51,7 @@ public class brabeza123
         for (int i = 0; i < bpl.edg(); i++)
         {
             MainBuff buff = (MainBuff)bpl.edh(i);
+            buff.owner = this;
             buff.update();
             if (buff.isEnd)
             {

@@ -16,7 +16,9 @@ public class BuffTests
         {
             short type = (short)f.GetValue(null);
             brabeza123 owner = new brabeza123 { bix = 100, biy = 200 };
-            MainBuff buff = new MainBuff(type) { owner = owner };
+            // Created with its type and put on its owner (type 2060's back pass draws at owner, which
+            // MainBuff never sets: the owner's update sets it, SLIPS MainBuff.cs:618).
+            MainBuff buff = new MainBuff(type);
             brabeza48.lyb = 5000;
             buff.setTime(1000);
             owner.bpl.ede(buff);
