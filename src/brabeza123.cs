@@ -95,6 +95,7 @@ public class brabeza123
 
     public void bwx()
     {
+        // 41's lsx calls it on each step of a fall; nothing in the first commit says what it does.
     }
 
     public void bzy(int state, int time)
