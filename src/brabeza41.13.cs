@@ -89,7 +89,6 @@ public partial class brabeza41 : brabeza112
     private void lsb() { }
     private void lsc() { }
     private void lsy() { }
-    private void lta(int id) { }
     private void ltb() { }
     private void ltc() { }
     private void ltd(brabeza144 g) { }
@@ -103,7 +102,4 @@ public partial class brabeza41 : brabeza112
     private void ltl(brabeza144 g) { }
     private void ltm(brabeza144 g) { }
     private void ltn(brabeza144 g) { }
-    private void lto(MyVector vec, brabeza123 caster, bool all) { }
-    private bool ltr(brabeza187 hit, brabeza123 target, brabeza123 caster, brabeza123 attached) { return false; }
-    private int ltu(brabeza187 hit, brabeza123 target, brabeza123 caster, brabeza123 attached) { return 0; }
 }
