@@ -27,8 +27,29 @@ public class MessageHandler : IMessageHandler
 			c.bix = r.readShort();
 			c.biy = r.readShort();
 			break;
+		case 5:
+			int type = r.readShort();
+			int subtype = r.readShort();
+			brabeza123 caster = ohb(r.readByte(), r.readInt());
+			brabeza187 target = new brabeza187();
+			target.ely = r.readByte();
+			target.elz = r.readInt();
+			MyVector vec = new MyVector();
+			vec.ede(target);
+			brabeza41 skill = new brabeza41(type, subtype, caster, vec);
+			if (skill.CreateEffectSkill())
+			{
+				brabeza51.mqi.ede(skill);
+			}
+			break;
 		case 6:
 			brabeza51.mqi.ede(new brabeza38(r.readUTF(), r.readShort(), r.readShort(), r.readByte()));
+			break;
+		case 7:
+			brabeza123 owner = ohb(r.readByte(), r.readInt());
+			MainBuff buff = new MainBuff(r.readShort());
+			buff.setTime(r.readInt());
+			owner.bpl.ede(buff);
 			break;
 		case 10:
 			brabeza51.mqi.ede(new EffectBeam(r.readByte(), r.readShort(), r.readShort(), r.readShort(), r.readShort()));
