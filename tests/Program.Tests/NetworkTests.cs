@@ -35,7 +35,10 @@ public class NetworkTests
         FrameRecord.Take();
         Session.gI().setHandler(new MessageHandler());
         Session.gI().connect(Session.setting("host"), port);
-        brabeza54.ndz().nfv(1);
+        // A map effect whose data is not there asks for it through 54.nfv; the answer reaches
+        // 36.kdn through the handler, and the effect's next retry finds it.
+        brabeza113.avu.clear();
+        brabeza36 mapEffect = new brabeza36("eff1", "0;1;200;150;0;0;1;0");
         brabeza48 canvas = new brabeza48();
         for (int i = 0; i < 300 && !FrameRecord.Lines.Contains("log msg 1"); i++)
         {
@@ -45,6 +48,12 @@ public class NetworkTests
         Session.gI().close();
         server.Stop();
         Assert.Equal(new List<string> { "log connect ok", "log msg 1" }, FrameRecord.Take());
+        for (int i = 0; i < 51; i++)
+        {
+            mapEffect.update();
+        }
+        mapEffect.paint(new brabeza144());
+        Assert.StartsWith("texture bytes 184,118 32x32", FrameRecord.Take()[0]);
     }
 
     [Fact]
