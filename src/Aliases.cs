@@ -63,3 +63,5 @@ global using obvonor_201 = brabeza201;
 global using obvonor_202 = brabeza202;
 global using obvonor_51 = brabeza51;
 global using obvonor199 = brabeza199;
+global using brabeza11 = Position;
+global using brabeza61 = IAction;

@@ -746,14 +746,14 @@ this.frameIndex = 0;
 }
 
     /// <summary>
-    /// Needs a position and lxv. The box is shifted by cam.are and cam.arf, widthReduce is not
+    /// Needs a position and lxv. The box is shifted by cam.x and cam.y, widthReduce is not
     /// applied, and focus is cleared whenever neither lxl nor lxo holds.
     /// </summary>
     public void updatePointerCamera(brabeza11 cam) {
 if (!this.hasPosition() || !brabeza48.lxv) {
 } else {
 if (brabeza48.lxl || brabeza48.lxo) {
-if (brabeza48.mcj(posX - cam.are - width / 2 - 5, posY - cam.arf - height / 2 - 5, width + 10, height + 10)) {
+if (brabeza48.mcj(posX - cam.x - width / 2 - 5, posY - cam.y - height / 2 - 5, width + 10, height + 10)) {
 this.frameIndex = 1;
 this.isFocus = true;
 } else {
@@ -764,7 +764,7 @@ this.isFocus = false;
 this.isFocus = false;
 this.frameIndex = 0;
 }
-if (brabeza48.mci(posX - cam.are - width / 2 - 5, posY - cam.arf - height / 2 - 5, width + 10, height + 10)) {
+if (brabeza48.mci(posX - cam.x - width / 2 - 5, posY - cam.y - height / 2 - 5, width + 10, height + 10)) {
 performAction();
 brabeza48.lxn = false;
 this.frameIndex = 0;

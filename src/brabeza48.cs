@@ -2,26 +2,43 @@
  * Class 48, the canvas and global game state: the frame tick lyh (and lyi), the clock lyb in
  * milliseconds, the key and pointer state that input sets, and the frame loop and paint that Main
  * runs: each frame it updates the characters, the live effects of 51 (dropping the ended ones) and
- * the cooldowns, and paints them.
+ * the cooldowns, and paints them; then the screen's parts: the live buttons lzr (a tap reaches them
+ * through mci, a press inside a box, and mcj, the pointer inside a box; a tap not taken ends with
+ * the frame), the speech bubbles lzs over the characters and the notices lzt, dropping those whose
+ * time is over. lye is the height of a line of text, lyr/lys/lyt the screens that take a pressed
+ * button's id, mbu undoes the translation and the clip.
  */
 using UnityEngine;
 
 public class brabeza48
 {
+    public static int lxa;
     public static bool lxd;
     public static bool lxl;
     public static bool lxn;
     public static bool lxo;
+    public static bool lxr;
+    public static bool lxu;
     public static bool lxv = true;
     public static int lxx;
     public static int lxy;
     public static long lyb;
+    public static int lyd;
+    public static int lye = 12;
     public static int lyh;
     public static int lyi;
+    public static brabeza5 lyr;
+    public static brabeza5 lys;
+    public static brabeza5 lyt;
     public static int lzb;
     public static bool[] lzc = new bool[256];
     public static bool[] lzd = new bool[256];
     public static brabeza104 lyz = new brabeza104(new sbyte[20 * 13], 20);
+    public static MyVector lzr = new MyVector();
+    public static MyVector lzs = new MyVector();
+    public static MyVector lzt = new MyVector();
+    public static int maa;
+    public static int mac;
 
     public brabeza48()
     {
@@ -58,11 +75,34 @@ public class brabeza48
             brabeza34 entry = (brabeza34)e.Value;
             entry.kcq = (int)System.Math.Max(-150, entry.kcr - (lyb - entry.kcp));
         }
+        for (int i = 0; i < lzr.edg(); i++)
+        {
+            ((Command)lzr.edh(i)).updatePointer();
+        }
+        for (int i = 0; i < lzs.edg(); i++)
+        {
+            if (((ChatBubble)lzs.edh(i)).CountDown())
+            {
+                lzs.edl(i--);
+            }
+        }
+        for (int i = 0; i < lzt.edg(); i++)
+        {
+            brabeza76 notice = (brabeza76)lzt.edh(i);
+            notice.Update();
+            if (notice.remove)
+            {
+                lzt.edl(i--);
+            }
+        }
+        lxn = false;
     }
 
     /// <summary>
     /// Paints the frame: the map seen from the camera (shaken by 104.agp), the marks on the ground,
-    /// the characters and map objects, then the effects.
+    /// the characters and map objects, then the effects and the speech bubbles; then, untranslated,
+    /// the buttons and the notices (each slides in from offsetY and its right end is at the obc
+    /// bound less x plus its width).
     /// </summary>
     public void mbs(brabeza144 g)
     {
@@ -94,7 +134,26 @@ public class brabeza48
                 effect.paint(g);
             }
         }
+        for (int i = 0; i < lzs.edg(); i++)
+        {
+            ((ChatBubble)lzs.edh(i)).paint(g);
+        }
         g.dgk(brabeza104.afm - shake, brabeza104.afn - shake);
+        for (int i = 0; i < lzr.edg(); i++)
+        {
+            ((Command)lzr.edh(i)).paint(g, 0, 0);
+        }
+        for (int i = 0; i < lzt.edg(); i++)
+        {
+            brabeza76 notice = (brabeza76)lzt.edh(i);
+            notice.Paint(g, brabeza79.obc - notice.x + notice.width, lye + notice.offsetY);
+        }
+    }
+
+    public static void mbu(brabeza144 g)
+    {
+        g.dgk(-g.dgo, -g.dgp);
+        g.dgh(0, 0, brabeza149.dkz, brabeza149.dla);
     }
 
     public void mbh(int key)
@@ -155,5 +214,23 @@ public class brabeza48
         {
             lzc[i] = false;
         }
+    }
+
+    public static bool mci(int x, int y, int w, int h)
+    {
+        return lxn && mcj(x, y, w, h);
+    }
+
+    public static bool mcj(int x, int y, int w, int h)
+    {
+        return lxx >= x && lxx < x + w && lxy >= y && lxy < y + h;
+    }
+
+    /// <summary>
+    /// A mouse (no touch) keeps the focus where the pointer rests.
+    /// </summary>
+    public static bool mdo()
+    {
+        return !lxv;
     }
 }
