@@ -3,13 +3,18 @@
  * bjc, its own move bjh/bji and knock back bkh, hit points blc, state blp (4 dying), facing blq/blr
  * (0 left, 2 right), busy flags bor/bot, mount bmv and buffs bpl. update moves it and paint draws
  * it as a box of its size. bxe finds a character by kind and id among 51's characters, bxc and bxd
- * measure distances; a character that is no longer on the map is invalid (bxi).
+ * measure distances; a character that is no longer on the map is invalid (bxi). The HUD reads its
+ * info lines bht, its quick item bpz, whether it is an NPC (isNPC_Area gives 99) and paints its
+ * bar and lines when it is the focus (paintInfoFocus); Giaotiep walks to it (54.neb). The player's
+ * own: feo(true) focuses the character nearest, fet and feu take the skill of a slot (bnm) of the
+ * first and second set, ffd tells a character the tap list leaves out (the focus itself).
  */
 public class brabeza123
 {
     public int bib;
     public int bix;
     public int biy;
+    public string[] bht = new string[0];
     public int bjb;
     public int bjc;
     public int bjh;
@@ -36,6 +41,7 @@ public class brabeza123
     public bool bot;
     public bool bou;
     public MyVector bpl = new MyVector();
+    public brabeza119 bpz;
 
     public virtual void update()
     {
@@ -59,6 +65,45 @@ public class brabeza123
     {
         g.dgu(blp == 4 ? 8421504 : bnj == 1 ? 16711680 : 255);
         g.dgj(bix - bjj / 2, biy - bjc - bjk, bjj, bjk);
+    }
+
+    public int isNPC_Area()
+    {
+        return bnj == 2 ? 99 : -1;
+    }
+
+    public void paintInfoFocus(brabeza144 g, int x, int y)
+    {
+        brabeza79.ogl(g, 0, blc, bld, x, y, 0, 12, 80, 0, false, 0, false, 0);
+        for (int i = 0; i < bht.Length; i++)
+        {
+            brabeza5.moa(g, bht[i], x, y + 14 + i * brabeza48.lye, 0);
+        }
+    }
+
+    public void Giaotiep()
+    {
+        brabeza54.ndz().neb((short)bix, (short)biy);
+    }
+
+    public void feo(bool nearest)
+    {
+        brabeza51.mpz = nearest ? brabeza48.lzu.ohf(bix, biy) : null;
+    }
+
+    public void fet(int slot)
+    {
+        bnm = slot;
+    }
+
+    public void feu(int slot)
+    {
+        fet(5 + slot);
+    }
+
+    public bool ffd(brabeza123 c)
+    {
+        return c == brabeza51.mpz;
     }
 
     public bool isInScreen()

@@ -1,10 +1,12 @@
 /*
  * Class 24, a countdown: htk starts it at a number of seconds, htm brings the seconds left hte up
- * to the clock (48.lyb), and htp writes a number of seconds as minutes:seconds.
+ * to the clock (48.lyb), and htp writes a number of seconds as minutes:seconds. hth is its kind (4:
+ * the one the HUD shows above its bars).
  */
 public class brabeza24
 {
     public int hte;
+    public int hth;
     private long htf;
 
     public void htk(int time)

@@ -36,9 +36,9 @@ public class brabeza34
 		}
 		if (kcq > 0)
 		{
-			// Example: kcr 5000 and kcq 3000 give 4 - 3000/1000 = 1; rows outside 0..5 are not
+			// Example: kcr 5000 and kcq 3000 give 4 - 3000*5/5000 = 1; rows outside 0..5 are not
 			// drawn.
-			int step = 4 - kcq / (kcr / 5);
+			int step = 4 - kcq * 5 / kcr;
 			if (step >= 0 && step <= 5)
 			{
 				g.dhe(frame.lvv, frame.lvq / 2 - w / 2, frame.lvq / 2 - w / 2 + step * frame.lvr, w, w, 0, x, y, 0);

@@ -6,7 +6,10 @@
  * through mci, a press inside a box, and mcj, the pointer inside a box; a tap not taken ends with
  * the frame), the speech bubbles lzs over the characters and the notices lzt, dropping those whose
  * time is over. lye is the height of a line of text, lyr/lys/lyt the screens that take a pressed
- * button's id, mbu undoes the translation and the clip.
+ * button's id, mbu undoes the translation and the clip. The HUD (79) lzu is laid out for the screen
+ * at the start, with the player's own character (51.mpy); each frame it takes the pointer (ogq,
+ * with the touch's camera 127.ccu kept on 104's), steps its notice bars (ogr) and banner (ohl), and
+ * is painted over the map; lzo is the notice screen.
  */
 using UnityEngine;
 
@@ -34,15 +37,20 @@ public class brabeza48
     public static bool[] lzc = new bool[256];
     public static bool[] lzd = new bool[256];
     public static brabeza104 lyz = new brabeza104(new sbyte[20 * 13], 20);
+    public static brabeza188 lzo = new brabeza188();
     public static MyVector lzr = new MyVector();
     public static MyVector lzs = new MyVector();
     public static MyVector lzt = new MyVector();
+    public static brabeza79 lzu = new brabeza79();
     public static int maa;
     public static int mac;
 
     public brabeza48()
     {
         lyb = SystemUtils.currentTimeMillis();
+        brabeza51.mpy = new brabeza123();
+        lzu.ohd();
+        brabeza79.ohe();
     }
 
     public void mbf()
@@ -95,6 +103,11 @@ public class brabeza48
                 lzt.edl(i--);
             }
         }
+        brabeza127.ccu.x = brabeza104.afm;
+        brabeza127.ccu.y = brabeza104.afn;
+        lzu.ogq();
+        lzu.ogr();
+        brabeza79.ohl();
         lxn = false;
     }
 
@@ -138,7 +151,13 @@ public class brabeza48
         {
             ((ChatBubble)lzs.edh(i)).paint(g);
         }
+        brabeza79.ohk(g);
+        brabeza79.ohj(g, true);
         g.dgk(brabeza104.afm - shake, brabeza104.afn - shake);
+        lzu.ogk(g);
+        brabeza79.ohm(g);
+        brabeza79.ohi(g);
+        brabeza79.ohj(g, false);
         for (int i = 0; i < lzr.edg(); i++)
         {
             ((Command)lzr.edh(i)).paint(g, 0, 0);
@@ -224,6 +243,14 @@ public class brabeza48
     public static bool mcj(int x, int y, int w, int h)
     {
         return lxx >= x && lxx < x + w && lxy >= y && lxy < y + h;
+    }
+
+    /// <summary>
+    /// The map is in a mode of its own (104.agu), where the HUD's badge shows no maa.
+    /// </summary>
+    public static bool mds()
+    {
+        return brabeza104.agu != 0;
     }
 
     /// <summary>

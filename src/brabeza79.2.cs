@@ -184,13 +184,13 @@ public partial class brabeza79
                     }
                     // A candidate is collected into odu when its bnj is not 1, mpy.ffd rejects it,
                     // and either it has bnj 0 or the current target has bnj 2. A bnj 2 candidate
-                    // goes in through edo at index 0. Others go through ede, and only while edg()
+                    // goes in through insertElementAt at index 0. Others go through ede, and only while edg()
                     // is below 5.
                     if (candidate.bnj != 1 && !brabeza51.mpy.ffd(candidate) && (candidate.bnj == 0 || target.bnj == 2))
                     {
                         if (candidate.bnj == 2)
                         {
-                            odu.edo(candidate, 0);
+                            odu.insertElementAt(candidate, 0);
                         }
                         else if (odu.edg() < 5)
                         {
@@ -241,10 +241,10 @@ public partial class brabeza79
                 i--;
             }
         }
-        // Items with bbb 4 go in through edo at index 0, and all others through ede.
+        // Items with bbb 4 go in through insertElementAt at index 0, and all others through ede.
         if (itemAdd.bbb == 4)
         {
-            obz.edo(itemAdd, 0);
+            obz.insertElementAt(itemAdd, 0);
             return;
         }
         obz.ede(itemAdd);
@@ -380,7 +380,7 @@ public partial class brabeza79
 
     /// <summary>
     /// Draws up to four bars top-down in the order oed, oeb, oec (only when ock is set) and oee
-    /// (skipped when nxq is set). Each bar pushes top down by obb + nxw + 2.
+    /// (skipped when remove is set). Each bar pushes top down by obb + offsetY + 2.
     /// </summary>
     public static void ohm(brabeza144 g)
     {
@@ -397,17 +397,17 @@ public partial class brabeza79
         if (oed != null)
         {
             brabeza48.mbu(g);
-            ohn(g, left, top + oed.nxw, 3);
-            g.dgh(left, top + oed.nxw, obc, obb);
+            ohn(g, left, top + oed.offsetY, 3);
+            g.dgh(left, top + oed.offsetY, obc, obb);
             g.die();
-            g.dif(left, top + oed.nxw, obc, obb);
+            g.dif(left, top + oed.offsetY, obc, obb);
             int textOffset = 0;
-            if (oed.nxs >= 0)
+            if (oed.index >= 0)
             {
                 // Shifting left here persists, so the oeb and oec bars drawn afterward also start
                 // 10 further left.
                 left -= 10;
-                brabeza117 icon = brabeza205.flr(oed.nxs);
+                brabeza117 icon = brabeza205.flr(oed.index);
                 if (icon != null && icon.ayq != null)
                 {
                     // An ayt of -1 makes ayy() run first, before ayt is read to decide between a
@@ -418,7 +418,7 @@ public partial class brabeza79
                     }
                     if (icon.ayt <= 1)
                     {
-                        g.dhj(icon.ayq, left + obc - oed.nxv + 9, top + oed.nxw + obb / 2 - 1, 3);
+                        g.dhj(icon.ayq, left + obc - oed.x + 9, top + oed.offsetY + obb / 2 - 1, 3);
                     }
                     else
                     {
@@ -436,7 +436,7 @@ public partial class brabeza79
                         }
                         // Frames are square, ayr by ayr, stacked vertically, and frame oeh starts
                         // at y = oeh * ayr.
-                        g.dhe(icon.ayq, 0, oeh * icon.ayr, icon.ayr, icon.ayr, 0, left + obc - oed.nxv + 9, top + oed.nxw + obb / 2 - 1, 3);
+                        g.dhe(icon.ayq, 0, oeh * icon.ayr, icon.ayr, icon.ayr, 0, left + obc - oed.x + 9, top + oed.offsetY + obb / 2 - 1, 3);
                     }
                 }
                 textOffset = 18;
@@ -445,43 +445,43 @@ public partial class brabeza79
             {
                 // When lxd is set, a copy is drawn one pixel right and down before the main text,
                 // so the main text ends up on top.
-                brabeza143.dbk.ddr(g, oed.nxp, left + obc - oed.nxv + 1 + textOffset, top + oed.nxw + brabeza48.lye / 4 + 1, 0);
+                brabeza143.dbk.ddr(g, oed.s, left + obc - oed.x + 1 + textOffset, top + oed.offsetY + brabeza48.lye / 4 + 1, 0);
             }
-            oed.nxt.ddr(g, oed.nxp, left + obc - oed.nxv + textOffset, top + oed.nxw + brabeza48.lye / 4, 0);
-            top += obb + oed.nxw + 2;
+            oed.font.ddr(g, oed.s, left + obc - oed.x + textOffset, top + oed.offsetY + brabeza48.lye / 4, 0);
+            top += obb + oed.offsetY + 2;
             g.dih();
         }
         if (oeb != null)
         {
             brabeza48.mbu(g);
-            ohn(g, left, top + oeb.nxw, 5);
-            g.dgh(left, top + oeb.nxw, obc, obb);
+            ohn(g, left, top + oeb.offsetY, 5);
+            g.dgh(left, top + oeb.offsetY, obc, obb);
             g.die();
-            g.dif(left, top + oeb.nxw, obc, obb);
+            g.dif(left, top + oeb.offsetY, obc, obb);
             if (brabeza48.lxd)
             {
-                brabeza143.dbt.ddr(g, oeb.nxp, left + obc - oeb.nxv + 1, top + oeb.nxw + brabeza48.lye / 4 + 1, 0);
+                brabeza143.dbt.ddr(g, oeb.s, left + obc - oeb.x + 1, top + oeb.offsetY + brabeza48.lye / 4 + 1, 0);
             }
-            oeb.nxt.ddr(g, oeb.nxp, left + obc - oeb.nxv, top + oeb.nxw + brabeza48.lye / 4, 0);
-            top += obb + oeb.nxw + 2;
+            oeb.font.ddr(g, oeb.s, left + obc - oeb.x, top + oeb.offsetY + brabeza48.lye / 4, 0);
+            top += obb + oeb.offsetY + 2;
             g.dih();
         }
         if (ock && oec != null)
         {
             brabeza48.mbu(g);
-            ohn(g, left, top + oec.nxw, 0);
-            g.dgh(left, top + oec.nxw, obc, obb);
+            ohn(g, left, top + oec.offsetY, 0);
+            g.dgh(left, top + oec.offsetY, obc, obb);
             g.die();
-            g.dif(left, top + oec.nxw, obc, obb);
+            g.dif(left, top + oec.offsetY, obc, obb);
             if (brabeza48.lxd)
             {
-                brabeza143.dbt.ddr(g, oec.nxp, left + obc - oec.nxv + 1, top + oec.nxw + brabeza48.lye / 4 + 1, 0);
+                brabeza143.dbt.ddr(g, oec.s, left + obc - oec.x + 1, top + oec.offsetY + brabeza48.lye / 4 + 1, 0);
             }
-            oec.nxt.ddr(g, oec.nxp, left + obc - oec.nxv, top + oec.nxw + brabeza48.lye / 4, 0);
-            top += obb + oec.nxw + 2;
+            oec.font.ddr(g, oec.s, left + obc - oec.x, top + oec.offsetY + brabeza48.lye / 4, 0);
+            top += obb + oec.offsetY + 2;
             g.dih();
         }
-        if (oee != null && !oee.nxq)
+        if (oee != null && !oee.remove)
         {
             int centerX = brabeza149.dlb;
             if (ocj)
@@ -491,17 +491,17 @@ public partial class brabeza79
                 centerX = brabeza149.dkz - oef / 2 - 4;
             }
             brabeza48.mbu(g);
-            oho(g, centerX, top + oee.nxw, oef);
-            g.dgh(centerX - oef / 2, top + oee.nxw, oef, obb);
+            oho(g, centerX, top + oee.offsetY, oef);
+            g.dgh(centerX - oef / 2, top + oee.offsetY, oef, obb);
             g.die();
-            g.dif(centerX - oef / 2, top + oee.nxw, oef, obb);
+            g.dif(centerX - oef / 2, top + oee.offsetY, oef, obb);
             if (brabeza48.lxd)
             {
-                brabeza5.mon(g, oee.nxp, centerX + 1, top + oee.nxw + brabeza48.lye / 4 + oei, 2, 0);
+                brabeza5.mon(g, oee.s, centerX + 1, top + oee.offsetY + brabeza48.lye / 4 + oei, 2, 0);
             }
             else
             {
-                oee.nxt.ddr(g, oee.nxp, centerX, top + oee.nxw + brabeza48.lye / 4 + oei, 2);
+                oee.font.ddr(g, oee.s, centerX, top + oee.offsetY + brabeza48.lye / 4 + oei, 2);
             }
             g.dih();
         }

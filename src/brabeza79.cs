@@ -244,14 +244,13 @@ public partial class brabeza79 {
         }
 
         // The label shortens large values with one digit after a comma. 2,345,000,000 becomes
-        // "2,3B", and 12,345,678 becomes "12,3M". Exactly 1,000,000 fails the strict test and
-        // becomes "1000k". 150,999 becomes "150k". cur is only shortened from 100,000, and only to
-        // k.
+        // "2,3B", and 12,345,678 becomes "12,3M"; exactly 1,000,000 becomes "1,0M". 150,999
+        // becomes "150k". cur is only shortened from 100,000, and only to k.
         string maxText = max.ToString() + "";
         string curText = cur.ToString() + "";
         if (max >= 1000000000) {
             maxText = max / 1000000000 + "," + max % 1000000000 / 100000000 + "B";
-        } else if (max > 1000000) {
+        } else if (max >= 1000000) {
             maxText = max / 1000000 + "," + max % 1000000 / 100000 + "M";
         } else if (max >= 100000) {
             maxText = max / 1000 + "k";
@@ -417,9 +416,9 @@ public partial class brabeza79 {
 
         // These single pixels are drawn after the fill so they stay on top of it.
         g.dgu(2698542);
-        g.dgj(xp - 3, yp + hUpdate + 3, 1, 1);
+        g.dgj(xp - 3, yp + 15, 1, 1);
         g.dgj(xp - 3, yp + 14 + hUpdate, 1, 1);
-        g.dgj(xp + wUpdate - 4, yp + hUpdate + 3, 1, 1);
+        g.dgj(xp + wUpdate - 4, yp + 15, 1, 1);
         g.dgj(xp + wUpdate - 4, yp + 14 + hUpdate, 1, 1);
         brabeza143.dbi.ddr(g, curupdate.ToString() + "/" + maxupdate.ToString(), xp + wUpdate / 2 - 3, yp + hNum, 2);
     }
@@ -597,10 +596,10 @@ public partial class brabeza79 {
             return;
         }
 
-        // Adding ccu.are and ccu.arf moves the touch point from screen into the same coordinates
+        // Adding ccu.x and ccu.y moves the touch point from screen into the same coordinates
         // as the afl entries.
-        int touchX = brabeza48.lxx + brabeza127.ccu.are;
-        int touchY = brabeza48.lxy + brabeza127.ccu.arf;
+        int touchX = brabeza48.lxx + brabeza127.ccu.x;
+        int touchY = brabeza48.lxy + brabeza127.ccu.y;
         for (int i = 0; i < brabeza104.afl.edg(); i++) {
             brabeza201 entry = (brabeza201)brabeza104.afl.edh(i);
             // An entry qualifies when bxc puts it within 28 of the touch, it lies within 48

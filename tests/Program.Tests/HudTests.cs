@@ -1,0 +1,175 @@
+using System.Collections.Generic;
+using System.Threading;
+using UnityEngine;
+using Xunit;
+
+public class HudTests
+{
+    static List<string> Drawn(System.Action<brabeza144> paint)
+    {
+        FrameRecord.Take();
+        paint(new brabeza144());
+        return FrameRecord.Take();
+    }
+
+    [Fact]
+    public void TapsPickATargetOrAListedCharacterAndAPickupNearThePlayerIsRequested()
+    {
+        brabeza123 monster = new brabeza123 { bnj = 1, bix = 140, biy = 120 };
+        brabeza51.mqc.ede(monster);
+        StartTests.Run(2, "1 down 140 95", "1 up 140 95");
+        Assert.Same(monster, brabeza51.mpz);
+        GameServer server = new GameServer(Session.setting("host"), 0, null);
+        int port = server.Start();
+        Session.gI().setHandler(new MessageHandler());
+        Session.gI().connect(Session.setting("host"), port);
+        brabeza48 canvas = new brabeza48();
+        brabeza51.mpy.bix = brabeza51.mpy.biy = 100;
+        brabeza104.afl.ede(new brabeza201 { fhi = 130, fhj = 100 });
+        brabeza123 p1 = new brabeza123 { bix = 300, biy = 200 }, p2 = new brabeza123 { bix = 310, biy = 200 };
+        brabeza51.mqc.ede(p1);
+        brabeza51.mqc.ede(p2);
+        FrameRecord.Take();
+        canvas.mbk(135, 100);
+        canvas.mbm(135, 100);
+        canvas.mbf();
+        for (int i = 0; i < 300 && !FrameRecord.Lines.Contains("log msg 2"); i++)
+        {
+            Thread.Sleep(10);
+            canvas.mbf();
+        }
+        Assert.Contains("log msg 2", FrameRecord.Take());
+        // Two players under a tap fill the list and pick no one; a tap on the list's second row
+        // focuses the second.
+        canvas.mbm(305, 175);
+        canvas.mbf();
+        Assert.Equal(2, brabeza79.odu.edg());
+        Assert.Same(monster, brabeza51.mpz);
+        canvas.mbm(450, 90);
+        canvas.mbf();
+        Session.gI().close();
+        server.Stop();
+        brabeza51.mqc.edn();
+        brabeza104.afl.edn();
+        Assert.Same(p2, brabeza51.mpz);
+        brabeza51.mpz = null;
+    }
+
+    [Fact]
+    public void LayoutPlacesTheControlsForTheScreenSize()
+    {
+        brabeza149.dkz = 400;
+        brabeza149.dla = 240;
+        brabeza79 hud = new brabeza79();
+        hud.ohd();
+        brabeza79.ohe();
+        Assert.Equal(new[] { 365, 190 }, brabeza79.nzx[2]);
+        Assert.Equal(800 - brabeza79.nzx[0][0], brabeza79.nzz[0][0]);
+        Assert.Equal(new[] { 40, 120 }, brabeza79.oae[7]);
+        Assert.Equal((210, 70, 72), (brabeza79.oab[2][1], brabeza79.oeo, brabeza79.obk));
+        brabeza79.obt = 1;
+        hud.ohd();
+        brabeza79.ohe();
+        Assert.Equal(new[] { 180, 216 }, brabeza79.nzx[1]);
+        Assert.Equal(264, brabeza79.nzz[1][1]);
+        Assert.Equal(new[] { 60, 176 }, brabeza79.nzy[4]);
+        Assert.Equal((203, 148, 140), (brabeza79.oab[2][1], brabeza79.oeo, brabeza79.obk));
+        brabeza79.obt = 0;
+        brabeza149.dkz = 480;
+        brabeza149.dla = 320;
+        hud.ohd();
+        brabeza79.ohe();
+    }
+
+    [Fact]
+    public void BarsAndInfoPanelsDrawTheCurrentAndMaxValues()
+    {
+        List<string> bar = Drawn(g => brabeza79.ogl(g, 0, 450, 900, 10, 10, 0, 13, 100, 0, false, 0, false, 0));
+        Assert.StartsWith("texture white 10,10 100x13", bar[0]);
+        Assert.StartsWith("texture white 10,10 50x13", bar[1]);
+        Assert.StartsWith("label \"450/900\"", bar[2]);
+        Assert.StartsWith("label \"5/1,0M\"", Drawn(g => brabeza79.ogl(g, 0, 5, 1000000, 10, 10, 0, 13, 100, 0, false, 0, false, 0))[2]);
+        Assert.Contains(Drawn(g => brabeza79.ogo(g, 10, 10, 35, 50, 200, false)), l => l.StartsWith("label \"50/200\""));
+        // The corner pixels sit on the box's first and last rows whatever its height.
+        List<string> box = Drawn(g => brabeza79.ogp(g, 3, 6, 20, 20, 60, 10, 0));
+        Assert.Contains(box, l => l.StartsWith("texture white 17,35 1x1"));
+        Assert.Contains(box, l => l.StartsWith("texture white 17,44 1x1"));
+        Assert.StartsWith("label \"3/6\"", box[box.Count - 1]);
+        brabeza51.mpz = new brabeza123 { blc = 40, bht = new[] { "Wolf" } };
+        brabeza51.mqc.ede(brabeza51.mpz);
+        List<string> info = Drawn(g => brabeza48.lzu.ogk(g));
+        brabeza51.mqc.edn();
+        brabeza51.mpz = null;
+        Assert.Contains(info, l => l.StartsWith("label \"40/100\""));
+        Assert.Contains(info, l => l.StartsWith("label \"Wolf\""));
+        brabeza79.oed = new brabeza76("Event at noon", 0);
+        brabeza79.oed.Prepare(null);
+        brabeza79.oee = new brabeza76("Centred", 10);
+        brabeza79.oee.Prepare(null);
+        List<string> bars = Drawn(brabeza79.ohm);
+        brabeza79.oed = brabeza79.oee = null;
+        Assert.Contains(bars, l => l.StartsWith("label \"Event at noon\""));
+        Assert.Contains(bars, l => l.StartsWith("label \"Centred\""));
+    }
+
+    [Fact]
+    public void BannerSlidesInAndOutOrOpensItsNoticeAndHudEffectsPlayOnce()
+    {
+        brabeza79.ohh(new brabeza74("Hello", 0));
+        brabeza79.ohh(new brabeza74("Open me", 7));
+        brabeza51.mug = true;
+        int steps = 0;
+        for (brabeza79.ohl(); brabeza79.oea != null && brabeza79.oea.nui == "Hello"; brabeza79.ohl())
+        {
+            steps++;
+        }
+        Assert.Equal(106, steps);
+        brabeza79.ohl();
+        Assert.Contains(Drawn(brabeza79.ohi), l => l.StartsWith("label \"Open me\""));
+        brabeza48.lxn = true;
+        brabeza48.lxx = brabeza149.dlb;
+        brabeza48.lxy = 0;
+        brabeza79.ohl();
+        brabeza51.mug = false;
+        Assert.Null(brabeza79.oea);
+        Assert.Equal(7, brabeza48.lzo.eoi.nvh);
+        Assert.Same(brabeza48.lzo, brabeza48.lys);
+        brabeza48.lys = null;
+        brabeza51.mtu.ede(new brabeza116(new brabeza45(ImageLoader.loadImage("/img/7.png"), 3), 50, 50, false, false));
+        Assert.Single(Drawn(g => brabeza79.ohj(g, false)));
+        Assert.Empty(Drawn(g => brabeza79.ohj(g, true)));
+        for (int i = 0; i < 3; i++)
+        {
+            brabeza79.ohk(null);
+        }
+        Assert.Equal(0, brabeza51.mtu.edg());
+    }
+
+    [Fact]
+    public void NumbersAreShortenedAndSecondsWrittenAsAClock()
+    {
+        Assert.Equal(("1,23M", "2k", "999", "-5"), (brabeza79.ogm(1234567), brabeza79.ogm(2500), brabeza79.ogm(999), brabeza79.ogm(-5)));
+        Assert.Equal(("01:02:05", "100:00:00", "00:00:00"), (brabeza79.ogn(3725), brabeza79.ogn(360000), brabeza79.ogn(-1)));
+    }
+
+    [Fact]
+    public void CooldownCountsDownWithTheClockAndDrawsTheTimeLeft()
+    {
+        brabeza34 slot = brabeza34.kcv(3);
+        Assert.Same(slot, brabeza34.kcv(3));
+        Assert.True(slot.kcu());
+        slot.kcr = 5000;
+        slot.kcp = SystemUtils.currentTimeMillis() - 1500;
+        new brabeza48().mbf();
+        Assert.False(slot.kcu());
+        List<string> drawn = Drawn(g => slot.kcs(g, 10, 10, 32));
+        Assert.StartsWith("texture interface/delay32 10,10 32x32 from 0,32", drawn[0]);
+        Assert.StartsWith("label \"3\"", drawn[1]);
+        Assert.StartsWith("label \"3\"", Drawn(g => slot.kct(g, 10, 10, 32, 1))[0]);
+        // A cooldown shorter than 5 ms draws its row too.
+        slot.kcr = 4;
+        slot.kcq = 2;
+        Assert.StartsWith("label \"0.0\"", Drawn(g => slot.kcs(g, 10, 10, 24))[1]);
+        brabeza199.ezv.clear();
+    }
+}
