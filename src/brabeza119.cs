@@ -24,7 +24,8 @@ public class brabeza119
 
     public void bcw(brabeza144 g, int x, int y, int size, int transform, int color)
     {
-        g.dhe(bcu().ayq, 0, 0, brabeza145.dix(bcu().ayq.dik), brabeza145.diy(bcu().ayq.dik), transform, x, y, 3);
+        brabeza145 icon = bcu().ayq;
+        g.dhe(icon, 0, 0, brabeza145.dix(icon.dik), brabeza145.diy(icon.dik), transform, x, y, 3);
         if (size > 0 && azp > 1)
         {
             brabeza5.mob(g, azp.ToString(), x + size / 2, y + size / 2 - 12, 1, color);
