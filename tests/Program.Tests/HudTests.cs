@@ -58,9 +58,10 @@ public class HudTests
     [Fact]
     public void LayoutPlacesTheControlsForTheScreenSize()
     {
+        brabeza79 hud = brabeza48.lzu;
+        brabeza79.ohe();
         brabeza149.dkz = 400;
         brabeza149.dla = 240;
-        brabeza79 hud = new brabeza79();
         hud.ohd();
         brabeza79.ohe();
         Assert.Equal(new[] { 365, 190 }, brabeza79.nzx[2]);
