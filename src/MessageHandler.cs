@@ -51,6 +51,18 @@ public class MessageHandler : IMessageHandler
 			buff.setTime(r.readInt());
 			owner.bpl.ede(buff);
 			break;
+		case 8:
+			brabeza123 speaker = ohb(r.readByte(), r.readInt());
+			ChatBubble bubble = new ChatBubble();
+			bubble.SetText(r.readUTF(), true);
+			bubble.SetPosition(speaker.bix, speaker.biy - speaker.bjk);
+			brabeza48.lzs.ede(bubble);
+			break;
+		case 9:
+			brabeza76 notice = new brabeza76(r.readUTF(), r.readByte());
+			notice.Prepare(null);
+			brabeza48.lzt.ede(notice);
+			break;
 		case 10:
 			brabeza51.mqi.ede(new EffectBeam(r.readByte(), r.readShort(), r.readShort(), r.readShort(), r.readShort()));
 			break;
@@ -68,24 +80,22 @@ public class MessageHandler : IMessageHandler
 
 	/// <summary>
 	/// The character of that kind and id, put on the map when it is new; the first of kind 0 is
-	/// the player's own.
+	/// the player's own (the canvas made it with no id yet).
 	/// </summary>
 	private static brabeza123 ohb(int kind, int id)
 	{
 		brabeza123 c = brabeza123.bxe(kind, id);
-		if (c == null)
+		if (c == null && kind == 0 && brabeza51.mpy.bib == 0)
+		{
+			c = brabeza51.mpy;
+			c.bib = id;
+		}
+		else if (c == null)
 		{
 			c = new brabeza123();
 			c.bnj = kind;
 			c.bib = id;
-			if (kind == 0 && brabeza51.mpy == null)
-			{
-				brabeza51.mpy = c;
-			}
-			else
-			{
-				brabeza51.mqc.ede(c);
-			}
+			brabeza51.mqc.ede(c);
 		}
 		return c;
 	}

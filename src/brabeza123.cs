@@ -6,12 +6,18 @@
  * it as a box of its size between its buffs' back and front passes; bzy puts it in a state
  * (MainBuff 2057). bxe finds a character by kind and id among 51's characters, bxc and bxd measure
  * distances; a character that is no longer on the map is invalid (bxi).
+ * The HUD reads its
+ * info lines bht, its quick item bpz, whether it is an NPC (isNPC_Area gives 99) and paints its
+ * bar and lines when it is the focus (paintInfoFocus); Giaotiep walks to it (54.neb). The player's
+ * own: feo(true) focuses the character nearest, fet and feu take the skill of a slot (bnm) of the
+ * first and second set, ffd tells a character the tap list leaves out (the focus itself).
  */
 public class brabeza123
 {
     public int bib;
     public int bix;
     public int biy;
+    public string[] bht = new string[0];
     public int bjb;
     public int bjc;
     public int bjh;
@@ -45,6 +51,7 @@ public class brabeza123
     public bool isRandomAttack;
     public object bpi;
     public MyVector bpl = new MyVector();
+    public brabeza119 bpz;
 
     public virtual void update()
     {
@@ -101,6 +108,45 @@ public class brabeza123
     public void bzy(int state, int time)
     {
         blp = state;
+    }
+
+    public int isNPC_Area()
+    {
+        return bnj == 2 ? 99 : -1;
+    }
+
+    public void paintInfoFocus(brabeza144 g, int x, int y)
+    {
+        brabeza79.ogl(g, 0, blc, bld, x, y, 0, 12, 80, 0, false, 0, false, 0);
+        for (int i = 0; i < bht.Length; i++)
+        {
+            brabeza5.moa(g, bht[i], x, y + 14 + i * brabeza48.lye, 0);
+        }
+    }
+
+    public void Giaotiep()
+    {
+        brabeza54.ndz().neb((short)bix, (short)biy);
+    }
+
+    public void feo(bool nearest)
+    {
+        brabeza51.mpz = nearest ? brabeza48.lzu.ohf(bix, biy) : null;
+    }
+
+    public void fet(int slot)
+    {
+        bnm = slot;
+    }
+
+    public void feu(int slot)
+    {
+        fet(5 + slot);
+    }
+
+    public bool ffd(brabeza123 c)
+    {
+        return c == brabeza51.mpz;
     }
 
     public bool isInScreen()

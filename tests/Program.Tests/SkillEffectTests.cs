@@ -12,6 +12,7 @@ public class SkillEffectTests
         GameObject host = new GameObject("Main");
         host.AddComponent<AudioSource>();
         Main.main = host.AddComponent<Main>();
+        brabeza48 canvas = new brabeza48();
         brabeza51.mqi.edn();
         brabeza51.mqc.edn();
         brabeza123 caster = new brabeza123 { bib = 1, bix = 100, biy = 200 };
@@ -26,7 +27,6 @@ public class SkillEffectTests
         Assert.True(caster.bor);
         // The canvas updates and paints it with the characters: it draws its sheet (img/8) at the
         // caster, who moves 22 px a frame.
-        brabeza48 canvas = new brabeza48();
         for (int frame = 1; frame <= 4; frame++)
         {
             canvas.mbf();
