@@ -4,23 +4,6 @@
  */
 public partial class brabeza41 : brabeza112
 {
-    private void lgt() { }
-    private void lgu() { }
-    private void lgv() { }
-    private void lgw() { }
-    private void lgx() { }
-    private void lgy() { }
-    private void lgz() { }
-    private void lha() { }
-    private void lhb() { }
-    private void lhc() { }
-    private void lhd() { }
-    private void lhe(brabeza144 g) { }
-    private void ljh() { }
-    private void lji() { }
-    private void ljj() { }
-    private void ljk() { }
-    private void ljl() { }
     private void llt() { }
     private void llu() { }
     private void llv() { }
@@ -57,14 +40,6 @@ public partial class brabeza41 : brabeza112
     private void lna() { }
     private void lnb() { }
     private void lnc() { }
-    private void loh() { }
-    private void loi() { }
-    private void loj() { }
-    private void lok() { }
-    private void lol() { }
-    private void lom() { }
-    private void lon() { }
-    private void loo() { }
     private void lpa() { }
     private void lpb() { }
     private void lpc() { }
