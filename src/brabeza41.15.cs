@@ -54,8 +54,6 @@ public partial class brabeza41 : brabeza112
         aue = new brabeza45(356, 60, 60);
         auf = new brabeza45(183, 20, 54);
         asr = 22;
-        ass = auu.bix;
-        ast = auu.biy;
         brabeza51.mxk(30, 0, ass, auu.biy - auu.bjk / 2, 400, atw, auv);
     }
 
@@ -112,29 +110,24 @@ public partial class brabeza41 : brabeza112
             auf = new brabeza45(325, 32, 31);
         }
         asr = 32;
-        ass = auu.bix;
-        ast = auu.biy - auu.bjk / 2;
     }
 
     /// <summary>
-    /// asp 210/243: ljf shakes the screen, places the two images on asw 15 and strikes from asw 22
-    /// to 32; lhh widens them from asw 21. lfi/lfj start at the caster.
+    /// asp 210/243: ljf shakes the screen, places the two images (ass/ast, lfi/lfj) on asw 15 and
+    /// strikes from asw 22 to 32; lhh widens them from asw 21.
     /// </summary>
     private void lgz()
     {
         aue = new brabeza45(323, 92, 64);
         auf = new brabeza45(297, 83, 47);
         asr = 34;
-        ass = auu.bix;
-        ast = auu.biy;
-        lfi = ass;
-        lfj = ast;
         lta(40);
     }
 
     /// <summary>
-    /// asp 209/242: the flurry. aua gives per step how many cuts lje stacks (and the caster's frame
-    /// 6 + aua), so it holds asr entries; asx 1 (242) adds the auf flashes.
+    /// asp 209/242: the flurry in front of the target: lje keeps ass 24 short of lfi, ley's x. aua
+    /// gives per step how many cuts lje stacks (and the frame 6 + aua drawn at ass/ast), so it
+    /// holds asr entries; asx 1 (242) adds the auf flashes.
     /// </summary>
     private void lha()
     {
@@ -147,9 +140,9 @@ public partial class brabeza41 : brabeza112
         }
         aua = new int[] { 0, 0, 1, 1, 2, 2, 3, 3, 4, 4, 2, 2, 1, 0 };
         asr = aua.Length;
-        lfi = auu.bix + ath * 24;
-        ass = lfi;
-        ast = auu.biy - auu.bjk / 2;
+        lfi = ley.bix;
+        ass = lfi - ath * 24;
+        ast = asv;
     }
 
     /// <summary>
