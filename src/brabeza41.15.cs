@@ -121,7 +121,6 @@ public partial class brabeza41 : brabeza112
         aue = new brabeza45(323, 92, 64);
         auf = new brabeza45(297, 83, 47);
         asr = 34;
-        lta(40);
     }
 
     /// <summary>
@@ -132,7 +131,6 @@ public partial class brabeza41 : brabeza112
     private void lha()
     {
         aue = new brabeza45(327, 40, 40, 4);
-        asx = 0;
         if (asp == 242)
         {
             asx = 1;
