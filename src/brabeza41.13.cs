@@ -21,21 +21,6 @@ public partial class brabeza41 : brabeza112
     private void ljj() { }
     private void ljk() { }
     private void ljl() { }
-    private void llt() { }
-    private void llu() { }
-    private void llv() { }
-    private void llw() { }
-    private void llx() { }
-    private void lly() { }
-    private void llz() { }
-    private void lma() { }
-    private void lmb() { }
-    private void lmc() { }
-    private void lmd() { }
-    private void lme() { }
-    private void lmf() { }
-    private void lmg() { }
-    private void lmh() { }
     private void lmi() { }
     private void lmj() { }
     private void lmk() { }
@@ -74,7 +59,6 @@ public partial class brabeza41 : brabeza112
     private void lpg() { }
     private void lph() { }
     private void lpi() { }
-    private void lrp() { }
     private void lrq() { }
     private void lrr() { }
     private void lrs() { }
@@ -91,11 +75,6 @@ public partial class brabeza41 : brabeza112
     private void lsy() { }
     private void ltb() { }
     private void ltc() { }
-    private void ltd(brabeza144 g) { }
-    private void lte(brabeza144 g) { }
-    private void ltf(brabeza144 g) { }
-    private void ltg(brabeza144 g) { }
-    private void lth(brabeza144 g) { }
     private void lti(brabeza144 g) { }
     private void ltj(brabeza144 g) { }
     private void ltk(brabeza144 g) { }

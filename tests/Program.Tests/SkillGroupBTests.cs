@@ -1,0 +1,99 @@
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+public class SkillGroupBTests
+{
+    private static (brabeza123, MyVector) Stage()
+    {
+        GameObject host = new GameObject("Main");
+        host.AddComponent<AudioSource>();
+        Main.main = host.AddComponent<Main>();
+        brabeza51.mqi.edn();
+        brabeza51.mqc.edn();
+        brabeza123 caster = new brabeza123 { bib = 1, bix = 100, biy = 200, bjk = 40 };
+        brabeza51.mpy = caster;
+        MyVector hits = new MyVector();
+        for (int id = 2; id <= 3; id++)
+        {
+            brabeza51.mqc.ede(new brabeza123 { bib = id, bnj = 1, bix = 130 + 60 * id, biy = 190 + 10 * id, bjk = 40 });
+            hits.ede(new brabeza187 { ely = 1, elz = id });
+        }
+        return (caster, hits);
+    }
+
+    private static List<string> Run(brabeza41 effect, int frames)
+    {
+        brabeza51.mqi.ede(effect);
+        brabeza48 canvas = new brabeza48();
+        List<string> drawn = new List<string>();
+        FrameRecord.Take();
+        for (int frame = 0; frame < frames && brabeza51.mqi.contains(effect); frame++)
+        {
+            canvas.mbf();
+            if (!effect.auc)
+            {
+                // The 41's own paint (which swallows its faults) must draw; then the whole canvas.
+                FrameRecord.Take();
+                effect.paint(new brabeza144());
+                drawn.AddRange(FrameRecord.Take());
+            }
+            canvas.mbs(new brabeza144());
+        }
+        return drawn;
+    }
+
+    [Fact]
+    public void GroupBSkillsStartPaintAndEnd()
+    {
+        int[] asps = { 95, 94, 103, 102, 101, 100, 99, 22, 98, 116, 115, 114, 113, 150, 151, 152, 153, 111, 109, 110, 96 };
+        foreach (int asp in asps)
+        {
+            (brabeza123 caster, MyVector hits) = Stage();
+            brabeza41 effect = new brabeza41(asp, 0, caster, hits);
+            Assert.True(effect.CreateEffectSkill(), "create " + asp);
+            List<string> drawn = Run(effect, 300);
+            Assert.False(brabeza51.mqi.contains(effect), "ended " + asp);
+            Assert.True(drawn.Any(l => l.StartsWith("texture res/img/")), "drew " + asp);
+        }
+        brabeza51.mpy = null;
+        brabeza51.mqi.edn();
+        brabeza51.mqc.edn();
+    }
+
+    [Fact]
+    public void Step106SendsItsOrbsAtEachTargetThenAtTheAimPoint()
+    {
+        (brabeza123 caster, MyVector hits) = Stage();
+        brabeza41 effect = new brabeza41(106, 0, caster, hits);
+        effect.CreateEffectSkill();
+        // Three orbs drifting 2 px a step: the first two fly at the targets, the third at asu/asv.
+        effect.lez.edn();
+        for (int i = 0; i < 3; i++)
+        {
+            effect.lez.ede(new brabeza201(100, 180) { fhq = 2, fhz = i });
+        }
+        effect.asr = 14;
+        effect.asz = 20;
+        List<int> spawned = new List<int>();
+        brabeza51.mqi.ede(effect);
+        for (int frame = 0; frame < 60 && !effect.auc; frame++)
+        {
+            effect.update();
+            if (effect.asw == 10)
+            {
+                Assert.Equal(120, ((brabeza201)effect.lez.edh(0)).fhi);
+            }
+        }
+        Assert.True(effect.auc);
+        Assert.Equal(2, effect.len);
+        IEnumerable<(int, int, int)> hitsOn = Enumerable.Range(1, brabeza51.mqi.edg() - 1)
+            .Select(i => (brabeza39)brabeza51.mqi.edh(i)).Where(e => e.asp == 0).Select(e => (e.asp, e.ass, e.ast));
+        Assert.Equal(new[] { (0, 250, 190), (0, 310, 200) }, hitsOn);
+        Assert.Equal(3, Enumerable.Range(1, brabeza51.mqi.edg() - 1).Count(i => ((brabeza39)brabeza51.mqi.edh(i)).asp == 1));
+        brabeza51.mpy = null;
+        brabeza51.mqi.edn();
+        brabeza51.mqc.edn();
+    }
+}
