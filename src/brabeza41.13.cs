@@ -36,27 +36,6 @@ public partial class brabeza41 : brabeza112
     private void lmf() { }
     private void lmg() { }
     private void lmh() { }
-    private void lmi() { }
-    private void lmj() { }
-    private void lmk() { }
-    private void lml() { }
-    private void lmm() { }
-    private void lmn() { }
-    private void lmo() { }
-    private void lmp() { }
-    private void lmq() { }
-    private void lmr() { }
-    private void lms() { }
-    private void lmt() { }
-    private void lmu() { }
-    private void lmv() { }
-    private void lmw() { }
-    private void lmx() { }
-    private void lmy() { }
-    private void lmz() { }
-    private void lna() { }
-    private void lnb() { }
-    private void lnc() { }
     private void loh() { }
     private void loi() { }
     private void loj() { }
@@ -75,8 +54,6 @@ public partial class brabeza41 : brabeza112
     private void lph() { }
     private void lpi() { }
     private void lrp() { }
-    private void lrq() { }
-    private void lrr() { }
     private void lrs() { }
     private void lrt() { }
     private void lru() { }
@@ -88,7 +65,6 @@ public partial class brabeza41 : brabeza112
     private void lsa() { }
     private void lsb() { }
     private void lsc() { }
-    private void lsy() { }
     private void ltb() { }
     private void ltc() { }
     private void ltd(brabeza144 g) { }
