@@ -4,27 +4,6 @@
  */
 public partial class brabeza41 : brabeza112
 {
-    private void lmi() { }
-    private void lmj() { }
-    private void lmk() { }
-    private void lml() { }
-    private void lmm() { }
-    private void lmn() { }
-    private void lmo() { }
-    private void lmp() { }
-    private void lmq() { }
-    private void lmr() { }
-    private void lms() { }
-    private void lmt() { }
-    private void lmu() { }
-    private void lmv() { }
-    private void lmw() { }
-    private void lmx() { }
-    private void lmy() { }
-    private void lmz() { }
-    private void lna() { }
-    private void lnb() { }
-    private void lnc() { }
     private void lpa() { }
     private void lpb() { }
     private void lpc() { }
@@ -34,8 +13,6 @@ public partial class brabeza41 : brabeza112
     private void lpg() { }
     private void lph() { }
     private void lpi() { }
-    private void lrq() { }
-    private void lrr() { }
     private void lrs() { }
     private void lrt() { }
     private void lru() { }
@@ -47,7 +24,6 @@ public partial class brabeza41 : brabeza112
     private void lsa() { }
     private void lsb() { }
     private void lsc() { }
-    private void lsy() { }
     private void ltb() { }
     private void ltc() { }
     private void lti(brabeza144 g) { }

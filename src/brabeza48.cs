@@ -52,7 +52,10 @@ public class brabeza48
     public brabeza48()
     {
         lyb = SystemUtils.currentTimeMillis();
-        brabeza51.mpy = new brabeza123();
+        if (brabeza51.mpy == null)
+        {
+            brabeza51.mpy = new brabeza123();
+        }
         lzu.ohd();
         brabeza79.ohe();
     }
