@@ -65,41 +65,13 @@ public partial class brabeza41 : brabeza112
     private void lom() { }
     private void lon() { }
     private void loo() { }
-    private void lpa() { }
-    private void lpb() { }
-    private void lpc() { }
-    private void lpd() { }
-    private void lpe() { }
-    private void lpf() { }
-    private void lpg() { }
-    private void lph() { }
-    private void lpi() { }
     private void lrp() { }
     private void lrq() { }
     private void lrr() { }
-    private void lrs() { }
-    private void lrt() { }
-    private void lru() { }
-    private void lrv() { }
-    private void lrw() { }
-    private void lrx() { }
-    private void lry() { }
-    private void lrz() { }
-    private void lsa() { }
-    private void lsb() { }
-    private void lsc() { }
     private void lsy() { }
-    private void ltb() { }
-    private void ltc() { }
     private void ltd(brabeza144 g) { }
     private void lte(brabeza144 g) { }
     private void ltf(brabeza144 g) { }
     private void ltg(brabeza144 g) { }
     private void lth(brabeza144 g) { }
-    private void lti(brabeza144 g) { }
-    private void ltj(brabeza144 g) { }
-    private void ltk(brabeza144 g) { }
-    private void ltl(brabeza144 g) { }
-    private void ltm(brabeza144 g) { }
-    private void ltn(brabeza144 g) { }
 }
