@@ -209,8 +209,7 @@ public partial class brabeza41 : brabeza112
                 brabeza123 target = hit == null ? null : brabeza123.bxe(hit.ely, hit.elz);
                 if (target != null)
                 {
-                    brabeza202 shot = new brabeza202();
-                    shot = avl(target.bix - ass, target.biy - target.bjk / 2 - ast, shot, ass, ast, target.bix, target.biy - target.bjk / 2);
+                    brabeza202 shot = avl(target.bix - ass, target.biy - target.bjk / 2 - ast, new brabeza202(), ass, ast, target.bix, target.biy - target.bjk / 2);
                     shot.fjg = target;
                     lez.ede(shot);
                 }
