@@ -100,9 +100,12 @@ public class brabeza123
         g.dgj(x - bjj / 2, y - bjc - bjk, bjj, bjk);
     }
 
+    /// <summary>
+    /// The next frame of its action (41's lsx runs it on each step of a throw).
+    /// </summary>
     public void bwx()
     {
-        // 41's lsx calls it on each step of a fall; nothing in the first commit says what it does.
+        bjq++;
     }
 
     public void bzy(int state, int time)

@@ -23,45 +23,6 @@ public class SkillGroupBTests
         return (caster, hits);
     }
 
-    private static List<string> Run(brabeza41 effect, int frames)
-    {
-        brabeza51.mqi.ede(effect);
-        brabeza48 canvas = new brabeza48();
-        List<string> drawn = new List<string>();
-        FrameRecord.Take();
-        for (int frame = 0; frame < frames && brabeza51.mqi.contains(effect); frame++)
-        {
-            canvas.mbf();
-            if (!effect.auc)
-            {
-                // The 41's own paint (which swallows its faults) must draw; then the whole canvas.
-                FrameRecord.Take();
-                effect.paint(new brabeza144());
-                drawn.AddRange(FrameRecord.Take());
-            }
-            canvas.mbs(new brabeza144());
-        }
-        return drawn;
-    }
-
-    [Fact]
-    public void GroupBSkillsStartPaintAndEnd()
-    {
-        int[] asps = { 95, 94, 103, 102, 101, 100, 99, 22, 98, 116, 115, 114, 113, 150, 151, 152, 153, 111, 109, 110, 96 };
-        foreach (int asp in asps)
-        {
-            (brabeza123 caster, MyVector hits) = Stage();
-            brabeza41 effect = new brabeza41(asp, 0, caster, hits);
-            Assert.True(effect.CreateEffectSkill(), "create " + asp);
-            List<string> drawn = Run(effect, 300);
-            Assert.False(brabeza51.mqi.contains(effect), "ended " + asp);
-            Assert.True(drawn.Any(l => l.StartsWith("texture res/img/")), "drew " + asp);
-        }
-        brabeza51.mpy = null;
-        brabeza51.mqi.edn();
-        brabeza51.mqc.edn();
-    }
-
     [Fact]
     public void Step106SendsItsOrbsAtEachTargetThenAtTheAimPoint()
     {

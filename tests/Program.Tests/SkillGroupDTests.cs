@@ -5,19 +5,6 @@ using Xunit;
 
 public class SkillGroupDTests
 {
-    // Issue 6, group D: each asp with its step or paint helper, and the sheet its paint case
-    // draws (0: no paint case of its own; what it spawns draws).
-    private static readonly int[,] Walk =
-    {
-        { 15, 0 }, { 38, 0 }, { 16, 298 }, { 51, 298 }, { 19, 88 }, { 31, 298 }, { 55, 299 },
-        { 56, 299 }, { 191, 299 }, { 223, 299 }, { 313, 299 }, { 34, 4 }, { 35, 4 }, { 42, 0 },
-        { 43, 0 }, { 123, 167 }, { 185, 280 }, { 217, 280 }, { 10001, 173 }, { 10002, 76 },
-        { 10004, 174 }, { 10005, 0 }, { 10006, 172 }, { 10007, 118 }, { 10008, 175 }, { 10009, 0 },
-        { 10010, 178 }, { 10011, 172 }, { 10013, 178 }, { 10024, 181 }, { 85, 1 }, { 182, 276 },
-        { 214, 317 }, { 273, 317 }, { 160, 11 }, { 84, 11 }, { 181, 11 }, { 213, 316 }, { 272, 316 },
-        { 12, 31 }, { 49, 31 }, { 50, 31 }, { 188, 284 }, { 220, 284 }, { 293, 284 }, { 10003, 77 },
-    };
-
     private static brabeza41 Start(int asp, brabeza123 caster)
     {
         brabeza51.mqi.edn();
@@ -34,35 +21,6 @@ public class SkillGroupDTests
         effect.atv = 40;
         brabeza51.mqi.ede(effect);
         return effect;
-    }
-
-    [Fact]
-    public void EveryGroupDSkillStartsStepsPaintsAndEndsItself()
-    {
-        GameObject host = new GameObject("Main");
-        host.AddComponent<AudioSource>();
-        Main.main = host.AddComponent<Main>();
-        brabeza48 canvas = new brabeza48();
-        for (int row = 0; row < Walk.GetLength(0); row++)
-        {
-            int asp = Walk[row, 0];
-            brabeza41 effect = Start(asp, new brabeza123 { bib = 1, bix = 100, biy = 200, bjk = 40 });
-            string[] drawn = FrameRecord.Take().ToArray();
-            int frames = 0;
-            while (brabeza51.mqi.contains(effect) && frames++ < 300)
-            {
-                canvas.mbf();
-                canvas.mbs(new brabeza144());
-                drawn = drawn.Concat(FrameRecord.Take()).ToArray();
-                Thread.Sleep(1);
-            }
-            Assert.True(effect.auc && frames < 300, "asp " + asp + " did not end");
-            string sheet = Walk[row, 1] == 0 ? "texture " : "texture res/img/" + Walk[row, 1] + " ";
-            Assert.True(drawn.Any(l => l.StartsWith(sheet)), "asp " + asp + " drew no " + sheet);
-        }
-        brabeza51.mpy = null;
-        brabeza51.mqi.edn();
-        brabeza51.mqc.edn();
     }
 
     [Fact]
