@@ -2,7 +2,7 @@
  * The game's IMessageHandler: the session hands it each server message and the outcome of the
  * connection on the game's thread. Each is logged and turned into the call of the game's part it
  * is for; README "Network" lists the message codes and their fields. The map's points are kept in
- * map.
+ * map: they are the things lying on the map (104.afl) that a tap can pick up.
  */
 using UnityEngine;
 
@@ -21,11 +21,13 @@ public class MessageHandler : IMessageHandler
 			break;
 		case 3:
 			map.ReadPoints(message);
+			brabeza104.afl = map.pointMap;
 			break;
 		case 4:
 			brabeza123 c = ohb(r.readByte(), r.readInt());
 			c.bix = r.readShort();
 			c.biy = r.readShort();
+			c.bht = new string[] { r.readUTF() };
 			break;
 		case 5:
 			int type = r.readShort();
@@ -34,6 +36,7 @@ public class MessageHandler : IMessageHandler
 			brabeza187 target = new brabeza187();
 			target.ely = r.readByte();
 			target.elz = r.readInt();
+			target.ema = r.readInt();
 			MyVector vec = new MyVector();
 			vec.ede(target);
 			brabeza41 skill = new brabeza41(type, subtype, caster, vec);
@@ -62,6 +65,11 @@ public class MessageHandler : IMessageHandler
 			brabeza76 notice = new brabeza76(r.readUTF(), r.readByte());
 			notice.Prepare(null);
 			brabeza48.lzt.ede(notice);
+			break;
+		case 12:
+			Command button = new Command(r.readUTF(), r.readShort());
+			button.setPosition(r.readShort(), r.readShort());
+			brabeza48.lzr.ede(button);
 			break;
 		case 10:
 			brabeza51.mqi.ede(new EffectBeam(r.readByte(), r.readShort(), r.readShort(), r.readShort(), r.readShort()));

@@ -56,6 +56,10 @@ public class brabeza48
         {
             brabeza51.mpy = new brabeza123();
         }
+        if (lyr == null)
+        {
+            lyr = new brabeza5();
+        }
         lzu.ohd();
         brabeza79.ohe();
     }

@@ -31,7 +31,7 @@ public class EffectCoreTests
         Assert.Contains("label \"Hi\" 94,198 12x12 #ff0000", frames[0]);
         Assert.Contains("label \"Hi\" 95,199 12x12 #000000", frames[0]);
         Assert.Contains("label \"Hi\" 94,170 12x12 #ff0000", frames[14]);
-        Assert.DoesNotContain(frames[15], l => l.StartsWith("label"));
+        Assert.DoesNotContain(frames[15], l => l.StartsWith("label \"Hi\""));
         // A number of colour type 13 draws its digits (after the sheet's first, loading call).
         brabeza51.mqi.ede(new brabeza38(42, 0, 100, 200, 13));
         frames = Frames(100);

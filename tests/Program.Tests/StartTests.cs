@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
+using UnityEngine;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -26,5 +27,43 @@ public class StartTests
         Assert.Contains("log key 99", lines[2]);
         Assert.Contains("log key 0; log key -1", lines[3]);
         Assert.Equal(-1, brabeza48.lzb);
+    }
+
+    [Fact]
+    public void TheStartRunsItsScriptsAgainstTheServerStandIn()
+    {
+        string root = System.IO.Path.Combine(System.AppContext.BaseDirectory, "../../../../../");
+        GameServer server = new GameServer(Session.setting("host"), int.Parse(Session.setting("port")), root + "stubs/GameServer/script.txt");
+        server.Start();
+        List<string[]> events = new List<string[]>();
+        foreach (string line in File.ReadAllLines(root + "stubs/UnityHost/input.txt"))
+        {
+            if (line.Length > 0 && !line.StartsWith("#"))
+            {
+                events.Add(line.Split(' '));
+            }
+        }
+        StringWriter output = new StringWriter();
+        UnityHost.Run(90, events, output, 33);
+        Session.gI().close();
+        server.Stop();
+        Session.gI().update();
+        FrameRecord.Take();
+        brabeza48.lzr.edn();
+        brabeza48.lzs.edn();
+        brabeza48.lzt.edn();
+        brabeza51.mqi.edn();
+        brabeza51.mqc.edn();
+        brabeza51.mpz = null;
+        string all = output.ToString();
+        // Connected; a key; a dash, its sounds and 39s; the numbers of the monster's hit; a buff,
+        // a bubble, a notice, a beam; the map effect drawn with the data it asked for; the tapped
+        // monster's info; the pickup answered; the button's sound.
+        foreach (string seen in new[] { "start: log connect ok", "log key 99", "texture res/img/8 ", "sound sound/9",
+            "texture res/img/235 ", "texture res/img/249 ", "label \"Grr\"", "label \"Welcome", "lines 120,130",
+            "texture bytes", "label \"Bear\"", "log msg 2", "sound sound/0" })
+        {
+            Assert.Contains(seen, all);
+        }
     }
 }
