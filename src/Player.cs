@@ -206,18 +206,18 @@ public partial class brabeza41 : brabeza112
 	private void lho(Screen g)
 	{
 		// Each window gives the same index pair. Counters 3 and 4, 13 and 14, and 19 and 20 all
-		// pass -10 and then -9.
+		// pass 0 and then 1.
 		if (asw > 2 && asw < 5)
 		{
-			aue.lwa(asw - 13, ley.bix, ley.biy - 10, atw, 33, g);
+			aue.lwa(asw - 3, ley.bix, ley.biy - 10, atw, 33, g);
 		}
 		else if (asw > 12 && asw < 15)
 		{
-			aue.lwa(asw - 23, ley.bix, ley.biy - 10, atw, 33, g);
+			aue.lwa(asw - 13, ley.bix, ley.biy - 10, atw, 33, g);
 		}
 		else if (asw > 18 && asw < 21)
 		{
-			aue.lwa(asw - 29, ley.bix, ley.biy - 10, atw, 33, g);
+			aue.lwa(asw - 19, ley.bix, ley.biy - 10, atw, 33, g);
 		}
 	}
 }

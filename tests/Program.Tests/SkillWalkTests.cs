@@ -10,7 +10,8 @@ public class SkillWalkTests
     // Every asp the update dispatcher (d41.cs) names: cast by the player on two monsters, the
     // skill runs on the canvas until it is gone. It must end within 400 frames (or, for the three
     // the dispatcher leaves without a step, when stopped), and what the canvas draws while it
-    // lives must include more than the map and its characters.
+    // lives must include more than the map and its characters. 161 (lho) draws no frame above its
+    // sheet: each of its windows shows frames 0 and 1.
     [Fact]
     public void EverySkillOfTheDispatcherStartsUpdatesPaintsAndEnds()
     {
@@ -45,7 +46,9 @@ public class SkillWalkTests
                 canvas.mbf();
                 FrameRecord.Take();
                 canvas.mbs(new brabeza144());
-                drawn += FrameRecord.Take().Count(l => !l.StartsWith("texture white") && !l.StartsWith("label"));
+                List<string> lines = FrameRecord.Take();
+                drawn += lines.Count(l => !l.StartsWith("texture white") && !l.StartsWith("label"));
+                Assert.False(asp == 161 && lines.Any(l => Regex.IsMatch(l, @"from -?\d+,-")), "asp 161 draws above its sheet");
             }
             if (brabeza51.mqi.contains(skill))
             {
