@@ -111,13 +111,12 @@ public partial class brabeza41 : brabeza112
 				// Scales speed by the trig value and shifts right 10, which divides by 1024.
 				ata = (speed * BIT.jug(lft)) >> 10;
 				atb = (speed * BIT.juf(lft)) >> 10;
-				disX += ata;
+				disX = ata;
 
 				//ゲーム内座標軸の正規化
 				ass += disX >> 10;
-				// The position moves by the target offset plus the velocity, divided by 1024
-				// through the shift.
-				disY += atb;
+				// The position moves by the velocity, divided by 1024 through the shift.
+				disY = atb;
 				ast += disY >> 10;
 
 				if (asp != -1)

@@ -53,4 +53,26 @@ public class SkillEffectTests
         brabeza51.mqi.edn();
         brabeza51.mqc.edn();
     }
+
+    [Fact]
+    public void HomingShotMovesByItsStepWhereverItsTargetIs()
+    {
+        // asp -1 (lhp) turns toward ley and moves by its step ata, atb >> 10 a tick: a target
+        // 600 px off does not add to it.
+        brabeza51.mqc.edn();
+        brabeza51.mqc.ede(new brabeza123 { bib = 2, bnj = 1, bix = 700, biy = 200 });
+        MyVector hits = new MyVector();
+        hits.ede(new brabeza187 { ely = 1, elz = 2 });
+        brabeza51.mpy = new brabeza123 { bib = 1, bix = 100, biy = 200 };
+        brabeza41 shot = new brabeza41(-1, 0, brabeza51.mpy, hits);
+        Assert.True(shot.CreateEffectSkill());
+        for (int step = 0; step < 20; step++)
+        {
+            (int x, int y) = (shot.ass, shot.ast);
+            shot.update();
+            Assert.Equal((x + (shot.ata >> 10), y + (shot.atb >> 10)), (shot.ass, shot.ast));
+        }
+        brabeza51.mpy = null;
+        brabeza51.mqc.edn();
+    }
 }
