@@ -352,8 +352,9 @@ public partial class brabeza79
                 oea = null;
             }
             // The hit area has the banner's width awp, is centred on dlb and spans awq upward from
-            // odw, matching where ohi draws. The tap test runs only when lxv is true.
-            if (brabeza48.lxv && brabeza48.mci(brabeza149.dlb - brabeza114.awp / 2, odw - brabeza114.awq, brabeza114.awp, brabeza114.awq))
+            // odw, matching where ohi draws. The tap test runs only when lxv is true and the banner
+            // is still up.
+            if (brabeza48.lxv && oea != null && brabeza48.mci(brabeza149.dlb - brabeza114.awp / 2, odw - brabeza114.awq, brabeza114.awp, brabeza114.awq))
             {
                 brabeza48.lxn = false;
                 brabeza74 notice = brabeza74.nwo(oea.nui, oea.nvh);

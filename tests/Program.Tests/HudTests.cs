@@ -123,7 +123,11 @@ public class HudTests
         for (brabeza79.ohl(); brabeza79.oea != null && brabeza79.oea.nui == "Hello"; brabeza79.ohl())
         {
             steps++;
+            // Slid out, the banner's hit box is above the screen: a release there as it clears
+            // opens nothing.
+            (brabeza48.lxn, brabeza48.lxx, brabeza48.lxy) = (brabeza79.odx > 0 && brabeza79.odw <= 0, brabeza149.dlb, brabeza79.odw - 1);
         }
+        brabeza48.lxn = false;
         Assert.Equal(106, steps);
         brabeza79.ohl();
         Assert.Contains(Drawn(brabeza79.ohi), l => l.StartsWith("label \"Open me\""));
