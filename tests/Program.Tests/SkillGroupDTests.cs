@@ -59,9 +59,6 @@ public class SkillGroupDTests
     [Fact]
     public void CastSoundsPlayFromTheSetUps()
     {
-        GameObject host = new GameObject("Main");
-        host.AddComponent<AudioSource>();
-        Main.main = host.AddComponent<Main>();
         // 17 calls ltb and 249 calls ltc whatever lew is.
         foreach (int asp in new[] { 17, 249 })
         {

@@ -7,6 +7,15 @@ using Xunit;
 
 public class StartTests
 {
+    // Sounds play through the AudioSource beside Main, as under the host, whichever test runs first.
+    [System.Runtime.CompilerServices.ModuleInitializer]
+    internal static void Host()
+    {
+        GameObject host = new GameObject("Main");
+        host.AddComponent<AudioSource>();
+        Main.main = host.AddComponent<Main>();
+    }
+
     internal static List<string> Run(int frames, params string[] script)
     {
         StringWriter output = new StringWriter();
