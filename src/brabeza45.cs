@@ -1,7 +1,8 @@
 /*
  * Class 45, a frame sheet: an image lvv (loaded by id through ImageLoader, or given) cut into
  * frames lvq wide and lvr high. lvs frames stand in a column and lvt in a row. lwa draws a frame
- * of the column, lwd one of the row, lwe a cell of the grid, counted row by row.
+ * of the column, lwd one of the row, lwe a cell of the grid, counted row by row; a negative frame
+ * (the frame tables' "none") draws nothing.
  */
 public class brabeza45
 {
@@ -72,6 +73,10 @@ public class brabeza45
 
     public void lwa(int frame, int x, int y, int transform, int anchor, brabeza144 g)
     {
+        if (frame < 0)
+        {
+            return;
+        }
         g.dhe(lvv, 0, frame * lvr, lvq, lvr, transform, x, y, anchor);
     }
 
@@ -82,11 +87,19 @@ public class brabeza45
 
     public void lwd(int frame, int x, int y, int transform, int anchor, brabeza144 g)
     {
+        if (frame < 0)
+        {
+            return;
+        }
         g.dhe(lvv, frame * lvq, 0, lvq, lvr, transform, x, y, anchor);
     }
 
     public void lwe(int frame, int x, int y, int transform, int anchor, brabeza144 g)
     {
+        if (frame < 0)
+        {
+            return;
+        }
         g.dhe(lvv, frame % lvt * lvq, frame / lvt * lvr, lvq, lvr, transform, x, y, anchor);
     }
 

@@ -10,8 +10,8 @@ public class SkillWalkTests
     // Every asp the update dispatcher (d41.cs) names: cast by the player on two monsters, the
     // skill runs on the canvas until it is gone. It must end within 400 frames (or, for the three
     // the dispatcher leaves without a step, when stopped), and what the canvas draws while it
-    // lives must include more than the map and its characters. 161 (lho) draws no frame above its
-    // sheet: each of its windows shows frames 0 and 1.
+    // lives must include more than the map and its characters, with no frame above its sheet.
+    // 161 (lho) shows frames 0 and 1 of sheet 8 in each of its three windows.
     [Fact]
     public void EverySkillOfTheDispatcherStartsUpdatesPaintsAndEnds()
     {
@@ -20,6 +20,7 @@ public class SkillWalkTests
         Assert.True(asps.Length > 300);
         StartTests.Run(1);
         List<int> silent = new List<int>();
+        int framesOf161 = 0;
         foreach (int asp in asps)
         {
             brabeza123 caster = new brabeza123 { bib = 1, bix = 100, biy = 200 };
@@ -48,7 +49,8 @@ public class SkillWalkTests
                 canvas.mbs(new brabeza144());
                 List<string> lines = FrameRecord.Take();
                 drawn += lines.Count(l => !l.StartsWith("texture white") && !l.StartsWith("label"));
-                Assert.False(asp == 161 && lines.Any(l => Regex.IsMatch(l, @"from -?\d+,-")), "asp 161 draws above its sheet");
+                Assert.False(lines.Any(l => Regex.IsMatch(l, @"from -?\d+,-")), "asp " + asp + " draws above its sheet");
+                framesOf161 += asp == 161 ? lines.Count(l => Regex.IsMatch(l, @"res/img/8 .* from \d+,(0|47) ")) : 0;
             }
             if (brabeza51.mqi.contains(skill))
             {
@@ -64,6 +66,7 @@ public class SkillWalkTests
             }
         }
         Assert.True(silent.Count < asps.Length / 10, "silent: " + string.Join(",", silent));
+        Assert.Equal(6, framesOf161);
         brabeza51.mqi.edn();
         brabeza51.mqc.edn();
     }
