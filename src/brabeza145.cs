@@ -24,18 +24,13 @@ public class brabeza145
 
     public static brabeza145 div(sbyte[] data, int offset, int length)
     {
-        // PNG bytes: the size stands in the IHDR chunk, at bytes 16 to 23. Other bytes give the blank
-        // placeholder's size.
-        int w = 256;
-        int h = 256;
-        if (length >= 24 && data[offset + 1] == 'P' && data[offset + 2] == 'N' && data[offset + 3] == 'G')
-        {
-            w = (data[offset + 16] & 0xFF) << 24 | (data[offset + 17] & 0xFF) << 16 | (data[offset + 18] & 0xFF) << 8 | (data[offset + 19] & 0xFF);
-            h = (data[offset + 20] & 0xFF) << 24 | (data[offset + 21] & 0xFF) << 16 | (data[offset + 22] & 0xFF) << 8 | (data[offset + 23] & 0xFF);
-        }
+        // Bytes that are no image leave the blank placeholder.
+        sbyte[] bytes = new sbyte[length];
+        System.Array.Copy(data, offset, bytes, 0, length);
         brabeza145 image = new brabeza145();
-        image.dik = new Texture2D(w, h);
+        image.dik = new Texture2D(256, 256);
         image.dik.name = "bytes";
+        image.dik.LoadImage(SystemUtils.convertToByte(bytes));
         return image;
     }
 

@@ -55,6 +55,19 @@ namespace UnityEngine
             this.width = width;
             this.height = height;
         }
+
+        // Takes the size of PNG bytes (from the IHDR chunk, bytes 16 to 23); other bytes leave the
+        // texture as it is and give false.
+        public bool LoadImage(byte[] data)
+        {
+            if (data.Length < 24 || data[1] != 'P' || data[2] != 'N' || data[3] != 'G')
+            {
+                return false;
+            }
+            width = data[16] << 24 | data[17] << 16 | data[18] << 8 | data[19];
+            height = data[20] << 24 | data[21] << 16 | data[22] << 8 | data[23];
+            return true;
+        }
     }
 
     public static class GUI

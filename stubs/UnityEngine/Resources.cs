@@ -31,20 +31,18 @@ namespace UnityEngine
             }
             if (type == typeof(Texture2D))
             {
-                byte[] png = file == null ? null : File.ReadAllBytes(file);
-                bool real = png != null && png.Length > 24 && png[1] == 'P' && png[2] == 'N' && png[3] == 'G';
-                return new Texture2D(real ? BigEndian(png, 16) : 256, real ? BigEndian(png, 20) : 256) { name = path };
+                Texture2D texture = new Texture2D(256, 256) { name = path };
+                if (file != null)
+                {
+                    texture.LoadImage(File.ReadAllBytes(file));
+                }
+                return texture;
             }
             return new AudioClip { name = path };
         }
 
         public static void UnloadUnusedAssets()
         {
-        }
-
-        private static int BigEndian(byte[] b, int at)
-        {
-            return b[at] << 24 | b[at + 1] << 16 | b[at + 2] << 8 | b[at + 3];
         }
 
         private static string Find(string path)
