@@ -108,7 +108,7 @@ public class brabeza112
         {
             if (asz > 0)
             {
-                asr = System.Math.Max(1, (int)System.Math.Sqrt((double)dx * dx + (double)dy * dy) / asz);
+                asr = System.Math.Max(1, brabeza123.bxd(dx, dy) / asz);
                 ata = dx / asr;
                 atb = dy / asr;
             }
@@ -122,7 +122,7 @@ public class brabeza112
     /// </summary>
     public brabeza202 avl(int dx, int dy, brabeza202 path, int x, int y, int toX, int toY)
     {
-        int distance = (int)System.Math.Sqrt((double)dx * dx + (double)dy * dy);
+        int distance = brabeza123.bxd(dx, dy);
         int steps = asz > 0 ? distance / asz : 0;
         if (steps < 1)
         {
@@ -164,7 +164,7 @@ public class brabeza112
         }
         int dx = target.bix - ass;
         int dy = target.biy - target.bjk / 2 - ast;
-        int distance = (int)System.Math.Sqrt((double)dx * dx + (double)dy * dy);
+        int distance = brabeza123.bxd(dx, dy);
         int speed = System.Math.Max(1, asz / 1000);
         if (distance <= speed || asw >= asr && asr > 0)
         {
