@@ -117,7 +117,6 @@ public class EffectCoreTests
     [Fact]
     public void SoundByIdReachesTheAudioSource()
     {
-        StartTests.Run(1);
         FrameRecord.Take();
         brabeza169.dzy(14, brabeza169.dzo);
         brabeza169.dzy(15, 0);

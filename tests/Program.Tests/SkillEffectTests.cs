@@ -8,10 +8,6 @@ public class SkillEffectTests
     [Fact]
     public void DashSkillCarriesItsCasterToTheTargetHitsItAndEnds()
     {
-        // Sounds play through the AudioSource beside Main, as under the host.
-        GameObject host = new GameObject("Main");
-        host.AddComponent<AudioSource>();
-        Main.main = host.AddComponent<Main>();
         brabeza48 canvas = new brabeza48();
         brabeza51.mqi.edn();
         brabeza51.mqc.edn();

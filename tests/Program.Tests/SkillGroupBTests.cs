@@ -7,9 +7,6 @@ public class SkillGroupBTests
 {
     private static (brabeza123, MyVector) Stage()
     {
-        GameObject host = new GameObject("Main");
-        host.AddComponent<AudioSource>();
-        Main.main = host.AddComponent<Main>();
         brabeza51.mqi.edn();
         brabeza51.mqc.edn();
         brabeza123 caster = new brabeza123 { bib = 1, bix = 100, biy = 200, bjk = 40 };

@@ -18,7 +18,6 @@ public class SkillWalkTests
         string source = System.IO.File.ReadAllText(System.IO.Path.Combine(AppContext.BaseDirectory, "../../../../../src/d41.cs"));
         int[] asps = Regex.Matches(source, @"case (-?\d+):").Select(m => int.Parse(m.Groups[1].Value)).Distinct().ToArray();
         Assert.True(asps.Length > 300);
-        StartTests.Run(1);
         List<int> silent = new List<int>();
         int framesOf161 = 0;
         foreach (int asp in asps)
