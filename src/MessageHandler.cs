@@ -40,6 +40,7 @@ public class MessageHandler : IMessageHandler
 			MyVector vec = new MyVector();
 			vec.ede(target);
 			brabeza41 skill = new brabeza41(type, subtype, caster, vec);
+			skill.atv = r.readInt();
 			if (skill.CreateEffectSkill())
 			{
 				brabeza51.mqi.ede(skill);
@@ -52,6 +53,7 @@ public class MessageHandler : IMessageHandler
 			brabeza123 owner = ohb(r.readByte(), r.readInt());
 			MainBuff buff = new MainBuff(r.readShort());
 			buff.setTime(r.readInt());
+			buff.applyTo(owner);
 			owner.bpl.ede(buff);
 			break;
 		case 8:

@@ -2,8 +2,9 @@
  * Class 123, a character on the map: id bib and kind bnj, position bix/biy, height bjk and lift
  * bjc, its own move bjh/bji and knock back bkh, hit points blc, state blp (4 dying), facing blq/blr
  * (0 left, 2 right), busy flags bor/bot (and isGetting, isRandomAttack for 41's boss moves), mount
- * bmv and buffs bpl (MainBuff). update moves it and its buffs (dropping ended ones) and paint draws
- * it as a box of its size between its buffs' back and front passes; bzy puts it in a state
+ * bmv and buffs bpl (MainBuff). update moves it and its buffs (placed by its height, dropping
+ * ended ones) and paint draws it as a box of its size over the back passes of its buffs of layer
+ * -1, then the other buffs' back passes and all front passes over it; bzy puts it in a state
  * (MainBuff 2057). bxe finds a character by kind and id among 51's characters, bxc and bxd measure
  * distances; a character that is no longer on the map is invalid (bxi).
  * The HUD reads its
@@ -59,6 +60,7 @@ public class brabeza123
         {
             MainBuff buff = (MainBuff)bpl.edh(i);
             buff.owner = this;
+            buff.updatePosition(this);
             buff.update();
             if (buff.isEnd)
             {
@@ -85,12 +87,21 @@ public class brabeza123
     {
         for (int i = 0; i < bpl.edg(); i++)
         {
-            ((MainBuff)bpl.edh(i)).paint(g, bix, biy);
+            MainBuff buff = (MainBuff)bpl.edh(i);
+            if (buff.layer == -1)
+            {
+                buff.paint(g, bix, biy);
+            }
         }
         bxw(g, bix, biy, bjq, blr, false);
         for (int i = 0; i < bpl.edg(); i++)
         {
-            ((MainBuff)bpl.edh(i)).paintFront(g, bix, biy, this);
+            MainBuff buff = (MainBuff)bpl.edh(i);
+            if (buff.layer != -1)
+            {
+                buff.paint(g, bix, biy);
+            }
+            buff.paintFront(g, bix, biy, this);
         }
     }
 

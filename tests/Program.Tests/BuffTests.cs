@@ -24,21 +24,26 @@ public class BuffTests
             owner.bpl.ede(buff);
             HashSet<string> drawn = new HashSet<string>();
             List<string> lines = null;
-            bool inFront = false;
+            bool inFront = false, behind = false, onTop = false;
             for (brabeza48.lyh = 0; brabeza48.lyh < 24; brabeza48.lyh++)
             {
                 owner.update();
                 FrameRecord.Take();
                 owner.paint(new brabeza144());
                 lines = FrameRecord.Take();
-                // The owner's body is the box at 85,150 30x50; the back pass comes before it.
+                // The owner's body is the box at 85,150 30x50; the back pass of a buff of layer -1
+                // comes before it, that of the others after it.
                 int body = lines.FindIndex(l => l.Contains(" 85,150 30x50 "));
                 Assert.True(body >= 0, type + "");
+                Assert.True(buff.layer == -1 || body == 0, type + "");
+                behind |= body > 0;
+                onTop |= buff.layer != -1;
                 inFront |= body < lines.Count - 1;
                 drawn.UnionWith(lines.Where((l, i) => i != body));
             }
             Assert.True(unpainted.Contains(type) ? drawn.Count == 0 : drawn.Count > 1, type + " " + drawn.Count);
-            Assert.Equal(front.Contains(type), inFront);
+            Assert.Equal(front.Contains(type) || onTop && !unpainted.Contains(type), inFront);
+            Assert.Equal(!onTop && !unpainted.Contains(type), behind);
             // What the last frame drew lies around the owner (100, 200).
             foreach (string l in lines)
             {
@@ -55,5 +60,23 @@ public class BuffTests
             Assert.True(buff.isEnd);
             Assert.Equal(0, owner.bpl.edg());
         }
+    }
+
+    [Fact]
+    public void ABuffFromTheServerActsOnItsCharacterAndSitsAtItsHeight()
+    {
+        // Message 7: buffs 2057 and 2053 on the monster 7 (40 px high).
+        brabeza51.mqc.edn();
+        brabeza123 wolf = new brabeza123 { bib = 7, bnj = 1, bix = 100, biy = 200, bjk = 40 };
+        brabeza51.mqc.ede(wolf);
+        NetworkTests.Handle(7, (sbyte)1, 7, (short)2057, 4000);
+        Assert.Equal(3, wolf.blp);
+        NetworkTests.Handle(7, (sbyte)1, 7, (short)2053, 4000);
+        wolf.update();
+        FrameRecord.Take();
+        wolf.paint(new brabeza144());
+        // 2053's two passes sit half its height up, plus 5: their 32 x 40 frames centred at 185.
+        Assert.Equal(2, FrameRecord.Take().Count(l => l.StartsWith("texture res/img/36") && l.Contains(" 84,165 32x40 ")));
+        brabeza51.mqc.edn();
     }
 }

@@ -7,6 +7,21 @@ using Xunit;
 
 public class NetworkTests
 {
+    // Hands the handler a message of that code whose fields are written as the server writes
+    // them: sbyte, short, int or text.
+    internal static void Handle(int code, params object[] fields)
+    {
+        Message m = new Message(code);
+        foreach (object f in fields)
+        {
+            if (f is sbyte b) m.Writer().writeSByte(b);
+            else if (f is short s) m.Writer().writeShort(s);
+            else if (f is int i) m.Writer().writeInt(i);
+            else m.Writer().writeUTF((string)f);
+        }
+        new MessageHandler().onMessage(new Message(m.command, m.GetData()));
+    }
+
     [Fact]
     public void MessageBuiltWithTheBuilderReadsBackThroughItsReader()
     {

@@ -71,4 +71,29 @@ public class SkillEffectTests
         brabeza51.mpy = null;
         brabeza51.mqc.edn();
     }
+
+    [Fact]
+    public void ASkillFromTheServerLastsTheTimeItsMessageGives()
+    {
+        // Message 5: skill 10001 of the monster 7 on the player, damage 20, for 1000 ms.
+        brabeza51.mqi.edn();
+        brabeza51.mqc.edn();
+        brabeza51.mpy = new brabeza123 { bib = 1, bix = 100, biy = 200 };
+        brabeza51.mqc.ede(new brabeza123 { bib = 7, bnj = 1, bix = 220, biy = 200 });
+        brabeza48.lyb = 10000;
+        NetworkTests.Handle(5, (short)10001, (short)0, (sbyte)1, 7, (sbyte)0, 1, 20, 1000);
+        brabeza41 skill = (brabeza41)brabeza51.mqi.edh(0);
+        brabeza48.lyb = 10999;
+        skill.update();
+        FrameRecord.Take();
+        skill.paint(new brabeza144());
+        Assert.False(skill.auc);
+        Assert.NotEmpty(FrameRecord.Take());
+        brabeza48.lyb = 11000;
+        skill.update();
+        Assert.True(skill.auc);
+        brabeza51.mpy = null;
+        brabeza51.mqi.edn();
+        brabeza51.mqc.edn();
+    }
 }

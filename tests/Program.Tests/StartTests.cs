@@ -69,7 +69,7 @@ public class StartTests
         // a bubble, a notice, a beam; the map effect drawn with the data it asked for; the tapped
         // monster's info; the pickup answered; the button's sound.
         foreach (string seen in new[] { "start: log connect ok", "log key 99", "texture res/img/8 ", "sound sound/9",
-            "texture res/img/235 ", "texture res/img/249 ", "label \"Grr\"", "label \"Welcome", "lines 120,130",
+            "texture res/img/235 ", "texture res/img/173 ", "texture res/img/249 ", "label \"Grr\"", "label \"Welcome", "lines 120,130",
             "texture bytes", "label \"Bear\"", "log msg 2", "sound sound/0" })
         {
             Assert.Contains(seen, all);
