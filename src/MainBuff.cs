@@ -804,10 +804,10 @@ public class MainBuff
         break;
       case 2017:
         // Uses the same lvs + 1 cycle as paint, so layer flips between -1 and 0 on the step where
-        // nothing is drawn.
+        // nothing is drawn, once: that step lasts speed counts.
         long frame = (long) (mSystem.lyh / (int) this.speed % ((int) this.frameMain.lvs + 1));
 
-        if ((frame == frameMain.lvs))
+        if ((frame == frameMain.lvs) && mSystem.lyh % (int) this.speed == 0)
         {
           this.layer = (sbyte)((layer == -1) ? 0 : (-1));
         } 

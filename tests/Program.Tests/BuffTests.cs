@@ -24,7 +24,7 @@ public class BuffTests
             owner.bpl.ede(buff);
             HashSet<string> drawn = new HashSet<string>();
             List<string> lines = null;
-            bool inFront = false, behind = false, onTop = false;
+            bool inFront = false, behind = false, onTop = false, back = false;
             for (brabeza48.lyh = 0; brabeza48.lyh < 24; brabeza48.lyh++)
             {
                 owner.update();
@@ -38,12 +38,15 @@ public class BuffTests
                 Assert.True(buff.layer == -1 || body == 0, type + "");
                 behind |= body > 0;
                 onTop |= buff.layer != -1;
+                back |= buff.layer == -1;
                 inFront |= body < lines.Count - 1;
                 drawn.UnionWith(lines.Where((l, i) => i != body));
             }
             Assert.True(unpainted.Contains(type) ? drawn.Count == 0 : drawn.Count > 1, type + " " + drawn.Count);
             Assert.Equal(front.Contains(type) || onTop && !unpainted.Contains(type), inFront);
-            Assert.Equal(!onTop && !unpainted.Contains(type), behind);
+            // 2017 flips its layer once a loop: it is drawn behind and over its owner in turn.
+            Assert.Equal(back && !unpainted.Contains(type), behind);
+            Assert.Equal(type == 2017, back && onTop);
             // What the last frame drew lies around the owner (100, 200).
             foreach (string l in lines)
             {
