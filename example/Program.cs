@@ -1,12 +1,16 @@
 // The parts nothing in the game creates or calls, one at a time: the first argument names the
-// part, the numbers after it are its input, and it prints what the part computed.
+// part, the numbers (or a resource's path or name, then numbers) after it are its input, and it
+// prints what the part computed.
 using System;
+using System.IO;
+using System.Reflection;
 
 public static partial class Example
 {
     static void Main(string[] args)
     {
-        typeof(Example).GetMethod(args[0]).Invoke(null, new object[] { Array.ConvertAll(args[1..], int.Parse) });
+        MethodInfo m = typeof(Example).GetMethod(args[0]);
+        m.Invoke(null, new object[] { m.GetParameters()[0].ParameterType == typeof(string[]) ? args[1..] : Array.ConvertAll(args[1..], int.Parse) });
     }
 
     // Preset width height: the source pixel i is i; prints the source pixel each destination pixel shows.
@@ -63,5 +67,36 @@ public static partial class Example
     {
         SbyteDataHolder d = new SbyteDataHolder { data = Array.ConvertAll(a, v => (sbyte)v) };
         Console.WriteLine(string.Join(" ", d.GetData()));
+    }
+
+    // Frames path frameHeight: an image of the resource folder; its size, then its frame count by
+    // the frame height and as square frames.
+    public static void Frames(string[] a)
+    {
+        ImageFrameInfo f = new ImageFrameInfo(brabeza145.diq(a[0]));
+        f.UpdateFrames(int.Parse(a[1]));
+        Console.Write(f.width + "x" + f.height + " frames " + f.frameCount);
+        f.UpdateSquareFrames();
+        Console.WriteLine(", square frames " + f.frameCount);
+    }
+
+    // Pair path bytes...: 37 over the data bytes and the bytes of that file of the resource
+    // folder, made by the constructor, then by kdt.
+    public static void Pair(string[] a)
+    {
+        sbyte[] data = Array.ConvertAll(a[1..], sbyte.Parse), img = SystemUtils.convertToSbyte(File.ReadAllBytes(Path.Combine(UnityEngine.Resources.root, a[0])));
+        brabeza37 p = new brabeza37(data, img), b = new brabeza37();
+        b.kdt(data, img);
+        foreach (brabeza37 d in new[] { p, b })
+        {
+            Console.WriteLine("data " + string.Join(" ", d.kdq) + ", image " + brabeza145.dix(d.kds.dik) + "x" + brabeza145.diy(d.kds.dik));
+        }
+    }
+
+    // Resource name: a reader over the TextAsset name of the resource folder.
+    public static void Resource(string[] a)
+    {
+        DataReader r = new DataReader(a[0]);
+        Console.WriteLine(r.readShort() + " " + r.readInt() + ", available " + r.available());
     }
 }
