@@ -2,7 +2,10 @@
  * The game's IMessageHandler: the session hands it each server message and the outcome of the
  * connection on the game's thread. Each is logged and turned into the call of the game's part it
  * is for; README "Network" lists the message codes and their fields. The map's points are kept in
- * map: they are the things lying on the map (104.afl) that a tap can pick up.
+ * map: they are the things lying on the map (104.afl) that a tap can pick up; a pickup's answer
+ * takes the point off the map and hands its item to the HUD's list (79.ohg). A speaker keeps its
+ * one bubble (123.bpm). The notices of kinds 3 and 4 go to the canvas's (48.lzt), the others to
+ * the HUD's bars: 5 (its badge) to oeb, 10 to the centred oee, the rest to oed.
  */
 using UnityEngine;
 
@@ -18,6 +21,20 @@ public class MessageHandler : IMessageHandler
 		{
 		case 1:
 			brabeza36.kdn(r.buffer, true);
+			break;
+		case 2:
+			int px = r.readShort();
+			int py = r.readShort();
+			short item = r.readShort();
+			for (int i = brabeza104.afl.edg() - 1; i >= 0; i--)
+			{
+				brabeza201 point = (brabeza201)brabeza104.afl.edh(i);
+				if (point.fhi == px && point.fhj == py)
+				{
+					brabeza104.afl.edl(i);
+					brabeza48.lzu.ohg(new brabeza119((sbyte)point.fif, item, item));
+				}
+			}
 			break;
 		case 3:
 			map.ReadPoints(message);
@@ -58,19 +75,35 @@ public class MessageHandler : IMessageHandler
 			break;
 		case 8:
 			brabeza123 speaker = ohb(r.readByte(), r.readInt());
-			ChatBubble bubble = new ChatBubble();
-			bubble.SetText(r.readUTF(), true);
-			bubble.SetPosition(speaker.bix, speaker.biy - speaker.bjk);
-			brabeza48.lzs.ede(bubble);
+			brabeza48.lzs.edm(speaker.bpm);
+			speaker.bpm = new ChatBubble();
+			speaker.bpm.SetText(r.readUTF(), true);
+			brabeza48.lzs.ede(speaker.bpm);
 			break;
 		case 9:
 			brabeza76 notice = new brabeza76(r.readUTF(), r.readByte());
 			notice.Prepare(null);
-			brabeza48.lzt.ede(notice);
+			switch (notice.type)
+			{
+			case brabeza76.TypeSpecial:
+			case brabeza76.TypeSpecialAlt:
+				brabeza48.lzt.ede(notice);
+				break;
+			case brabeza76.TypeNotice:
+				brabeza79.oeb = notice;
+				break;
+			case brabeza76.TypeCentered:
+				brabeza79.oee = notice;
+				break;
+			default:
+				brabeza79.oed = notice;
+				break;
+			}
 			break;
 		case 12:
-			Command button = new Command(r.readUTF(), r.readShort());
-			button.setPosition(r.readShort(), r.readShort());
+			string caption = r.readUTF();
+			Command button = new Command(caption, r.readShort(), -1, null);
+			button.setButton(r.readShort(), r.readShort(), null, caption);
 			brabeza48.lzr.ede(button);
 			break;
 		case 10:
@@ -83,7 +116,7 @@ public class MessageHandler : IMessageHandler
 			{
 				definition += ";" + r.readShort();
 			}
-			brabeza51.mqc.ede(new brabeza36(key, definition));
+			brabeza51.mqd.ede(new brabeza36(key, definition));
 			break;
 		}
 	}

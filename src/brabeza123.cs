@@ -4,7 +4,8 @@
  * (0 left, 2 right), busy flags bor/bot (and isGetting, isRandomAttack for 41's boss moves), mount
  * bmv and buffs bpl (MainBuff). update moves it and its buffs (placed by its height, dropping
  * ended ones) and paint draws it as a box of its size over the back passes of its buffs of layer
- * -1, then the other buffs' back passes and all front passes over it; bzy puts it in a state
+ * -1, then the other buffs' back passes and all front passes over it, and places its speech
+ * bubble bpm over it (the canvas paints the bubbles after the characters); bzy puts it in a state
  * (MainBuff 2057). bxe finds a character by kind and id among 51's characters, bxc and bxd measure
  * distances; a character that is no longer on the map is invalid (bxi).
  * The HUD reads its
@@ -52,6 +53,7 @@ public class brabeza123
     public bool isRandomAttack;
     public object bpi;
     public MyVector bpl = new MyVector();
+    public ChatBubble bpm;
     public brabeza119 bpz;
 
     public virtual void update()
@@ -102,6 +104,10 @@ public class brabeza123
                 buff.paint(g, bix, biy);
             }
             buff.paintFront(g, bix, biy, this);
+        }
+        if (bpm != null)
+        {
+            bpm.SetPosition(bix, biy - bjk);
         }
     }
 

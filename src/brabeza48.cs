@@ -1,12 +1,12 @@
 /*
  * Class 48, the canvas and global game state: the frame tick lyh (and lyi), the clock lyb in
  * milliseconds, the key and pointer state that input sets, and the frame loop and paint that Main
- * runs: each frame it updates the characters, the live effects of 51 (dropping the ended ones) and
- * the cooldowns, and paints them; then the screen's parts: the live buttons lzr (a tap reaches them
- * through mci, a press inside a box, and mcj, the pointer inside a box; a tap not taken ends with
- * the frame), the speech bubbles lzs over the characters and the notices lzt, dropping those whose
- * time is over. lye is the height of a line of text, lyr/lys/lyt the screens that take a pressed
- * button's id, mbu undoes the translation and the clip. The HUD (79) lzu is laid out for the screen
+ * runs: each frame it updates the characters, the map's effects (51.mqd), the live effects of 51
+ * (dropping the ended ones) and the cooldowns, and paints them; then the screen's parts: the live
+ * buttons lzr (a tap reaches them through mci, a press inside a box, and mcj, the pointer inside a
+ * box; a tap not taken ends with the frame), the speech bubbles lzs over the characters and the
+ * notices lzt, dropping those whose time is over. lye is the height of a line of text, lyr/lys/lyt
+ * the screens that take a pressed button's id (lyr is the game screen, 51), mbu undoes the translation and the clip. The HUD (79) lzu is laid out for the screen
  * at the start, with the player's own character (51.mpy); each frame it takes the pointer (ogq,
  * with the touch's camera 127.ccu kept on 104's), steps its notice bars (ogr) and banner (ohl), and
  * is painted over the map; lzo is the notice screen.
@@ -58,7 +58,7 @@ public class brabeza48
         }
         if (lyr == null)
         {
-            lyr = new brabeza5();
+            lyr = new brabeza51();
         }
         lzu.ohd();
         brabeza79.ohe();
@@ -77,6 +77,10 @@ public class brabeza48
         for (int i = 0; i < brabeza51.mqc.edg(); i++)
         {
             ((brabeza123)brabeza51.mqc.edh(i)).update();
+        }
+        for (int i = 0; i < brabeza51.mqd.edg(); i++)
+        {
+            ((brabeza123)brabeza51.mqd.edh(i)).update();
         }
         for (int i = 0; i < brabeza51.mqi.edg(); i++)
         {
@@ -141,6 +145,10 @@ public class brabeza48
             {
                 effect.paint(g);
             }
+        }
+        for (int i = 0; i < brabeza51.mqd.edg(); i++)
+        {
+            ((brabeza123)brabeza51.mqd.edh(i)).paint(g);
         }
         for (int i = 0; i < brabeza51.mqc.edg(); i++)
         {

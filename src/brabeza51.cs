@@ -1,15 +1,17 @@
 /*
- * Class 51, the game screen's effect manager: the live effects mqi (updated and painted by the
- * canvas each frame), the characters on the map mqc with the player's own mpy and the focus mpz,
- * and the HUD's effect entries mtu. mxl, mxk, mxm and mxo spawn a small effect (39) with a place,
+ * Class 51, the game screen and its effect manager: the live effects mqi (updated and painted by
+ * the canvas each frame), the characters on the map mqc with the player's own mpy and the focus
+ * mpz, the map's effects mqd (36), and the HUD's effect entries mtu. As the canvas's screen (48.lyr)
+ * it hands a pressed button's id and sub index to the server (54.nfw). mxl, mxk, mxm and mxo spawn a small effect (39) with a place,
  * a lifetime, an end point or a target; mxt a skill effect (41) from x, y at a target; mxy a
  * floating number (38), myr a mark on the ground under the characters.
  */
-public class brabeza51
+public class brabeza51 : brabeza5
 {
     public static brabeza123 mpy;
     public static brabeza123 mpz;
     public static MyVector mqc = new MyVector();
+    public static MyVector mqd = new MyVector();
     public static MyVector mqi = new MyVector();
     public static int msy;
     public static bool mtq;
@@ -18,6 +20,11 @@ public class brabeza51
     public static bool mub;
     public static bool mug;
     public static int mvh;
+
+    public override void commandTab(int index, int subIndex)
+    {
+        brabeza54.ndz().nfw((short)index, (short)subIndex);
+    }
 
     public static void mxk(int type, int sub, int x, int y, int time, int dir, brabeza123 obj)
     {

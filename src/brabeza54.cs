@@ -1,7 +1,8 @@
 /*
  * Class 54, the service that sends the game's requests to the server: ndz gives the one instance;
  * nfv asks for the data of effect id (code 1; the answer goes to 36.kdn) and neb sends a position
- * x, y (code 2; a pickup there, or a step of a move). Each builds its Message and sends it through
+ * x, y (code 2; a pickup there, or a step of a move); nfw the id and sub index of a pressed
+ * button (code 3). Each builds its Message and sends it through
  * the session.
  */
 public class brabeza54
@@ -18,6 +19,14 @@ public class brabeza54
 		Message m = new Message(2);
 		m.Writer().writeShort(x);
 		m.Writer().writeShort(y);
+		Session.gI().sendMessage(m);
+	}
+
+	public void nfw(short id, short sub)
+	{
+		Message m = new Message(3);
+		m.Writer().writeShort(id);
+		m.Writer().writeShort(sub);
 		Session.gI().sendMessage(m);
 	}
 

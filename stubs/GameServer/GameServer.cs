@@ -2,7 +2,9 @@
 // (src/Resources/server.txt), accepts the client and speaks its framing: a command byte, a
 // four-byte big-endian payload length, the payload. It answers request 1 (nfv: short id) with
 // message 1 holding the file data/effect_<id> it ships, and request 2 (neb: short x, short y) with
-// message 2 (short x, short y, short item id: item 1 lies everywhere). After the client connects
+// message 2 (short x, short y, short item id: item 1 lies everywhere), and request 3 (nfw: short
+// id, short sub index of a pressed button) with message 9, a notice "Action <id>" of kind 0. After
+// the client connects
 // it sends the messages of a script file, one a line: "delay code fields", delay in ms after the
 // previous line, fields separated by ';', each b:, s:, i: or u: (sbyte, short, int, UTF text).
 // Usage: GameServer <setting file> [script file]
@@ -92,6 +94,15 @@ public class GameServer
                 else if (head[0] == 2)
                 {
                     Send(stream, 2, new byte[] { data[0], data[1], data[2], data[3], 0, 1 });
+                }
+                else if (head[0] == 3)
+                {
+                    byte[] text = Encoding.UTF8.GetBytes("Action " + (short)(data[0] << 8 | data[1]));
+                    List<byte> payload = new List<byte>();
+                    Put(payload, text.Length, 2);
+                    payload.AddRange(text);
+                    payload.Add(0);
+                    Send(stream, 9, payload.ToArray());
                 }
             }
         }

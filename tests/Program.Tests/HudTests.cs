@@ -177,4 +177,27 @@ public class HudTests
         Assert.StartsWith("label \"0.0\"", Drawn(g => slot.kcs(g, 10, 10, 24))[1]);
         brabeza199.ezv.clear();
     }
+
+    [Fact]
+    public void APickupAnswerTakesThePointOffTheMapAndListsItsItem()
+    {
+        brabeza201 point = new brabeza201 { fhi = 130, fhj = 100, fif = 2 };
+        brabeza104.afl.ede(point);
+        NetworkTests.Handle(2, (short)130, (short)100, (short)5);
+        Assert.False(brabeza104.afl.contains(point));
+        brabeza119 item = (brabeza119)brabeza79.obz.edh(brabeza79.obz.edg() - 1);
+        brabeza79.obz.edn();
+        Assert.Equal((2, 5), (item.bbb, item.azq));
+    }
+
+    [Fact]
+    public void AMapEffectIsNoCharacterToTapOrFind()
+    {
+        NetworkTests.Handle(11, "eff1", (short)0, (short)1, (short)200, (short)150, (short)0, (short)0, (short)1, (short)0);
+        brabeza36 effect = (brabeza36)brabeza51.mqd.edh(brabeza51.mqd.edg() - 1);
+        StartTests.Run(2, "1 down 200 125", "1 up 200 125");
+        brabeza51.mqd.edn();
+        Assert.False(brabeza51.mqc.contains(effect));
+        Assert.NotSame(effect, brabeza51.mpz);
+    }
 }

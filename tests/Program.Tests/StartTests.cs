@@ -63,14 +63,17 @@ public class StartTests
         brabeza48.lzt.edn();
         brabeza51.mqi.edn();
         brabeza51.mqc.edn();
+        brabeza51.mqd.edn();
         brabeza51.mpz = null;
+        brabeza104.afl.edn();
+        brabeza79.oed = brabeza79.oeb = brabeza79.oee = null;
         string all = output.ToString();
         // Connected; a key; a dash, its sounds and 39s; the numbers of the monster's hit; a buff,
         // a bubble, a notice, a beam; the map effect drawn with the data it asked for; the tapped
-        // monster's info; the pickup answered; the button's sound.
+        // monster's info; the pickup answered; the button's sound and the server's answer to it.
         foreach (string seen in new[] { "start: log connect ok", "log key 99", "texture res/img/8 ", "sound sound/9",
             "texture res/img/235 ", "texture res/img/173 ", "texture res/img/249 ", "label \"Grr\"", "label \"Welcome", "lines 120,130",
-            "texture bytes", "label \"Bear\"", "log msg 2", "sound sound/0" })
+            "texture bytes", "label \"Bear\"", "log msg 2", "sound sound/0", "label \"Action 3\"", "label \"Server news\"" })
         {
             Assert.Contains(seen, all);
         }

@@ -121,4 +121,66 @@ public class UiPartsTests
         brabeza149.dkz = 480;
         Assert.Equal((true, 320, 160, 240), (medium.isMediumScreen, medium.width, medium.y, medium.height));
     }
+
+    [Fact]
+    public void AButtonFromTheServerTakesATapOnItsDrawnBoxAndHandsItsWholeIdToTheServer()
+    {
+        GameServer server = new GameServer(Session.setting("host"), 0, null);
+        int port = server.Start();
+        Session.gI().setHandler(new MessageHandler());
+        Session.gI().connect(Session.setting("host"), port);
+        brabeza48 canvas = new brabeza48();
+        brabeza79.oed = null;
+        NetworkTests.Handle(12, "Quit", (short)200, (short)330, (short)250);
+        // 25 px right of its centre: inside the 68 x 24 box it draws. The game screen (48.lyr)
+        // sends the id (54.nfw) and the server's answer is a notice naming it.
+        canvas.mbk(355, 250);
+        canvas.mbm(355, 250);
+        for (int i = 0; i < 300 && brabeza79.oed == null; i++)
+        {
+            canvas.mbf();
+            System.Threading.Thread.Sleep(10);
+        }
+        Session.gI().close();
+        server.Stop();
+        brabeza48.lzr.edn();
+        Assert.Equal("Action 200", brabeza79.oed?.s);
+        brabeza79.oed = null;
+    }
+
+    [Fact]
+    public void ASpeakerKeepsOneBubbleThatFollowsIt()
+    {
+        NetworkTests.Handle(8, (sbyte)1, 7, "Grr");
+        NetworkTests.Handle(8, (sbyte)1, 7, "Second");
+        brabeza123 wolf = brabeza123.bxe(1, 7);
+        wolf.bix += 50;
+        FrameRecord.Take();
+        new brabeza48().mbs(new brabeza144());
+        List<string> drawn = FrameRecord.Take();
+        brabeza48.lzs.edn();
+        brabeza51.mqc.edn();
+        Assert.DoesNotContain(drawn, l => l.StartsWith("label \"Grr\""));
+        Assert.Contains(drawn, l => l.StartsWith("label \"Second\" 32,-55 "));
+    }
+
+    [Fact]
+    public void NoticesGoToTheCanvasOrTheHudBarOfTheirKind()
+    {
+        foreach ((string text, sbyte kind) in new[] { ("Plain", (sbyte)0), ("Alert", (sbyte)2), ("Server", (sbyte)5), ("Centred", (sbyte)10), ("Special", (sbyte)3) })
+        {
+            NetworkTests.Handle(9, text, kind);
+        }
+        Assert.Equal(("Alert", "Server", "Centred"), (brabeza79.oed.s, brabeza79.oeb.s, brabeza79.oee.s));
+        Assert.Equal("Special", ((brabeza76)brabeza48.lzt.edh(0)).s);
+        FrameRecord.Take();
+        brabeza79.ohm(new brabeza144());
+        List<string> drawn = FrameRecord.Take();
+        brabeza79.oed = brabeza79.oeb = brabeza79.oee = null;
+        brabeza48.lzt.edn();
+        foreach (string text in new[] { "Alert", "Server", "Centred" })
+        {
+            Assert.Contains(drawn, l => l.StartsWith("label \"" + text + "\""));
+        }
+    }
 }
