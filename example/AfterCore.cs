@@ -28,7 +28,7 @@ public static partial class Example
             for (int i = 0; i < v.size(); i++)
             {
                 Projectile p = (Projectile)v.elementAt(i);
-                Console.WriteLine("projectile " + p.x + "," + p.y + " to " + p.destX + "," + p.destY + " angle " + p.angle + " flip " + p.flip);
+                Console.WriteLine("projectile " + p.x + "," + p.y + " to " + p.destX + "," + p.destY + " flip " + p.flip);
             }
         }
         b.draw(new GameCanvas());

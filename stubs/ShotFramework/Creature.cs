@@ -8,7 +8,7 @@ namespace Source.AI
 {
     public class Creature : MoveableObject
     {
-        public static MyVector creatures = new MyVector();
+        private static MyVector creatures = new MyVector();
         public int id;
         public int height;
         public bool isSpecialWeapon;

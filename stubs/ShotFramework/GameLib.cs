@@ -9,7 +9,7 @@ namespace Source.GameFrame
 {
     public class GameLib
     {
-        public static MyRandom random = new MyRandom();
+        private static MyRandom random = new MyRandom();
 
         public static int nextInt(int n)
         {

@@ -11,12 +11,12 @@ namespace Source.GameFrame
 {
     public class ImageObject
     {
-        public Texture2D image;
-        public int frameWidth;
-        public int frameHeight;
-        public int frameCount;
-        public int drawWidth;
-        public int drawHeight;
+        private Texture2D image;
+        private int frameWidth;
+        private int frameHeight;
+        private int frameCount;
+        private int drawWidth;
+        private int drawHeight;
 
         public ImageObject(int id, int frameWidth, int frameHeight) : this(id, frameWidth, frameHeight, 0, frameWidth, frameHeight)
         {

@@ -3,7 +3,7 @@
  * object on the map that moves and draws. It keeps its owner and targets, its kind (bulletId,
  * subType), its images and their up to three layers (hidden flag and frame index each), speed
  * (1024 per pixel) and velocity, destination, duration, facing direction (1 or -1) and layer
- * (zIndex). moveTo heads it for a point at its speed; setupProjectile aims a child projectile.
+ * (zIndex). moveTo heads it for a point at its speed; setupProjectile places a child projectile.
  */
 using System;
 using Source.GameFrame;
@@ -63,8 +63,8 @@ namespace Source.AI
         }
 
         /// <summary>
-        /// Puts p at x, y heading for toX, toY, turned to the angle (degrees) of the offset
-        /// incX, incY; returns p.
+        /// Puts p at x, y heading for toX, toY; returns p. The turn the offset incX, incY gives
+        /// is drawn by nothing, so it is not kept.
         /// </summary>
         public Projectile setupProjectile(int incX, int incY, Projectile p, int x, int y, int toX, int toY)
         {
@@ -72,7 +72,6 @@ namespace Source.AI
             p.y = y;
             p.destX = toX;
             p.destY = toY;
-            p.angle = (int)Math.Round(Math.Atan2(incY, incX) * 180 / Math.PI);
             return p;
         }
     }
