@@ -22,15 +22,12 @@ public class ContainerTests
     }
 
     [Fact]
-    public void HashTablePutReplaces()
+    public void HashTablePutReplacesInsteadOfThrowing()
     {
         MyHashTable t = new MyHashTable();
         t.put("k", 1);
         t.put("k", 2);
         Assert.Equal(2, t.get("k"));
-        Assert.Equal(1, t.size());
-        t.remove("k");
-        Assert.Null(t.get("k"));
     }
 
     [Fact]

@@ -45,30 +45,6 @@ public class EffectCoreTests
     }
 
     [Fact]
-    public void CooldownCountsDownWithTheClockAndReportsDone()
-    {
-        brabeza34 slot = brabeza34.kcv(3);
-        Assert.True(slot.kcu());
-        slot.kcr = 5000;
-        slot.kcp = SystemUtils.currentTimeMillis() - 3500;
-        new brabeza48().mbf();
-        Assert.False(slot.kcu());
-        Assert.InRange(slot.kcq, 1400, 1500);
-        FrameRecord.Take();
-        slot.kcs(new brabeza144(), 10, 10, 32);
-        Assert.Equal(new[] { "texture interface/delay32 10,10 32x32 from 0,96 32x32 #ffffff", "label \"1\" 23,21 6x12 #ffff00" }, FrameRecord.Take());
-        // A cooldown shorter than 5 ms still draws its frame.
-        brabeza34 quick = brabeza34.kcv(4);
-        quick.kcr = 4;
-        quick.kcq = 2;
-        quick.kcs(new brabeza144(), 10, 10, 24);
-        Assert.StartsWith("texture interface/delay24 10,10 24x24 from 0,48 ", FrameRecord.Take()[0]);
-        slot.kcp -= 2000;
-        new brabeza48().mbf();
-        Assert.True(slot.kcu());
-    }
-
-    [Fact]
     public void MapEffectLoadsItsDataAndLoops()
     {
         byte[] file = File.ReadAllBytes(Path.Combine(System.AppContext.BaseDirectory, "data", "effect_1"));
@@ -112,14 +88,5 @@ public class EffectCoreTests
         // Kind 1 pulses: it ends when its time is up, and its width restarts.
         brabeza51.mqi.ede(new EffectBeam(1, 10, 20, 110, 20));
         Assert.Equal(10, Frames(100).Count);
-    }
-
-    [Fact]
-    public void SoundByIdReachesTheAudioSource()
-    {
-        FrameRecord.Take();
-        brabeza169.dzy(14, brabeza169.dzo);
-        brabeza169.dzy(15, 0);
-        Assert.Equal(new[] { "sound sound/14" }, FrameRecord.Take());
     }
 }

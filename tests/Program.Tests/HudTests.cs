@@ -158,7 +158,7 @@ public class HudTests
     }
 
     [Fact]
-    public void CooldownCountsDownWithTheClockAndDrawsTheTimeLeft()
+    public void CooldownCountsDownWithTheClockDrawsTheTimeLeftAndReportsDone()
     {
         brabeza34 slot = brabeza34.kcv(3);
         Assert.Same(slot, brabeza34.kcv(3));
@@ -171,6 +171,9 @@ public class HudTests
         Assert.StartsWith("texture interface/delay32 10,10 32x32 from 0,32", drawn[0]);
         Assert.StartsWith("label \"3\"", drawn[1]);
         Assert.StartsWith("label \"3\"", Drawn(g => slot.kct(g, 10, 10, 32, 1))[0]);
+        slot.kcp -= 4000;
+        new brabeza48().mbf();
+        Assert.True(slot.kcu());
         // A cooldown shorter than 5 ms draws its row too.
         slot.kcr = 4;
         slot.kcq = 2;

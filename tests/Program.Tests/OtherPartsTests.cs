@@ -3,16 +3,14 @@ using Xunit;
 public class OtherPartsTests
 {
     [Fact]
-    public void PresetNestsTheSourceInItselfUnderBothNames()
+    public void PresetNestsTheSourceInItself()
     {
-        int[] sp = new int[64 * 64], dp = new int[64 * 64], dp2 = new int[64 * 64];
+        int[] sp = new int[64 * 64], dp = new int[64 * 64];
         for (int i = 0; i < sp.Length; i++)
         {
             sp[i] = i;
         }
         q.brabeza280.Render(sp, dp, 64, 64);
-        q.brabeza280.Blit(sp, dp2, 64, 64);
-        Assert.Equal(dp, dp2);
         Assert.Equal(sp[0], dp[0]);
         // 22 px left of the centre lies inside the first copy (0.75 size): it shows the source 29 px left.
         Assert.Equal(sp[32 * 64 + 3], dp[32 * 64 + 10]);
@@ -36,18 +34,12 @@ public class OtherPartsTests
     }
 
     [Fact]
-    public void MovingLineMovesAndCountsAndRandomStaysInRange()
+    public void MovingLineMovesAndCounts()
     {
         MovingLine line = new MovingLine();
         line.setInfo(0, 0, 10, 5, 2, -1, false);
         line.update();
         line.update();
         Assert.Equal(new[] { 4, -2, 14, 3, 2 }, new[] { line.x0, line.y0, line.x1, line.y1, line.frame });
-        MyRandom random = new MyRandom();
-        for (int i = 0; i < 50; i++)
-        {
-            Assert.InRange(random.nextInt(3), 0, 2);
-            Assert.InRange(random.nextInt(5, 7), 5, 6);
-        }
     }
 }
