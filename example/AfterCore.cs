@@ -1,4 +1,4 @@
-// The parts that need classes 27 and 169 (the Effect core issue): out of the build until they land.
+// The shot (Source.Game.ValChild.Bullet, over the stand-in stubs/ShotFramework), Position and RandomHop.
 using System;
 using System.Reflection;
 using Source.AI;

@@ -43,8 +43,8 @@ public class ScreenPanel {
             height = GameCanvas.dla - 80;
         } else {
             x = 0;
-            // Integer division happens before the multiply, so a panelWidth of 402 gives 100 * 3 -
-            // 20 = 280.
+            // Integer division happens before the multiply, so a screen width (dkz) of 402 gives
+            // 100 * 3 - 20 = 280.
             width = GameCanvas.dkz / 4 * 3 - 20;
             y = GameCanvas.dla >> 1;
             height = GameCanvas.dla;

@@ -1,8 +1,12 @@
 /*
- * Base of the fractal presets (class 278; its presets also call it FractalPreset278). ut draws the
- * source pixels into the destination nested in themselves: each level down is the picture shrunk
- * by zoom / 2^shift about the centre, depth levels deep. A level is darker by fade per colour
- * channel for each level down, and odd levels are mirrored across x or y when flipX or flipY is set.
+ * Base of the fractal presets (class 278; its presets also call it FractalPreset278). No line of
+ * 278 is in the first commit: ut's rule is worked out from the name RenderFractal, under which
+ * the first commit's FractalPreset280.Render calls it, and from its one caller, class 280 (Render,
+ * also written as Blit), which passes both buffers, the resolution, then 48, 7, 6, 0, false,
+ * false. ut draws the source pixels into the destination nested in themselves: each level down is
+ * the picture shrunk by zoom / 2^shift about the centre, depth levels deep. A level is darker by
+ * fade per colour channel for each level down, and odd levels are mirrored across x or y when flipX
+ * or flipY is set.
  */
 using System;
 

@@ -7,7 +7,7 @@ using Source.Map;
 using UnityEngine;
 using Xunit;
 
-// Needs brabeza27 and brabeza169 (the Effect core issue): out of the build until they land.
+// The shot (Source.Game.ValChild.Bullet), Position and RandomHop, which example/AfterCore.cs runs.
 public class AfterCoreTests
 {
     static object Private(Bullet b, string name, bool call = false)
