@@ -1,4 +1,4 @@
-// The parts that need classes 27 and 169 (the Effect core issue): out of the build until they land.
+// The shot (Source.Game.ValChild.Bullet, over the stand-in stubs/ShotFramework), Position and RandomHop.
 using System;
 using System.Reflection;
 using Source.AI;
@@ -28,7 +28,7 @@ public static partial class Example
             for (int i = 0; i < v.size(); i++)
             {
                 Projectile p = (Projectile)v.elementAt(i);
-                Console.WriteLine("projectile " + p.x + "," + p.y + " to " + p.destX + "," + p.destY + " angle " + p.angle + " flip " + p.flip);
+                Console.WriteLine("projectile " + p.x + "," + p.y + " to " + p.destX + "," + p.destY + " flip " + p.flip);
             }
         }
         b.draw(new GameCanvas());
