@@ -83,6 +83,14 @@ public class MessageHandler : IMessageHandler
 			}
 			brabeza51.mqc.ede(new brabeza36(key, definition));
 			break;
+		case 13:
+			brabeza128 learnt = new brabeza128();
+			brabeza199.ezt[r.readByte()][r.readByte()].nkl = learnt;
+			learnt.cde = r.readShort();
+			learnt.cdi = r.readByte();
+			learnt.cdj = r.readInt();
+			learnt.cdu = r.readBoolean();
+			break;
 		}
 	}
 

@@ -9,7 +9,7 @@
  * The HUD reads its
  * info lines bht, its quick item bpz, whether it is an NPC (isNPC_Area gives 99) and paints its
  * bar and lines when it is the focus (paintInfoFocus); Giaotiep walks to it (54.neb). The player's
- * own: feo(true) focuses the character nearest, fet and feu take the skill of a slot (bnm) of the
+ * own: feo(true) focuses the character nearest, fet and feu play the skill of a slot (bnm) of the
  * first and second set, ffd tells a character the tap list leaves out (the focus itself).
  */
 public class brabeza123
@@ -137,9 +137,35 @@ public class brabeza123
         brabeza51.mpz = nearest ? brabeza48.lzu.ohf(bix, biy) : null;
     }
 
+    /// <summary>
+    /// Slot 0-4 of the set in use, 5-9 of the other: a skill in it whose cooldown (34, by skill
+    /// type) is over plays from here at the focus (made with 41's constructors that take a skill),
+    /// and its cooldown starts for the skill's time limit.
+    /// </summary>
     public void fet(int slot)
     {
         bnm = slot;
+        brabeza128 skill = brabeza199.ezt[(brabeza199.eyz + slot / 5) % 2][slot % 5].nkl;
+        if (skill == null || !brabeza34.kcv(skill.cde).kcu())
+        {
+            return;
+        }
+        brabeza34 cooldown = brabeza34.kcv(skill.cde);
+        cooldown.kcr = (int)skill.cdj;
+        cooldown.kcp = skill.cdo = brabeza48.lyb;
+        MyVector at = new MyVector();
+        MyVector targets = new MyVector();
+        if (brabeza51.mpz != null)
+        {
+            at.ede(new brabeza202(brabeza51.mpz.bix, brabeza51.mpz.biy));
+            targets.ede(new brabeza187 { ely = brabeza51.mpz.bnj, elz = brabeza51.mpz.bib });
+        }
+        brabeza41 effect = skill.cdu ? new brabeza41(skill, this) : new brabeza41(skill, this, bix, biy, at);
+        effect.auz = targets;
+        if (effect.CreateEffectSkill())
+        {
+            brabeza51.mqi.ede(effect);
+        }
     }
 
     public void feu(int slot)

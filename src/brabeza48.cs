@@ -9,7 +9,7 @@
  * button's id, mbu undoes the translation and the clip. The HUD (79) lzu is laid out for the screen
  * at the start, with the player's own character (51.mpy); each frame it takes the pointer (ogq,
  * with the touch's camera 127.ccu kept on 104's), steps its notice bars (ogr) and banner (ohl), and
- * is painted over the map; lzo is the notice screen.
+ * is painted over the map (the focus info ogk, the controls oit); lzo is the notice screen.
  */
 using UnityEngine;
 
@@ -166,6 +166,7 @@ public class brabeza48
         brabeza79.ohj(g, true);
         g.dgk(brabeza104.afm - shake, brabeza104.afn - shake);
         lzu.ogk(g);
+        lzu.oit(g);
         brabeza79.ohm(g);
         brabeza79.ohi(g);
         brabeza79.ohj(g, false);

@@ -132,6 +132,25 @@ public partial class brabeza79
         oar = 3;
     }
 
+    /// <summary>
+    /// Paints the controls where ohd lays them out and ogt takes their taps: while obm is 0, the
+    /// skill slots of the set in use (the pressed one lit) with their skills' cooldowns.
+    /// </summary>
+    public void oit(brabeza144 g)
+    {
+        for (int j = 0; obm == 0 && j < nzx.Length; j++)
+        {
+            int x = nzx[j][0] - oax / 2;
+            int y = nzx[j][1] - oax / 2;
+            brabeza5.mnm(g, x, y, oax, oax, oar > 0 && oap == oah[j] ? 2 : 0);
+            brabeza128 skill = brabeza199.ezt[brabeza199.eyz][j].nkl;
+            if (skill != null)
+            {
+                brabeza34.kcv(skill.cde).kcs(g, x, y, oax);
+            }
+        }
+    }
+
     public static bool oia()
     {
         return och.hte > 0;

@@ -12,6 +12,44 @@ public class HudTests
         return FrameRecord.Take();
     }
 
+    static void Receive(int code, System.Action<DataWriter> fields)
+    {
+        Message m = new Message(code);
+        fields(m.Writer());
+        new MessageHandler().onMessage(new Message(m.command, m.GetData()));
+    }
+
+    [Fact]
+    public void ASkillSentIntoASlotPlaysFromItAtTheFocusAndItsCooldownIsPainted()
+    {
+        Receive(13, w => { w.writeByte(0); w.writeByte(1); w.writeShort(250); w.writeByte(1); w.writeInt(3000); w.writeBoolean(false); });
+        brabeza48 canvas = new brabeza48();
+        brabeza51.mpz = new brabeza123 { bnj = 1, bib = 8, bix = 300, biy = 170 };
+        brabeza51.mqc.ede(brabeza51.mpz);
+        // A tap plays the skill at the focus; a second one while it cools down plays nothing.
+        canvas.mbm(brabeza79.nzx[1][0], brabeza79.nzx[1][1]);
+        canvas.mbf();
+        brabeza41 skill = (brabeza41)brabeza51.mqi.edh(brabeza51.mqi.edg() - 1);
+        (int, int) played = (skill.asp, ((brabeza187)skill.auz.edh(0)).elz);
+        Thread.Sleep(10);
+        canvas.mbm(brabeza79.nzx[1][0], brabeza79.nzx[1][1]);
+        canvas.mbf();
+        object last = brabeza51.mqi.edh(brabeza51.mqi.edg() - 1);
+        canvas.mbf();
+        List<string> drawn = Drawn(canvas.mbs);
+        brabeza199.ezt[0][1].nkl = null;
+        brabeza199.ezv.clear();
+        brabeza51.mqi.edn();
+        brabeza51.mqc.edn();
+        brabeza51.mpz = null;
+        brabeza51.mpy.bnm = -1;
+        Assert.Equal((250, 8), played);
+        Assert.Same(skill, last);
+        int x = brabeza79.nzx[1][0] - 20, y = brabeza79.nzx[1][1] - 20;
+        Assert.Contains(drawn, l => l.StartsWith($"texture interface/delay32 {x},{y} 32x32 from 0,0"));
+        Assert.Contains(drawn, l => l.StartsWith("label \"2\""));
+    }
+
     [Fact]
     public void TapsPickATargetOrAListedCharacterAndAPickupNearThePlayerIsRequested()
     {

@@ -64,6 +64,9 @@ public class StartTests
         brabeza51.mqi.edn();
         brabeza51.mqc.edn();
         brabeza51.mpz = null;
+        brabeza51.mpy.bnm = -1;
+        brabeza199.ezt[0][1].nkl = null;
+        brabeza199.ezv.clear();
         string all = output.ToString();
         // Connected; a key; a dash, its sounds and 39s; the numbers of the monster's hit; a buff,
         // a bubble, a notice, a beam; the map effect drawn with the data it asked for; the tapped
