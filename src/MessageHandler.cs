@@ -91,6 +91,10 @@ public class MessageHandler : IMessageHandler
 			learnt.cdj = r.readInt();
 			learnt.cdu = r.readBoolean();
 			break;
+		case 14:
+			brabeza79.ohh(new brabeza74(r.readUTF(), r.readInt()));
+			brabeza51.mug = true;
+			break;
 		}
 	}
 

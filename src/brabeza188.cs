@@ -1,8 +1,13 @@
 /*
  * Class 188 (its number follows from the order of the names), the notice screen: eoi is the notice
- * (74) it shows.
+ * (74) it shows, painted as a banner in the middle of the screen.
  */
 public class brabeza188 : brabeza5
 {
     public brabeza74 eoi;
+
+    public override void paint(brabeza144 g)
+    {
+        brabeza114.aws(g, brabeza149.dlb, brabeza149.dla / 2, eoi);
+    }
 }

@@ -9,7 +9,8 @@
  * button's id, mbu undoes the translation and the clip. The HUD (79) lzu is laid out for the screen
  * at the start, with the player's own character (51.mpy); each frame it takes the pointer (ogq,
  * with the touch's camera 127.ccu kept on 104's), steps its notice bars (ogr) and banner (ohl), and
- * is painted over the map (the focus info ogk, the controls oit); lzo is the notice screen.
+ * is painted over the map (the focus info ogk, the controls oit); lzo is the notice screen, and
+ * the screen lys (a banner's notice brought by its tap, 74.nwn) is painted on top of all.
  */
 using UnityEngine;
 
@@ -178,6 +179,10 @@ public class brabeza48
         {
             brabeza76 notice = (brabeza76)lzt.edh(i);
             notice.Paint(g, brabeza79.obc - notice.x + notice.width, lye + notice.offsetY);
+        }
+        if (lys != null)
+        {
+            lys.paint(g);
         }
     }
 

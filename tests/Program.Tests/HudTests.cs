@@ -51,6 +51,25 @@ public class HudTests
     }
 
     [Fact]
+    public void ABannerFromTheServerSlidesInAndATapOnItBringsItsNoticeScreen()
+    {
+        Receive(14, w => { w.writeUTF("Arena at noon"); w.writeInt(7); });
+        brabeza48 canvas = new brabeza48();
+        for (int i = 0; i < 6; i++)
+        {
+            canvas.mbf();
+        }
+        Assert.Contains(Drawn(canvas.mbs), l => l.StartsWith("label \"Arena at noon\""));
+        canvas.mbm(brabeza149.dlb, 10);
+        canvas.mbf();
+        List<string> drawn = Drawn(canvas.mbs);
+        brabeza48.lys = null;
+        brabeza51.mug = false;
+        Assert.Null(brabeza79.oea);
+        Assert.Contains(drawn, l => l.StartsWith($"label \"Arena at noon\" {brabeza149.dlb - 39},{brabeza149.dla / 2 + 6}"));
+    }
+
+    [Fact]
     public void TapsPickATargetOrAListedCharacterAndAPickupNearThePlayerIsRequested()
     {
         brabeza123 monster = new brabeza123 { bnj = 1, bix = 140, biy = 120 };

@@ -67,6 +67,8 @@ public class StartTests
         brabeza51.mpy.bnm = -1;
         brabeza199.ezt[0][1].nkl = null;
         brabeza199.ezv.clear();
+        brabeza79.oea = null;
+        brabeza51.mug = false;
         string all = output.ToString();
         // Connected; a key; a dash, its sounds and 39s; the numbers of the monster's hit; a buff,
         // a bubble, a notice, a beam; the map effect drawn with the data it asked for; the tapped
