@@ -95,6 +95,9 @@ public class MessageHandler : IMessageHandler
 			brabeza79.ohh(new brabeza74(r.readUTF(), r.readInt()));
 			brabeza51.mug = true;
 			break;
+		case 15:
+			brabeza51.mtu.ede(new brabeza116(new brabeza45(r.readShort(), r.readByte()), r.readShort(), r.readShort(), r.readBoolean(), r.readBoolean()));
+			break;
 		}
 	}
 

@@ -126,8 +126,9 @@ public class brabeza48
     /// <summary>
     /// Paints the frame: the map seen from the camera (shaken by 104.agp), the marks on the ground,
     /// the characters and map objects, then the effects and the speech bubbles; then, untranslated,
-    /// the buttons and the notices (each slides in from offsetY and its right end is at the obc
-    /// bound less x plus its width).
+    /// the HUD, the buttons and the notices (each slides in from offsetY and its right end is at the
+    /// obc bound less x plus its width). The HUD's effects (79.ohj, in the map and over the screen)
+    /// step once painted (ohk), so each shows its first frame.
     /// </summary>
     public void mbs(brabeza144 g)
     {
@@ -163,7 +164,6 @@ public class brabeza48
         {
             ((ChatBubble)lzs.edh(i)).paint(g);
         }
-        brabeza79.ohk(g);
         brabeza79.ohj(g, true);
         g.dgk(brabeza104.afm - shake, brabeza104.afn - shake);
         lzu.ogk(g);
@@ -171,6 +171,7 @@ public class brabeza48
         brabeza79.ohm(g);
         brabeza79.ohi(g);
         brabeza79.ohj(g, false);
+        brabeza79.ohk(g);
         for (int i = 0; i < lzr.edg(); i++)
         {
             ((Command)lzr.edh(i)).paint(g, 0, 0);

@@ -70,6 +70,19 @@ public class HudTests
     }
 
     [Fact]
+    public void AHudEffectFromTheServerShowsEachOfItsFramesOnceWhereItIsInTheMap()
+    {
+        Receive(15, w => { w.writeShort(300); w.writeByte(2); w.writeShort(220); w.writeShort(130); w.writeBoolean(true); w.writeBoolean(false); });
+        brabeza48 canvas = new brabeza48();
+        (brabeza104.afm, brabeza104.agp) = (10, 0);
+        List<string> first = Drawn(canvas.mbs), second = Drawn(canvas.mbs), third = Drawn(canvas.mbs);
+        brabeza104.afm = 0;
+        Assert.Contains(first, l => l.StartsWith("texture res/img/300 82,66 256x128 from 0,0 "));
+        Assert.Contains(second, l => l.StartsWith("texture res/img/300 82,66 256x128 from 0,128 "));
+        Assert.DoesNotContain(third, l => l.Contains("res/img/300"));
+    }
+
+    [Fact]
     public void TapsPickATargetOrAListedCharacterAndAPickupNearThePlayerIsRequested()
     {
         brabeza123 monster = new brabeza123 { bnj = 1, bix = 140, biy = 120 };

@@ -69,6 +69,7 @@ public class StartTests
         brabeza199.ezv.clear();
         brabeza79.oea = null;
         brabeza51.mug = false;
+        brabeza51.mtu.edn();
         string all = output.ToString();
         // Connected; a key; a dash, its sounds and 39s; the numbers of the monster's hit; a buff,
         // a bubble, a notice, a beam; the map effect drawn with the data it asked for; the tapped
