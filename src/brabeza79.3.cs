@@ -133,11 +133,20 @@ public partial class brabeza79
     }
 
     /// <summary>
-    /// Paints the controls where ohd lays them out and ogt takes their taps: while obm is 0, the
-    /// skill slots of the set in use (the pressed one lit) with their skills' cooldowns.
+    /// Paints the controls where ohd and ohe lay them out and ogs and ogt take their taps: the six
+    /// buttons (those ogt takes) and, while obm is 0, the skill slots of the set in use with their
+    /// skills' cooldowns, the pressed one lit; while it shows (ofg), the tap list's rows with the
+    /// characters' info lines.
     /// </summary>
     public void oit(brabeza144 g)
     {
+        for (int i = 0; i < oab.Length; i++)
+        {
+            if ((i != 2 || !brabeza48.lyz.ahw() || ocp > 0) && (i != 5 || brabeza51.mpy.bpz != null))
+            {
+                brabeza5.mnm(g, oab[i][0], oab[i][1], oac[i][0], oac[i][1], oar > 0 && oap == 100 + i ? 2 : 0);
+            }
+        }
         for (int j = 0; obm == 0 && j < nzx.Length; j++)
         {
             int x = nzx[j][0] - oax / 2;
@@ -148,6 +157,12 @@ public partial class brabeza79
             {
                 brabeza34.kcv(skill.cde).kcs(g, x, y, oax);
             }
+        }
+        int rowHeight = brabeza48.lye + 8;
+        for (int i = 0; ofg > 0 && i < odu.edg(); i++)
+        {
+            brabeza5.mnl(g, brabeza149.dkz - 70, 60 + rowHeight * i, 70, rowHeight - 1);
+            brabeza5.moa(g, string.Join(" ", ((brabeza123)odu.edh(i)).bht), brabeza149.dkz - 35, 64 + rowHeight * i, 2);
         }
     }
 

@@ -83,6 +83,25 @@ public class HudTests
     }
 
     [Fact]
+    public void TheButtonsAndTheTapListArePaintedWhereTheirTapsAreTaken()
+    {
+        brabeza48 canvas = new brabeza48();
+        brabeza51.mqc.ede(new brabeza123 { bix = 300, biy = 200, bht = new[] { "Ann" } });
+        brabeza51.mqc.ede(new brabeza123 { bix = 310, biy = 200, bht = new[] { "Bob" } });
+        canvas.mbk(15, 15);
+        canvas.mbf();
+        canvas.mbm(305, 175);
+        canvas.mbf();
+        List<string> drawn = Drawn(canvas.mbs);
+        brabeza51.mqc.edn();
+        brabeza79.odu.edn();
+        brabeza51.mpz = null;
+        Assert.Contains(drawn, l => l.StartsWith("texture white 4,4 22x22 #8c6f3f"));
+        Assert.Contains(drawn, l => l.StartsWith($"texture white {brabeza149.dkz - 70},80 70x19"));
+        Assert.Contains(drawn, l => l.StartsWith($"label \"Bob\" {brabeza149.dkz - 44},84"));
+    }
+
+    [Fact]
     public void TapsPickATargetOrAListedCharacterAndAPickupNearThePlayerIsRequested()
     {
         brabeza123 monster = new brabeza123 { bnj = 1, bix = 140, biy = 120 };

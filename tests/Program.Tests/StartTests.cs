@@ -70,6 +70,7 @@ public class StartTests
         brabeza79.oea = null;
         brabeza51.mug = false;
         brabeza51.mtu.edn();
+        brabeza79.odu.edn();
         string all = output.ToString();
         // Connected; a key; a dash, its sounds and 39s; the numbers of the monster's hit; a buff,
         // a bubble, a notice, a beam; the map effect drawn with the data it asked for; the tapped
