@@ -1,9 +1,10 @@
 /*
- * The class Unity calls. Start keeps the running instance in main, creates the canvas (class 48)
- * and connects the session to the server of the setting (Resources/server.txt); Update runs one
- * frame of game logic; OnGUI turns each input event into a game key code (KeyMapper) or pointer
- * state, and paints the frame on Repaint. res is the resource folder that image paths are
- * prefixed with.
+ * The class Unity calls. Start keeps the running instance in main, takes the HUD's layout (79.obt)
+ * from the player's setting (layout in Resources/setting.txt, 0 when it is not set), creates the
+ * canvas (class 48) and connects the session to the server of the setting (Resources/server.txt);
+ * Update runs one frame of game logic; OnGUI turns each input event into a game key code
+ * (KeyMapper) or pointer state, and paints the frame on Repaint. res is the resource folder that
+ * image paths are prefixed with.
  */
 using UnityEngine;
 
@@ -17,6 +18,7 @@ public class Main : MonoBehaviour
     public void Start()
     {
         main = this;
+        int.TryParse(Session.setting("layout", "setting"), out brabeza79.obt);
         canvas = new brabeza48();
         Session.gI().setHandler(new MessageHandler());
         Session.gI().connect(Session.setting("host"), int.Parse(Session.setting("port")));

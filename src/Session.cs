@@ -35,9 +35,13 @@ public class Session : ISession
 		return instance;
 	}
 
-	public static string setting(string key)
+	/// <summary>
+	/// The value of a key in a setting file of the resources (server.txt unless another is named),
+	/// or null.
+	/// </summary>
+	public static string setting(string key, string file = "server")
 	{
-		TextAsset ta = (TextAsset)Resources.Load("server", typeof(TextAsset));
+		TextAsset ta = (TextAsset)Resources.Load(file, typeof(TextAsset));
 		foreach (string line in Encoding.UTF8.GetString(ta.bytes).Split('\n'))
 		{
 			if (line.StartsWith(key + "="))

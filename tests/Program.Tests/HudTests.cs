@@ -102,6 +102,21 @@ public class HudTests
     }
 
     [Fact]
+    public void ThePlayersLayoutSettingLaysTheSlotsInARowAtTheStart()
+    {
+        string root = Resources.root, setting = System.IO.Directory.CreateTempSubdirectory().FullName;
+        System.IO.File.Copy(System.IO.Path.Combine(root, "server.txt"), System.IO.Path.Combine(setting, "server.txt"));
+        System.IO.File.WriteAllText(System.IO.Path.Combine(setting, "setting.txt"), "layout=1\n");
+        Resources.root = setting;
+        List<string> lines = StartTests.Run(1);
+        Resources.root = root;
+        System.IO.Directory.Delete(setting, true);
+        StartTests.Run(0);
+        Assert.Contains($"texture white {brabeza149.dkz - 280},{brabeza149.dla - 44} 40x40", lines[1]);
+        Assert.Equal(0, brabeza79.obt);
+    }
+
+    [Fact]
     public void TapsPickATargetOrAListedCharacterAndAPickupNearThePlayerIsRequested()
     {
         brabeza123 monster = new brabeza123 { bnj = 1, bix = 140, biy = 120 };
