@@ -310,6 +310,7 @@ public partial class brabeza79
             if (effect.axh)
             {
                 brabeza51.mtu.edm(effect);
+                i--;
             }
             else if (effect.axg)
             {

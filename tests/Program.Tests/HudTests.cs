@@ -72,11 +72,14 @@ public class HudTests
     [Fact]
     public void AHudEffectFromTheServerShowsEachOfItsFramesOnceWhereItIsInTheMap()
     {
+        // One over the screen ends first; the one after it still steps in that update.
+        Receive(15, w => { w.writeShort(301); w.writeByte(2); w.writeShort(240); w.writeShort(160); w.writeBoolean(false); w.writeBoolean(false); });
         Receive(15, w => { w.writeShort(300); w.writeByte(2); w.writeShort(220); w.writeShort(130); w.writeBoolean(true); w.writeBoolean(false); });
         brabeza48 canvas = new brabeza48();
         (brabeza104.afm, brabeza104.agp) = (10, 0);
         List<string> first = Drawn(canvas.mbs), second = Drawn(canvas.mbs), third = Drawn(canvas.mbs);
         brabeza104.afm = 0;
+        Assert.Contains(first, l => l.StartsWith("texture res/img/301 112,96 256x128 from 0,0 "));
         Assert.Contains(first, l => l.StartsWith("texture res/img/300 82,66 256x128 from 0,0 "));
         Assert.Contains(second, l => l.StartsWith("texture res/img/300 82,66 256x128 from 0,128 "));
         Assert.DoesNotContain(third, l => l.Contains("res/img/300"));
