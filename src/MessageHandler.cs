@@ -118,6 +118,21 @@ public class MessageHandler : IMessageHandler
 			}
 			brabeza51.mqd.ede(new brabeza36(key, definition));
 			break;
+		case 13:
+			brabeza128 learnt = new brabeza128();
+			brabeza199.ezt[r.readByte()][r.readByte()].nkl = learnt;
+			learnt.cde = r.readShort();
+			learnt.cdi = r.readByte();
+			learnt.cdj = r.readInt();
+			learnt.cdu = r.readBoolean();
+			break;
+		case 14:
+			brabeza79.ohh(new brabeza74(r.readUTF(), r.readInt()));
+			brabeza51.mug = true;
+			break;
+		case 15:
+			brabeza51.mtu.ede(new brabeza116(new brabeza45(r.readShort(), r.readByte()), r.readShort(), r.readShort(), r.readBoolean(), r.readBoolean()));
+			break;
 		}
 	}
 

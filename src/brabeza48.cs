@@ -9,7 +9,8 @@
  * the screens that take a pressed button's id (lyr is the game screen, 51), mbu undoes the translation and the clip. The HUD (79) lzu is laid out for the screen
  * at the start, with the player's own character (51.mpy); each frame it takes the pointer (ogq,
  * with the touch's camera 127.ccu kept on 104's), steps its notice bars (ogr) and banner (ohl), and
- * is painted over the map; lzo is the notice screen.
+ * is painted over the map (the focus info ogk, the controls oit); lzo is the notice screen, and
+ * the screen lys (a banner's notice brought by its tap, 74.nwn) is painted on top of all.
  */
 using UnityEngine;
 
@@ -129,8 +130,9 @@ public class brabeza48
     /// <summary>
     /// Paints the frame: the map seen from the camera (shaken by 104.agp), the marks on the ground,
     /// the characters and map objects, then the effects and the speech bubbles; then, untranslated,
-    /// the buttons and the notices (each slides in from offsetY and its right end is at the obc
-    /// bound less x plus its width).
+    /// the HUD, the buttons and the notices (each slides in from offsetY and its right end is at the
+    /// obc bound less x plus its width). The HUD's effects (79.ohj, in the map and over the screen)
+    /// step once painted (ohk), so each shows its first frame.
     /// </summary>
     public void mbs(brabeza144 g)
     {
@@ -170,13 +172,14 @@ public class brabeza48
         {
             ((ChatBubble)lzs.edh(i)).paint(g);
         }
-        brabeza79.ohk(g);
         brabeza79.ohj(g, true);
         g.dgk(brabeza104.afm - shake, brabeza104.afn - shake);
         lzu.ogk(g);
+        lzu.oit(g);
         brabeza79.ohm(g);
         brabeza79.ohi(g);
         brabeza79.ohj(g, false);
+        brabeza79.ohk(g);
         for (int i = 0; i < lzr.edg(); i++)
         {
             ((Command)lzr.edh(i)).paint(g, 0, 0);
@@ -185,6 +188,10 @@ public class brabeza48
         {
             brabeza76 notice = (brabeza76)lzt.edh(i);
             notice.Paint(g, brabeza79.obc - notice.x + notice.width, lye + notice.offsetY);
+        }
+        if (lys != null)
+        {
+            lys.paint(g);
         }
     }
 

@@ -12,6 +12,113 @@ public class HudTests
         return FrameRecord.Take();
     }
 
+    static void Receive(int code, System.Action<DataWriter> fields)
+    {
+        Message m = new Message(code);
+        fields(m.Writer());
+        new MessageHandler().onMessage(new Message(m.command, m.GetData()));
+    }
+
+    [Fact]
+    public void ASkillSentIntoASlotPlaysFromItAtTheFocusAndItsCooldownIsPainted()
+    {
+        Receive(13, w => { w.writeByte(0); w.writeByte(1); w.writeShort(250); w.writeByte(1); w.writeInt(3000); w.writeBoolean(false); });
+        brabeza48 canvas = new brabeza48();
+        brabeza51.mpz = new brabeza123 { bnj = 1, bib = 8, bix = 300, biy = 170 };
+        brabeza51.mqc.ede(brabeza51.mpz);
+        // A tap plays the skill at the focus; a second one while it cools down plays nothing.
+        canvas.mbm(brabeza79.nzx[1][0], brabeza79.nzx[1][1]);
+        canvas.mbf();
+        brabeza41 skill = (brabeza41)brabeza51.mqi.edh(brabeza51.mqi.edg() - 1);
+        (int, int) played = (skill.asp, ((brabeza187)skill.auz.edh(0)).elz);
+        Thread.Sleep(10);
+        canvas.mbm(brabeza79.nzx[1][0], brabeza79.nzx[1][1]);
+        canvas.mbf();
+        object last = brabeza51.mqi.edh(brabeza51.mqi.edg() - 1);
+        canvas.mbf();
+        List<string> drawn = Drawn(canvas.mbs);
+        brabeza199.ezt[0][1].nkl = null;
+        brabeza199.ezv.clear();
+        brabeza51.mqi.edn();
+        brabeza51.mqc.edn();
+        brabeza51.mpz = null;
+        brabeza51.mpy.bnm = -1;
+        Assert.Equal((250, 8), played);
+        Assert.Same(skill, last);
+        int x = brabeza79.nzx[1][0] - 20, y = brabeza79.nzx[1][1] - 20;
+        Assert.Contains(drawn, l => l.StartsWith($"texture interface/delay32 {x},{y} 32x32 from 0,0"));
+        Assert.Contains(drawn, l => l.StartsWith("label \"2\""));
+    }
+
+    [Fact]
+    public void ABannerFromTheServerSlidesInAndATapOnItBringsItsNoticeScreen()
+    {
+        Receive(14, w => { w.writeUTF("Arena at noon"); w.writeInt(7); });
+        brabeza48 canvas = new brabeza48();
+        for (int i = 0; i < 6; i++)
+        {
+            canvas.mbf();
+        }
+        Assert.Contains(Drawn(canvas.mbs), l => l.StartsWith("label \"Arena at noon\""));
+        canvas.mbm(brabeza149.dlb, 10);
+        canvas.mbf();
+        List<string> drawn = Drawn(canvas.mbs);
+        brabeza48.lys = null;
+        brabeza51.mug = false;
+        Assert.Null(brabeza79.oea);
+        Assert.Contains(drawn, l => l.StartsWith($"label \"Arena at noon\" {brabeza149.dlb - 39},{brabeza149.dla / 2 + 6}"));
+    }
+
+    [Fact]
+    public void AHudEffectFromTheServerShowsEachOfItsFramesOnceWhereItIsInTheMap()
+    {
+        // One over the screen ends first; the one after it still steps in that update.
+        Receive(15, w => { w.writeShort(301); w.writeByte(2); w.writeShort(240); w.writeShort(160); w.writeBoolean(false); w.writeBoolean(false); });
+        Receive(15, w => { w.writeShort(300); w.writeByte(2); w.writeShort(220); w.writeShort(130); w.writeBoolean(true); w.writeBoolean(false); });
+        brabeza48 canvas = new brabeza48();
+        (brabeza104.afm, brabeza104.agp) = (10, 0);
+        List<string> first = Drawn(canvas.mbs), second = Drawn(canvas.mbs), third = Drawn(canvas.mbs);
+        brabeza104.afm = 0;
+        Assert.Contains(first, l => l.StartsWith("texture res/img/301 112,96 256x128 from 0,0 "));
+        Assert.Contains(first, l => l.StartsWith("texture res/img/300 82,66 256x128 from 0,0 "));
+        Assert.Contains(second, l => l.StartsWith("texture res/img/300 82,66 256x128 from 0,128 "));
+        Assert.DoesNotContain(third, l => l.Contains("res/img/300"));
+    }
+
+    [Fact]
+    public void TheButtonsAndTheTapListArePaintedWhereTheirTapsAreTaken()
+    {
+        brabeza48 canvas = new brabeza48();
+        brabeza51.mqc.ede(new brabeza123 { bix = 300, biy = 200, bht = new[] { "Ann" } });
+        brabeza51.mqc.ede(new brabeza123 { bix = 310, biy = 200, bht = new[] { "Bob" } });
+        canvas.mbk(15, 15);
+        canvas.mbf();
+        canvas.mbm(305, 175);
+        canvas.mbf();
+        List<string> drawn = Drawn(canvas.mbs);
+        brabeza51.mqc.edn();
+        brabeza79.odu.edn();
+        brabeza51.mpz = null;
+        Assert.Contains(drawn, l => l.StartsWith("texture white 4,4 22x22 #8c6f3f"));
+        Assert.Contains(drawn, l => l.StartsWith($"texture white {brabeza149.dkz - 70},80 70x19"));
+        Assert.Contains(drawn, l => l.StartsWith($"label \"Bob\" {brabeza149.dkz - 44},84"));
+    }
+
+    [Fact]
+    public void ThePlayersLayoutSettingLaysTheSlotsInARowAtTheStart()
+    {
+        string root = Resources.root, setting = System.IO.Directory.CreateTempSubdirectory().FullName;
+        System.IO.File.Copy(System.IO.Path.Combine(root, "server.txt"), System.IO.Path.Combine(setting, "server.txt"));
+        System.IO.File.WriteAllText(System.IO.Path.Combine(setting, "setting.txt"), "layout=1\n");
+        Resources.root = setting;
+        List<string> lines = StartTests.Run(1);
+        Resources.root = root;
+        System.IO.Directory.Delete(setting, true);
+        StartTests.Run(0);
+        Assert.Contains($"texture white {brabeza149.dkz - 280},{brabeza149.dla - 44} 40x40", lines[1]);
+        Assert.Equal(0, brabeza79.obt);
+    }
+
     [Fact]
     public void TapsPickATargetOrAListedCharacterAndAPickupNearThePlayerIsRequested()
     {
@@ -200,6 +307,7 @@ public class HudTests
         brabeza36 effect = (brabeza36)brabeza51.mqd.edh(brabeza51.mqd.edg() - 1);
         StartTests.Run(2, "1 down 200 125", "1 up 200 125");
         brabeza51.mqd.edn();
+        brabeza113.avu.clear();
         Assert.False(brabeza51.mqc.contains(effect));
         Assert.NotSame(effect, brabeza51.mpz);
     }

@@ -44,6 +44,7 @@ public class StartTests
         string root = System.IO.Path.Combine(System.AppContext.BaseDirectory, "../../../../../");
         GameServer server = new GameServer(Session.setting("host"), int.Parse(Session.setting("port")), root + "stubs/GameServer/script.txt");
         server.Start();
+        brabeza113.avu.clear();
         List<string[]> events = new List<string[]>();
         foreach (string line in File.ReadAllLines(root + "stubs/UnityHost/input.txt"))
         {
@@ -67,6 +68,13 @@ public class StartTests
         brabeza51.mpz = null;
         brabeza104.afl.edn();
         brabeza79.oed = brabeza79.oeb = brabeza79.oee = null;
+        brabeza51.mpy.bnm = -1;
+        brabeza199.ezt[0][1].nkl = null;
+        brabeza199.ezv.clear();
+        brabeza79.oea = null;
+        brabeza51.mug = false;
+        brabeza51.mtu.edn();
+        brabeza79.odu.edn();
         string all = output.ToString();
         // Connected; a key; a dash, its sounds and 39s; the numbers of the monster's hit; a buff,
         // a bubble, a notice, a beam; the map effect drawn with the data it asked for; the tapped
