@@ -12,17 +12,10 @@ public class HudTests
         return FrameRecord.Take();
     }
 
-    static void Receive(int code, System.Action<DataWriter> fields)
-    {
-        Message m = new Message(code);
-        fields(m.Writer());
-        new MessageHandler().onMessage(new Message(m.command, m.GetData()));
-    }
-
     [Fact]
     public void ASkillSentIntoASlotPlaysFromItAtTheFocusAndItsCooldownIsPainted()
     {
-        Receive(13, w => { w.writeByte(0); w.writeByte(1); w.writeShort(250); w.writeByte(1); w.writeInt(3000); w.writeBoolean(false); });
+        NetworkTests.Handle(13, (sbyte)0, (sbyte)1, (short)250, (sbyte)1, 3000, (sbyte)0);
         brabeza48 canvas = new brabeza48();
         brabeza51.mpz = new brabeza123 { bnj = 1, bib = 8, bix = 300, biy = 170 };
         brabeza51.mqc.ede(brabeza51.mpz);
@@ -53,7 +46,7 @@ public class HudTests
     [Fact]
     public void ABannerFromTheServerSlidesInAndATapOnItBringsItsNoticeScreen()
     {
-        Receive(14, w => { w.writeUTF("Arena at noon"); w.writeInt(7); });
+        NetworkTests.Handle(14, "Arena at noon", 7);
         brabeza48 canvas = new brabeza48();
         for (int i = 0; i < 6; i++)
         {
@@ -73,8 +66,8 @@ public class HudTests
     public void AHudEffectFromTheServerShowsEachOfItsFramesOnceWhereItIsInTheMap()
     {
         // One over the screen ends first; the one after it still steps in that update.
-        Receive(15, w => { w.writeShort(301); w.writeByte(2); w.writeShort(240); w.writeShort(160); w.writeBoolean(false); w.writeBoolean(false); });
-        Receive(15, w => { w.writeShort(300); w.writeByte(2); w.writeShort(220); w.writeShort(130); w.writeBoolean(true); w.writeBoolean(false); });
+        NetworkTests.Handle(15, (short)301, (sbyte)2, (short)240, (short)160, (sbyte)0, (sbyte)0);
+        NetworkTests.Handle(15, (short)300, (sbyte)2, (short)220, (short)130, (sbyte)1, (sbyte)0);
         brabeza48 canvas = new brabeza48();
         (brabeza104.afm, brabeza104.agp) = (10, 0);
         List<string> first = Drawn(canvas.mbs), second = Drawn(canvas.mbs), third = Drawn(canvas.mbs);
