@@ -163,11 +163,11 @@ public class brabeza123
     {
         bnm = slot;
         brabeza128 skill = brabeza199.ezt[(brabeza199.eyz + slot / 5) % 2][slot % 5].nkl;
-        if (skill == null || !brabeza34.kcv(skill.cde).kcu())
+        brabeza34 cooldown = skill == null ? null : brabeza34.kcv(skill.cde);
+        if (cooldown == null || !cooldown.kcu())
         {
             return;
         }
-        brabeza34 cooldown = brabeza34.kcv(skill.cde);
         cooldown.kcr = (int)skill.cdj;
         cooldown.kcp = skill.cdo = brabeza48.lyb;
         MyVector at = new MyVector();

@@ -6,11 +6,12 @@
  * buttons lzr (a tap reaches them through mci, a press inside a box, and mcj, the pointer inside a
  * box; a tap not taken ends with the frame), the speech bubbles lzs over the characters and the
  * notices lzt, dropping those whose time is over. lye is the height of a line of text, lyr/lys/lyt
- * the screens that take a pressed button's id (lyr is the game screen, 51), mbu undoes the translation and the clip. The HUD (79) lzu is laid out for the screen
- * at the start, with the player's own character (51.mpy); each frame it takes the pointer (ogq,
- * with the touch's camera 127.ccu kept on 104's), steps its notice bars (ogr) and banner (ohl), and
- * is painted over the map (the focus info ogk, the controls oit); lzo is the notice screen, and
- * the screen lys (a banner's notice brought by its tap, 74.nwn) is painted on top of all.
+ * the screens that take a pressed button's id (lyr is the game screen, 51), mbu undoes the
+ * translation and the clip. The HUD (79) lzu is laid out for the screen at the start, with the
+ * player's own character (51.mpy); each frame it takes the pointer (ogq, with the touch's camera
+ * 127.ccu kept on 104's), steps its notice bars (ogr) and banner (ohl), and is painted over the
+ * map (the focus info ogk, the controls oit); lzo is the notice screen, and the screen lys (a
+ * banner's notice brought by its tap, 74.nwn) is painted on top of all.
  */
 using UnityEngine;
 

@@ -1,10 +1,11 @@
 /*
  * Class 51, the game screen and its effect manager: the live effects mqi (updated and painted by
  * the canvas each frame), the characters on the map mqc with the player's own mpy and the focus
- * mpz, the map's effects mqd (36), and the HUD's effect entries mtu. As the canvas's screen (48.lyr)
- * it hands a pressed button's id and sub index to the server (54.nfw). mxl, mxk, mxm and mxo spawn a small effect (39) with a place,
- * a lifetime, an end point or a target; mxt a skill effect (41) from x, y at a target; mxy a
- * floating number (38), myr a mark on the ground under the characters.
+ * mpz, the map's effects mqd (36), and the HUD's effect entries mtu. As the canvas's screen
+ * (48.lyr) it hands a pressed button's id and sub index to the server (54.nfw). mxl, mxk, mxm and
+ * mxo spawn a small effect (39) with a place, a lifetime, an end point or a target; mxt a skill
+ * effect (41) from x, y at a target; mxy a floating number (38), myr a mark on the ground under
+ * the characters.
  */
 public class brabeza51 : brabeza5
 {

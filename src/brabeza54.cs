@@ -2,8 +2,7 @@
  * Class 54, the service that sends the game's requests to the server: ndz gives the one instance;
  * nfv asks for the data of effect id (code 1; the answer goes to 36.kdn) and neb sends a position
  * x, y (code 2; a pickup there, or a step of a move); nfw the id and sub index of a pressed
- * button (code 3). Each builds its Message and sends it through
- * the session.
+ * button (code 3). Each builds its Message and sends it through the session.
  */
 public class brabeza54
 {

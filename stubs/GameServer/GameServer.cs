@@ -4,9 +4,9 @@
 // message 1 holding the file data/effect_<id> it ships, and request 2 (neb: short x, short y) with
 // message 2 (short x, short y, short item id: item 1 lies everywhere), and request 3 (nfw: short
 // id, short sub index of a pressed button) with message 9, a notice "Action <id>" of kind 0. After
-// the client connects
-// it sends the messages of a script file, one a line: "delay code fields", delay in ms after the
-// previous line, fields separated by ';', each b:, s:, i: or u: (sbyte, short, int, UTF text).
+// the client connects it sends the messages of a script file, one a line: "delay code fields",
+// delay in ms after the previous line, fields separated by ';', each b:, s:, i: or u: (sbyte,
+// short, int, UTF text).
 // Usage: GameServer <setting file> [script file]
 using System;
 using System.Collections.Generic;
@@ -97,10 +97,8 @@ public class GameServer
                 }
                 else if (head[0] == 3)
                 {
-                    byte[] text = Encoding.UTF8.GetBytes("Action " + (short)(data[0] << 8 | data[1]));
                     List<byte> payload = new List<byte>();
-                    Put(payload, text.Length, 2);
-                    payload.AddRange(text);
+                    PutText(payload, "Action " + (short)(data[0] << 8 | data[1]));
                     payload.Add(0);
                     Send(stream, 9, payload.ToArray());
                 }
@@ -136,11 +134,7 @@ public class GameServer
                         case 'b': Put(payload, int.Parse(value), 1); break;
                         case 's': Put(payload, int.Parse(value), 2); break;
                         case 'i': Put(payload, int.Parse(value), 4); break;
-                        case 'u':
-                            byte[] text = Encoding.UTF8.GetBytes(value);
-                            Put(payload, text.Length, 2);
-                            payload.AddRange(text);
-                            break;
+                        case 'u': PutText(payload, value); break;
                     }
                 }
                 Send(stream, sbyte.Parse(parts[1]), payload.ToArray());
@@ -157,6 +151,14 @@ public class GameServer
         {
             bytes.Add((byte)(value >> 8 * i));
         }
+    }
+
+    // A text as the client's reader takes it: a two-byte byte count, then UTF-8.
+    private static void PutText(List<byte> bytes, string value)
+    {
+        byte[] text = Encoding.UTF8.GetBytes(value);
+        Put(bytes, text.Length, 2);
+        bytes.AddRange(text);
     }
 
     private static void Send(NetworkStream stream, sbyte command, byte[] payload)

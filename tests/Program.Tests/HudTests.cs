@@ -119,10 +119,7 @@ public class HudTests
         brabeza51.mqc.ede(monster);
         StartTests.Run(2, "1 down 140 95", "1 up 140 95");
         Assert.Same(monster, brabeza51.mpz);
-        GameServer server = new GameServer(Session.setting("host"), 0, null);
-        int port = server.Start();
-        Session.gI().setHandler(new MessageHandler());
-        Session.gI().connect(Session.setting("host"), port);
+        GameServer server = NetworkTests.Connect();
         brabeza48 canvas = new brabeza48();
         brabeza51.mpy.bix = brabeza51.mpy.biy = 100;
         brabeza104.afl.ede(new brabeza201 { fhi = 130, fhj = 100 });

@@ -9,6 +9,17 @@ public class NetworkTests
 {
     // Hands the handler a message of that code whose fields are written as the server writes
     // them: sbyte, short, int or text.
+    // A server stand-in on a free port, and the session connected to it through the game's handler.
+    internal static GameServer Connect()
+    {
+        GameServer server = new GameServer(Session.setting("host"), 0, null);
+        int port = server.Start();
+        FrameRecord.Take();
+        Session.gI().setHandler(new MessageHandler());
+        Session.gI().connect(Session.setting("host"), port);
+        return server;
+    }
+
     internal static void Handle(int code, params object[] fields)
     {
         Message m = new Message(code);
@@ -45,11 +56,7 @@ public class NetworkTests
     [Fact]
     public void RequestThrough54IsAnsweredByTheServerThroughTheHandler()
     {
-        GameServer server = new GameServer(Session.setting("host"), 0, null);
-        int port = server.Start();
-        FrameRecord.Take();
-        Session.gI().setHandler(new MessageHandler());
-        Session.gI().connect(Session.setting("host"), port);
+        GameServer server = Connect();
         // A map effect whose data is not there asks for it through 54.nfv; the answer reaches
         // 36.kdn through the handler, and the effect's next retry finds it.
         brabeza113.avu.clear();

@@ -125,10 +125,7 @@ public class UiPartsTests
     [Fact]
     public void AButtonFromTheServerTakesATapOnItsDrawnBoxAndHandsItsWholeIdToTheServer()
     {
-        GameServer server = new GameServer(Session.setting("host"), 0, null);
-        int port = server.Start();
-        Session.gI().setHandler(new MessageHandler());
-        Session.gI().connect(Session.setting("host"), port);
+        GameServer server = NetworkTests.Connect();
         brabeza48 canvas = new brabeza48();
         brabeza79.oed = null;
         NetworkTests.Handle(12, "Quit", (short)200, (short)330, (short)250);
