@@ -83,6 +83,10 @@ public class MessageHandler : IMessageHandler
 		case 9:
 			brabeza76 notice = new brabeza76(r.readUTF(), r.readByte());
 			notice.Prepare(null);
+			if (notice.remove)
+			{
+				break;
+			}
 			switch (notice.type)
 			{
 			case brabeza76.TypeSpecial:
@@ -120,7 +124,9 @@ public class MessageHandler : IMessageHandler
 			break;
 		case 13:
 			brabeza128 learnt = new brabeza128();
-			brabeza199.ezt[r.readByte()][r.readByte()].nkl = learnt;
+			sbyte set = r.readByte();
+			brabeza199.ezt[set][r.readByte()].nkl = learnt;
+			brabeza51.mtq |= set != brabeza199.eyz;
 			learnt.cde = r.readShort();
 			learnt.cdi = r.readByte();
 			learnt.cdj = r.readInt();

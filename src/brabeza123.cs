@@ -6,9 +6,9 @@
  * ended ones) and paint draws it as a box of its size over the back passes of its buffs of layer
  * -1, then the other buffs' back passes and all front passes over it, and places its speech
  * bubble bpm over it (the canvas paints the bubbles after the characters); bzy puts it in a state
- * (MainBuff 2057). bxe finds a character by kind and id among 51's characters, bxc and bxd measure
- * distances; a character that is no longer on the map is invalid (bxi).
- * The HUD reads its
+ * (MainBuff 2057) until the clock reaches blo, then update puts it back in state 0. bxe finds a
+ * character by kind and id among 51's characters, bxc and bxd measure distances; a character that
+ * is no longer on the map is invalid (bxi). The HUD reads its
  * info lines bht, its quick item bpz, whether it is an NPC (isNPC_Area gives 99) and paints its
  * bar and lines when it is the focus (paintInfoFocus); Giaotiep walks to it (54.neb). The player's
  * own: feo(true) focuses the character nearest, fet and feu play the skill of a slot (bnm) of the
@@ -34,6 +34,7 @@ public class brabeza123
     public int bkh;
     public int blc = 100;
     public int bld = 100;
+    public long blo;
     public int blp;
     public int blq;
     public int blr;
@@ -68,6 +69,11 @@ public class brabeza123
             {
                 bpl.edl(i--);
             }
+        }
+        if (blo != 0 && brabeza48.lyb >= blo)
+        {
+            blo = 0;
+            blp = 0;
         }
         bix += bjh + bkh;
         biy += bji;
@@ -128,6 +134,7 @@ public class brabeza123
     public void bzy(int state, int time)
     {
         blp = state;
+        blo = brabeza48.lyb + time;
     }
 
     public int isNPC_Area()
@@ -208,6 +215,7 @@ public class brabeza123
     public void beginDie(brabeza123 killer)
     {
         blc = 0;
+        blo = 0;
         blp = 4;
         bjh = 0;
         bji = 0;

@@ -19,7 +19,7 @@ public partial class brabeza79
     public static int[][] nzx = ois(5, 0);
     public static int[][] nzy = ois(5, 0);
     public static int[][] nzz = ois(5, 0);
-    public static int[][] oab = { new[] { 4, 4 }, new[] { 30, 4 }, new[] { brabeza149.dkz - 100, 0 }, new[] { brabeza149.dkz - 30, 0 }, new[] { 4, 40 }, new[] { brabeza149.dkz - 130, brabeza149.dla - 30 } };
+    public static int[][] oab = { new[] { 4, 4 }, new[] { 30, 4 }, new[] { brabeza149.dkz - 30, 0 }, new[] { brabeza149.dkz - 30, 0 }, new[] { 4, 40 }, new[] { brabeza149.dkz - 130, brabeza149.dla - 30 } };
     public static int[][] oac = ois(6, 22);
     public static int[][] oae = ois(11, 0);
     public static int[] oah = { 0, 1, 2, 3, 4 };
@@ -134,8 +134,9 @@ public partial class brabeza79
 
     /// <summary>
     /// Paints the controls where ohd and ohe lay them out and ogs and ogt take their taps: the six
-    /// buttons (those ogt takes) and, while obm is 0, the skill slots of the set in use with their
-    /// skills' cooldowns, the pressed one lit; while it shows (ofg), the tap list's rows with the
+    /// buttons (those ogt takes) and the two at oej and oen; while obm is 0, the skill slots of the
+    /// set in use and, while ogt takes them, those of the other set (nzy) with their skills'
+    /// cooldowns, the pressed one lit; while it shows (ofg), the tap list's rows with the
     /// characters' info lines.
     /// </summary>
     public void oit(brabeza144 g)
@@ -147,22 +148,37 @@ public partial class brabeza79
                 brabeza5.mnm(g, oab[i][0], oab[i][1], oac[i][0], oac[i][1], oar > 0 && oap == 100 + i ? 2 : 0);
             }
         }
+        brabeza5.mnm(g, oej, oek - 3, 22, 22, oar > 0 && oap == 107 ? 2 : 0);
+        brabeza5.mnm(g, oen, oeo - 3, 22, 22, oar > 0 && oap == 106 ? 2 : 0);
         for (int j = 0; obm == 0 && j < nzx.Length; j++)
         {
-            int x = nzx[j][0] - oax / 2;
-            int y = nzx[j][1] - oax / 2;
-            brabeza5.mnm(g, x, y, oax, oax, oar > 0 && oap == oah[j] ? 2 : 0);
-            brabeza128 skill = brabeza199.ezt[brabeza199.eyz][j].nkl;
-            if (skill != null)
-            {
-                brabeza34.kcv(skill.cde).kcs(g, x, y, oax);
-            }
+            oiu(g, nzx[j], brabeza199.eyz, j, oah[j]);
+        }
+        for (int k = 0; obm == 0 && !brabeza48.lyz.ahw() && brabeza48.lxv && brabeza51.mtq && k < nzy.Length; k++)
+        {
+            oiu(g, nzy[k], (brabeza199.eyz + 1) % 2, k, 200 + k);
         }
         int rowHeight = brabeza48.lye + 8;
         for (int i = 0; ofg > 0 && i < odu.edg(); i++)
         {
             brabeza5.mnl(g, brabeza149.dkz - 70, 60 + rowHeight * i, 70, rowHeight - 1);
             brabeza5.moa(g, string.Join(" ", ((brabeza123)odu.edh(i)).bht), brabeza149.dkz - 35, 64 + rowHeight * i, 2);
+        }
+    }
+
+    /// <summary>
+    /// A skill slot centred at the point: lit while it is the pressed control, with the cooldown of
+    /// the skill in slot j of the set.
+    /// </summary>
+    private static void oiu(brabeza144 g, int[] at, int set, int j, int pressed)
+    {
+        int x = at[0] - oax / 2;
+        int y = at[1] - oax / 2;
+        brabeza5.mnm(g, x, y, oax, oax, oar > 0 && oap == pressed ? 2 : 0);
+        brabeza128 skill = brabeza199.ezt[set][j].nkl;
+        if (skill != null)
+        {
+            brabeza34.kcv(skill.cde).kcs(g, x, y, oax);
         }
     }
 

@@ -503,14 +503,14 @@ public partial class brabeza79 {
         }
 
         // Two extra 22 × 22 buttons map to ogy(7) and ogy(6). Only the first also records a press,
-        // as oap 106.
+        // as oap 107.
         if (brabeza48.mcj(oej, oek - 3, 22, 22)) {
             if (brabeza48.lxn) {
                 brabeza48.lxn = false;
                 ogy(7);
                 oby = false;
             } else if (brabeza48.lxl || brabeza48.lxo) {
-                oap = 106;
+                oap = 107;
                 oar = 3;
             }
         }

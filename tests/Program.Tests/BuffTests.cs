@@ -66,7 +66,7 @@ public class BuffTests
     }
 
     [Fact]
-    public void ABuffFromTheServerActsOnItsCharacterAndSitsAtItsHeight()
+    public void ABuffFromTheServerActsOnItsCharacterForItsTimeAndSitsAtItsHeight()
     {
         // Message 7: buffs 2057 and 2053 on the monster 7 (40 px high).
         brabeza51.mqc.edn();
@@ -80,6 +80,12 @@ public class BuffTests
         wolf.paint(new brabeza144());
         // 2053's two passes sit half its height up, plus 5: their 32 x 40 frames centred at 185.
         Assert.Equal(2, FrameRecord.Take().Count(l => l.StartsWith("texture res/img/36") && l.Contains(" 84,165 32x40 ")));
+        // 2057's state holds for its time, then the wolf is back in state 0.
+        Assert.Equal(3, wolf.blp);
+        brabeza48.lyb += 4000;
+        wolf.update();
+        brabeza48.lyb -= 4000;
         brabeza51.mqc.edn();
+        Assert.Equal(0, wolf.blp);
     }
 }

@@ -123,14 +123,20 @@ public class UiPartsTests
     }
 
     [Fact]
-    public void AButtonFromTheServerTakesATapOnItsDrawnBoxAndHandsItsWholeIdToTheServer()
+    public void AButtonFromTheServerTakesATapOnItsDrawnBoxAndHandsItsWholeIdToTheServerOrClosesTheNoticeScreen()
     {
         GameServer server = NetworkTests.Connect();
         brabeza48 canvas = new brabeza48();
         brabeza79.oed = null;
         NetworkTests.Handle(12, "Quit", (short)200, (short)330, (short)250);
-        // 25 px right of its centre: inside the 68 x 24 box it draws. The game screen (48.lyr)
-        // sends the id (54.nfw) and the server's answer is a notice naming it.
+        // 25 px right of its centre: inside the 68 x 24 box it draws. An open notice screen takes
+        // the first press and closes; then the game screen (48.lyr) sends the id (54.nfw) and the
+        // server's answer is a notice naming it.
+        new brabeza74("Read me", 9).nwn();
+        canvas.mbk(355, 250);
+        canvas.mbm(355, 250);
+        canvas.mbf();
+        Assert.Null(brabeza48.lys);
         canvas.mbk(355, 250);
         canvas.mbm(355, 250);
         for (int i = 0; i < 300 && brabeza79.oed == null; i++)
