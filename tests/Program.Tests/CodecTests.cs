@@ -54,7 +54,7 @@ public class CodecTests
             DataReader r = new DataReader("data/points");
             Assert.Equal(7, r.readShort());
             Assert.Equal(255, r.readUnsignedByte());
-            Assert.ThrowsAny<Exception>(() => new DataReader("data/missing"));
+            Assert.Throws<NullReferenceException>(() => new DataReader("data/missing"));
         }
         finally
         {

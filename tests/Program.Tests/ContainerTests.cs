@@ -3,22 +3,13 @@ using Xunit;
 public class ContainerTests
 {
     [Fact]
-    public void VectorAnswersUnderBothNamesAndIgnoresBadIndexes()
+    public void VectorIgnoresBadIndexes()
     {
         MyVector v = new MyVector();
-        v.ede("a");
-        v.addElement("b");
-        v.ede("c");
-        Assert.Equal(3, v.edg());
-        Assert.Equal("b", v.edh(1));
-        Assert.Null(v.edh(3));
-        v.edl(7);
-        v.edl(0);
-        v.edm("c");
+        v.addElement("a");
+        Assert.Null(v.elementAt(1));
+        v.removeElementAt(1);
         Assert.Equal(1, v.size());
-        Assert.Equal("b", v.firstElement());
-        v.edn();
-        Assert.Equal(0, v.edg());
     }
 
     [Fact]

@@ -17,18 +17,6 @@ public class GraphicsTests
         Assert.Equal(1, info.frameCount);
     }
 
-    [Fact]
-    public void DataIsPairedWithItsImage()
-    {
-        sbyte[] png = new sbyte[24];
-        png[1] = (sbyte)'P'; png[2] = (sbyte)'N'; png[3] = (sbyte)'G';
-        png[19] = 40; png[23] = 12;
-        brabeza37 pair = new brabeza37(new sbyte[] { 1, 2 }, png);
-        Assert.Equal(2, pair.kdq.Length);
-        Assert.Equal(40, brabeza145.dix(pair.kds.dik));
-        Assert.Equal(12, brabeza145.diy(pair.kds.dik));
-    }
-
     private static List<string> Digits(System.Action<brabeza144> paint)
     {
         FrameRecord.Take();

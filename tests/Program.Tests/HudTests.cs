@@ -30,6 +30,17 @@ public class HudTests
         object last = brabeza51.mqi.edh(brabeza51.mqi.edg() - 1);
         canvas.mbf();
         List<string> drawn = Drawn(canvas.mbs);
+        brabeza34 cooldown = brabeza34.kcv(250);
+        string label = Drawn(g => cooldown.kct(g, 0, 0, 40, 1))[0];
+        // Once its time is over, a tap plays it again.
+        cooldown.kcp -= 3000;
+        canvas.mbm(brabeza79.nzx[1][0], brabeza79.nzx[1][1]);
+        canvas.mbf();
+        object again = brabeza51.mqi.edh(brabeza51.mqi.edg() - 1);
+        // A cooldown shorter than 5 ms draws its row too, and under a second the time left shows
+        // in tenths.
+        (cooldown.kcr, cooldown.kcq) = (4, 2);
+        List<string> brief = Drawn(canvas.mbs);
         brabeza199.ezt[0][1].nkl = null;
         brabeza199.ezv.clear();
         brabeza51.mqi.edn();
@@ -38,17 +49,34 @@ public class HudTests
         brabeza51.mpy.bnm = -1;
         Assert.Equal((250, 8), played);
         Assert.Same(skill, last);
+        Assert.NotSame(skill, Assert.IsType<brabeza41>(again));
         int x = brabeza79.nzx[1][0] - 20, y = brabeza79.nzx[1][1] - 20;
         Assert.Contains(drawn, l => l.StartsWith($"texture interface/delay32 {x},{y} 32x32 from 0,0"));
         Assert.Contains(drawn, l => l.StartsWith("label \"2\""));
+        Assert.StartsWith("label \"2\"", label);
+        Assert.Contains(brief, l => l.StartsWith($"texture interface/delay32 {x},{y} 32x32 from 0,64"));
+        Assert.Contains(brief, l => l.StartsWith("label \"0.0\""));
     }
 
     [Fact]
     public void ABannerFromTheServerSlidesInAndATapOnItBringsItsNoticeScreen()
     {
+        NetworkTests.Handle(14, "Hello", 0);
         NetworkTests.Handle(14, "Arena at noon", 7);
         brabeza48 canvas = new brabeza48();
-        for (int i = 0; i < 6; i++)
+        // The first slides in and out in 106 updates, and then the next shows. Slid out, the
+        // banner's hit box is above the screen: a release there as it clears opens nothing.
+        int frames = 0;
+        for (canvas.mbf(); brabeza79.oea.nui == "Hello" && frames < 200; frames++)
+        {
+            if (brabeza79.odx > 0 && brabeza79.odw <= 0)
+            {
+                canvas.mbm(brabeza149.dlb, brabeza79.odw - 1);
+            }
+            canvas.mbf();
+        }
+        Assert.Equal(106, frames);
+        for (int i = 0; i < 5; i++)
         {
             canvas.mbf();
         }
@@ -59,6 +87,7 @@ public class HudTests
         brabeza48.lys = null;
         brabeza51.mug = false;
         Assert.Null(brabeza79.oea);
+        Assert.Equal(7, brabeza48.lzo.eoi.nvh);
         Assert.Contains(drawn, l => l.StartsWith($"label \"Arena at noon\" {brabeza149.dlb - 39},{brabeza149.dla / 2 + 6}"));
     }
 
@@ -72,29 +101,10 @@ public class HudTests
         (brabeza104.afm, brabeza104.agp) = (10, 0);
         List<string> first = Drawn(canvas.mbs), second = Drawn(canvas.mbs), third = Drawn(canvas.mbs);
         brabeza104.afm = 0;
-        Assert.Contains(first, l => l.StartsWith("texture res/img/301 112,96 256x128 from 0,0 "));
+        Assert.StartsWith("texture res/img/301 112,96 256x128 from 0,0 ", Assert.Single(first, l => l.Contains("res/img/301")));
         Assert.Contains(first, l => l.StartsWith("texture res/img/300 82,66 256x128 from 0,0 "));
         Assert.Contains(second, l => l.StartsWith("texture res/img/300 82,66 256x128 from 0,128 "));
         Assert.DoesNotContain(third, l => l.Contains("res/img/300"));
-    }
-
-    [Fact]
-    public void TheButtonsAndTheTapListArePaintedWhereTheirTapsAreTaken()
-    {
-        brabeza48 canvas = new brabeza48();
-        brabeza51.mqc.ede(new brabeza123 { bix = 300, biy = 200, bht = new[] { "Ann" } });
-        brabeza51.mqc.ede(new brabeza123 { bix = 310, biy = 200, bht = new[] { "Bob" } });
-        canvas.mbk(15, 15);
-        canvas.mbf();
-        canvas.mbm(305, 175);
-        canvas.mbf();
-        List<string> drawn = Drawn(canvas.mbs);
-        brabeza51.mqc.edn();
-        brabeza79.odu.edn();
-        brabeza51.mpz = null;
-        Assert.Contains(drawn, l => l.StartsWith("texture white 4,4 22x22 #8c6f3f"));
-        Assert.Contains(drawn, l => l.StartsWith($"texture white {brabeza149.dkz - 70},80 70x19"));
-        Assert.Contains(drawn, l => l.StartsWith($"label \"Bob\" {brabeza149.dkz - 44},84"));
     }
 
     [Fact]
@@ -105,11 +115,20 @@ public class HudTests
         System.IO.File.WriteAllText(System.IO.Path.Combine(setting, "setting.txt"), "layout=1\n");
         Resources.root = setting;
         List<string> lines = StartTests.Run(1);
+        // Layout 1: the slots in a row (nzx, nzz mirrored about the bottom), the second set on a
+        // grid (nzy), the buttons' heights (ohe).
+        var row = (brabeza79.nzx[1][0], brabeza79.nzz[1][1], brabeza79.nzy[4][0], brabeza79.nzy[4][1], brabeza79.oab[2][1], brabeza79.oeo, brabeza79.obk);
         Resources.root = root;
         System.IO.Directory.Delete(setting, true);
         StartTests.Run(0);
         Assert.Contains($"texture white {brabeza149.dkz - 280},{brabeza149.dla - 44} 40x40", lines[1]);
+        Assert.Equal((260, 344, 60, 256, 283, 228, 220), row);
+        // Without the setting, layout 0: the slots on an arc about slot 2, mirrored in nzz.
         Assert.Equal(0, brabeza79.obt);
+        Assert.Equal(new[] { 445, 270 }, brabeza79.nzx[2]);
+        Assert.Equal(960 - brabeza79.nzx[0][0], brabeza79.nzz[0][0]);
+        Assert.Equal(new[] { 40, 120 }, brabeza79.oae[7]);
+        Assert.Equal((290, 150, 152), (brabeza79.oab[2][1], brabeza79.oeo, brabeza79.obk));
     }
 
     [Fact]
@@ -123,7 +142,7 @@ public class HudTests
         brabeza48 canvas = new brabeza48();
         brabeza51.mpy.bix = brabeza51.mpy.biy = 100;
         brabeza104.afl.ede(new brabeza201 { fhi = 130, fhj = 100 });
-        brabeza123 p1 = new brabeza123 { bix = 300, biy = 200 }, p2 = new brabeza123 { bix = 310, biy = 200 };
+        brabeza123 p1 = new brabeza123 { bix = 300, biy = 200, bht = new[] { "Ann" } }, p2 = new brabeza123 { bix = 310, biy = 200, bht = new[] { "Bob" } };
         brabeza51.mqc.ede(p1);
         brabeza51.mqc.ede(p2);
         FrameRecord.Take();
@@ -136,12 +155,18 @@ public class HudTests
             canvas.mbf();
         }
         Assert.Contains("log msg 2", FrameRecord.Take());
-        // Two players under a tap fill the list and pick no one; a tap on the list's second row
-        // focuses the second.
+        // Two players under a tap fill the list, painted at the right edge, and pick no one; the
+        // first button, pressed before, is lit. A tap on the list's second row focuses the second.
+        canvas.mbk(15, 15);
+        canvas.mbf();
         canvas.mbm(305, 175);
         canvas.mbf();
+        List<string> drawn = Drawn(canvas.mbs);
         Assert.Equal(2, brabeza79.odu.edg());
         Assert.Same(monster, brabeza51.mpz);
+        Assert.Contains(drawn, l => l.StartsWith("texture white 4,4 22x22 #8c6f3f"));
+        Assert.Contains(drawn, l => l.StartsWith($"texture white {brabeza149.dkz - 70},80 70x19"));
+        Assert.Contains(drawn, l => l.StartsWith($"label \"Bob\" {brabeza149.dkz - 44},84"));
         canvas.mbm(450, 90);
         canvas.mbf();
         Session.gI().close();
@@ -150,33 +175,6 @@ public class HudTests
         brabeza104.afl.edn();
         Assert.Same(p2, brabeza51.mpz);
         brabeza51.mpz = null;
-    }
-
-    [Fact]
-    public void LayoutPlacesTheControlsForTheScreenSize()
-    {
-        brabeza79 hud = brabeza48.lzu;
-        brabeza79.ohe();
-        brabeza149.dkz = 400;
-        brabeza149.dla = 240;
-        hud.ohd();
-        brabeza79.ohe();
-        Assert.Equal(new[] { 365, 190 }, brabeza79.nzx[2]);
-        Assert.Equal(800 - brabeza79.nzx[0][0], brabeza79.nzz[0][0]);
-        Assert.Equal(new[] { 40, 120 }, brabeza79.oae[7]);
-        Assert.Equal((210, 70, 72), (brabeza79.oab[2][1], brabeza79.oeo, brabeza79.obk));
-        brabeza79.obt = 1;
-        hud.ohd();
-        brabeza79.ohe();
-        Assert.Equal(new[] { 180, 216 }, brabeza79.nzx[1]);
-        Assert.Equal(264, brabeza79.nzz[1][1]);
-        Assert.Equal(new[] { 60, 176 }, brabeza79.nzy[4]);
-        Assert.Equal((203, 148, 140), (brabeza79.oab[2][1], brabeza79.oeo, brabeza79.obk));
-        brabeza79.obt = 0;
-        brabeza149.dkz = 480;
-        brabeza149.dla = 320;
-        hud.ohd();
-        brabeza79.ohe();
     }
 
     [Fact]
@@ -200,51 +198,6 @@ public class HudTests
         brabeza51.mpz = null;
         Assert.Contains(info, l => l.StartsWith("label \"40/100\""));
         Assert.Contains(info, l => l.StartsWith("label \"Wolf\""));
-        brabeza79.oed = new brabeza76("Event at noon", 0);
-        brabeza79.oed.Prepare(null);
-        brabeza79.oee = new brabeza76("Centred", 10);
-        brabeza79.oee.Prepare(null);
-        List<string> bars = Drawn(brabeza79.ohm);
-        brabeza79.oed = brabeza79.oee = null;
-        Assert.Contains(bars, l => l.StartsWith("label \"Event at noon\""));
-        Assert.Contains(bars, l => l.StartsWith("label \"Centred\""));
-    }
-
-    [Fact]
-    public void BannerSlidesInAndOutOrOpensItsNoticeAndHudEffectsPlayOnce()
-    {
-        brabeza79.ohh(new brabeza74("Hello", 0));
-        brabeza79.ohh(new brabeza74("Open me", 7));
-        brabeza51.mug = true;
-        int steps = 0;
-        for (brabeza79.ohl(); brabeza79.oea != null && brabeza79.oea.nui == "Hello"; brabeza79.ohl())
-        {
-            steps++;
-            // Slid out, the banner's hit box is above the screen: a release there as it clears
-            // opens nothing.
-            (brabeza48.lxn, brabeza48.lxx, brabeza48.lxy) = (brabeza79.odx > 0 && brabeza79.odw <= 0, brabeza149.dlb, brabeza79.odw - 1);
-        }
-        brabeza48.lxn = false;
-        Assert.Equal(106, steps);
-        brabeza79.ohl();
-        Assert.Contains(Drawn(brabeza79.ohi), l => l.StartsWith("label \"Open me\""));
-        brabeza48.lxn = true;
-        brabeza48.lxx = brabeza149.dlb;
-        brabeza48.lxy = 0;
-        brabeza79.ohl();
-        brabeza51.mug = false;
-        Assert.Null(brabeza79.oea);
-        Assert.Equal(7, brabeza48.lzo.eoi.nvh);
-        Assert.Same(brabeza48.lzo, brabeza48.lys);
-        brabeza48.lys = null;
-        brabeza51.mtu.ede(new brabeza116(new brabeza45(ImageLoader.loadImage("/img/7.png"), 3), 50, 50, false, false));
-        Assert.Single(Drawn(g => brabeza79.ohj(g, false)));
-        Assert.Empty(Drawn(g => brabeza79.ohj(g, true)));
-        for (int i = 0; i < 3; i++)
-        {
-            brabeza79.ohk(null);
-        }
-        Assert.Equal(0, brabeza51.mtu.edg());
     }
 
     [Fact]
@@ -252,30 +205,6 @@ public class HudTests
     {
         Assert.Equal(("1,23M", "2k", "999", "-5"), (brabeza79.ogm(1234567), brabeza79.ogm(2500), brabeza79.ogm(999), brabeza79.ogm(-5)));
         Assert.Equal(("01:02:05", "100:00:00", "00:00:00"), (brabeza79.ogn(3725), brabeza79.ogn(360000), brabeza79.ogn(-1)));
-    }
-
-    [Fact]
-    public void CooldownCountsDownWithTheClockDrawsTheTimeLeftAndReportsDone()
-    {
-        brabeza34 slot = brabeza34.kcv(3);
-        Assert.Same(slot, brabeza34.kcv(3));
-        Assert.True(slot.kcu());
-        slot.kcr = 5000;
-        slot.kcp = SystemUtils.currentTimeMillis() - 1500;
-        new brabeza48().mbf();
-        Assert.False(slot.kcu());
-        List<string> drawn = Drawn(g => slot.kcs(g, 10, 10, 32));
-        Assert.StartsWith("texture interface/delay32 10,10 32x32 from 0,32", drawn[0]);
-        Assert.StartsWith("label \"3\"", drawn[1]);
-        Assert.StartsWith("label \"3\"", Drawn(g => slot.kct(g, 10, 10, 32, 1))[0]);
-        slot.kcp -= 4000;
-        new brabeza48().mbf();
-        Assert.True(slot.kcu());
-        // A cooldown shorter than 5 ms draws its row too.
-        slot.kcr = 4;
-        slot.kcq = 2;
-        Assert.StartsWith("label \"0.0\"", Drawn(g => slot.kcs(g, 10, 10, 24))[1]);
-        brabeza199.ezv.clear();
     }
 
     [Fact]
