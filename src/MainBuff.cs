@@ -478,8 +478,9 @@ public class MainBuff
   }
 
   /// <summary>
-  /// Back pass, drawn behind the character. x and y are the anchor; particle types add each
-  /// particle's fhi and fhj to it, and sprite types add dx and dy.
+  /// Back pass: the character draws it behind itself for a buff of layer -1, over itself for any
+  /// other. x and y are the anchor; particle types add each particle's fhi and fhj to it, and
+  /// sprite types add dx and dy.
   /// </summary>
   public void paint(mGraphics g, int x, int y)
   {
