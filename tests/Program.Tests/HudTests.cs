@@ -59,6 +59,28 @@ public class HudTests
     }
 
     [Fact]
+    public void ASkillSentIntoTheOtherSetBringsTheSecondRingWhoseTapPlaysIt()
+    {
+        NetworkTests.Handle(13, (sbyte)1, (sbyte)0, (short)10002, (sbyte)1, 3000, (sbyte)1);
+        brabeza48 canvas = new brabeza48();
+        int x = brabeza79.nzy[0][0] - 20, y = brabeza79.nzy[0][1] - 20;
+        canvas.mbm(x + 20, y + 20);
+        canvas.mbf();
+        object played = brabeza51.mqi.edg() > 0 ? brabeza51.mqi.edh(brabeza51.mqi.edg() - 1) : null;
+        Thread.Sleep(10);
+        canvas.mbf();
+        List<string> drawn = Drawn(canvas.mbs);
+        brabeza199.ezt[1][0].nkl = null;
+        brabeza199.ezv.clear();
+        brabeza51.mqi.edn();
+        brabeza51.mtq = false;
+        brabeza51.mpy.bnm = -1;
+        Assert.Equal(10002, Assert.IsType<brabeza41>(played).asp);
+        Assert.Contains(drawn, l => l.StartsWith($"texture white {x},{y} 40x40 #8c6f3f"));
+        Assert.Contains(drawn, l => l.StartsWith($"texture interface/delay32 {x},{y} 32x32 "));
+    }
+
+    [Fact]
     public void ABannerFromTheServerSlidesInAndATapOnItBringsItsNoticeScreen()
     {
         NetworkTests.Handle(14, "Hello", 0);
@@ -114,15 +136,16 @@ public class HudTests
         System.IO.File.Copy(System.IO.Path.Combine(root, "server.txt"), System.IO.Path.Combine(setting, "server.txt"));
         System.IO.File.WriteAllText(System.IO.Path.Combine(setting, "setting.txt"), "layout=1\n");
         Resources.root = setting;
-        List<string> lines = StartTests.Run(1);
+        // A tap on slot 4's centre reaches the slot (123.fet), not a button.
+        List<string> lines = StartTests.Run(2, $"1 down {brabeza149.dkz - 100} {brabeza149.dla - 24}", $"1 up {brabeza149.dkz - 100} {brabeza149.dla - 24}");
         // Layout 1: the slots in a row (nzx, nzz mirrored about the bottom), the second set on a
         // grid (nzy), the buttons' heights (ohe).
-        var row = (brabeza79.nzx[1][0], brabeza79.nzz[1][1], brabeza79.nzy[4][0], brabeza79.nzy[4][1], brabeza79.oab[2][1], brabeza79.oeo, brabeza79.obk);
+        var row = (brabeza79.nzx[1][0], brabeza79.nzz[1][1], brabeza79.nzy[4][0], brabeza79.nzy[4][1], brabeza79.oab[2][1], brabeza79.oeo, brabeza79.obk, brabeza51.mpy.bnm);
         Resources.root = root;
         System.IO.Directory.Delete(setting, true);
         StartTests.Run(0);
         Assert.Contains($"texture white {brabeza149.dkz - 280},{brabeza149.dla - 44} 40x40", lines[1]);
-        Assert.Equal((260, 344, 60, 256, 283, 228, 220), row);
+        Assert.Equal((260, 344, 60, 256, 283, 228, 220, 4), row);
         // Without the setting, layout 0: the slots on an arc about slot 2, mirrored in nzz.
         Assert.Equal(0, brabeza79.obt);
         Assert.Equal(new[] { 445, 270 }, brabeza79.nzx[2]);
@@ -169,11 +192,18 @@ public class HudTests
         Assert.Contains(drawn, l => l.StartsWith($"label \"Bob\" {brabeza149.dkz - 44},84"));
         canvas.mbm(450, 90);
         canvas.mbf();
+        // The two buttons at oej and oen are painted too; a press on the first lights it alone.
+        canvas.mbk(brabeza79.oej + 11, 12);
+        canvas.mbf();
+        drawn = Drawn(canvas.mbs);
+        brabeza48.lxl = false;
         Session.gI().close();
         server.Stop();
         brabeza51.mqc.edn();
         brabeza104.afl.edn();
         Assert.Same(p2, brabeza51.mpz);
+        Assert.Contains(drawn, l => l.StartsWith($"texture white {brabeza79.oej},1 22x22 #8c6f3f"));
+        Assert.Contains(drawn, l => l.StartsWith($"texture white {brabeza79.oen},{brabeza79.oeo - 3} 22x22 #4a3a20"));
         brabeza51.mpz = null;
     }
 

@@ -170,10 +170,11 @@ public class UiPartsTests
     [Fact]
     public void NoticesGoToTheCanvasOrTheHudBarOfTheirKind()
     {
-        foreach ((string text, sbyte kind) in new[] { ("Plain", (sbyte)0), ("Alert", (sbyte)2), ("Server", (sbyte)5), ("Centred", (sbyte)10), ("Special", (sbyte)3) })
+        foreach ((string text, sbyte kind) in new[] { ("Plain", (sbyte)0), ("Alert", (sbyte)2), ("Server", (sbyte)5), ("Centred", (sbyte)10), ("", (sbyte)10), ("Special", (sbyte)3) })
         {
             NetworkTests.Handle(9, text, kind);
         }
+        // An empty notice, which Prepare drops, takes no bar's place.
         Assert.Equal(("Alert", "Server", "Centred"), (brabeza79.oed.s, brabeza79.oeb.s, brabeza79.oee.s));
         Assert.Equal("Special", ((brabeza76)brabeza48.lzt.edh(0)).s);
         FrameRecord.Take();
