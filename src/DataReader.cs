@@ -151,9 +151,8 @@ public class DataReader
     {
         if (this.pos < this.buffer.Length)
         {
-            // Returns -1 at the end instead of throwing, and a data byte of -1 also comes back as
-            // -1.
-            return this.read();
+            // Returns -1 at the end instead of throwing; data bytes come back as 0 to 255.
+            return DataReader.convertSbyteToByte(this.read());
         }
         return -1;
     }
