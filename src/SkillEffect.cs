@@ -151,7 +151,7 @@ public partial class brabeza41 : brabeza112
 					lfv[i] += 15;
 					if (lfv[i] > 360)
 					{
-						lfv[i] = (lfv[i] = 360);
+						lfv[i] = (lfv[i] - 360);
 					}
 				}
 			}
