@@ -40,7 +40,7 @@ public class SystemUtils
     }
     public static void fillQuarterArc(mGraphics g, int x, int y, int w, int h)
     {
-    g.fillArc(x, y, w + 10, h, 0, 90);
+    g.fillArc(x, y, w, h, 0, 90);
     }
     public static void arraycopy(sbyte[] scr, int scrPos, sbyte[] dest, int destPos, int lenght)
     {
