@@ -180,6 +180,11 @@ public class brabeza36 : brabeza120
 		else
 		{
 			result = kdn(saved, false);
+			if (result == null)
+			{
+				brabeza54.ndz().nfv(id);
+				result = new brabeza113();
+			}
 		}
 		return result;
 	}

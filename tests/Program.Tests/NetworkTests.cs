@@ -56,26 +56,36 @@ public class NetworkTests
     [Fact]
     public void RequestThrough54IsAnsweredByTheServerThroughTheHandler()
     {
-        GameServer server = Connect();
-        // A map effect whose data is not there asks for it through 54.nfv; the answer reaches
-        // 36.kdn through the handler, and the effect's next retry finds it.
-        brabeza113.avu.clear();
-        brabeza36 mapEffect = new brabeza36("eff1", "0;1;200;150;0;0;1;0");
-        brabeza48 canvas = new brabeza48();
-        for (int i = 0; i < 300 && !FrameRecord.Lines.Contains("log msg 1"); i++)
+        // A map effect whose data is not there, or whose saved copy does not parse, asks for it
+        // through 54.nfv; the answer reaches 36.kdn through the handler, and the effect's next
+        // retry finds it.
+        foreach (sbyte[] saved in new[] { null, new sbyte[] { 1 } })
         {
-            Thread.Sleep(10);
-            canvas.mbf();
+            brabeza49.mef = saved == null ? 0 : 1;
+            if (saved != null)
+            {
+                brabeza27.juu("SUB_dataeffauto1", saved);
+            }
+            GameServer server = Connect();
+            brabeza113.avu.clear();
+            brabeza36 mapEffect = new brabeza36("eff1", "0;1;200;150;0;0;1;0");
+            brabeza48 canvas = new brabeza48();
+            for (int i = 0; i < 300 && !FrameRecord.Lines.Contains("log msg 1"); i++)
+            {
+                Thread.Sleep(10);
+                canvas.mbf();
+            }
+            Session.gI().close();
+            server.Stop();
+            brabeza49.mef = 0;
+            Assert.Equal(new List<string> { "log connect ok", "log msg 1" }, FrameRecord.Take());
+            for (int i = 0; i < 51; i++)
+            {
+                mapEffect.update();
+            }
+            mapEffect.paint(new brabeza144());
+            Assert.StartsWith("texture bytes 184,118 32x32", FrameRecord.Take()[0]);
         }
-        Session.gI().close();
-        server.Stop();
-        Assert.Equal(new List<string> { "log connect ok", "log msg 1" }, FrameRecord.Take());
-        for (int i = 0; i < 51; i++)
-        {
-            mapEffect.update();
-        }
-        mapEffect.paint(new brabeza144());
-        Assert.StartsWith("texture bytes 184,118 32x32", FrameRecord.Take()[0]);
     }
 
     [Fact]
