@@ -272,23 +272,22 @@ public partial class brabeza41 : brabeza112 {
             } else {
                 auu.bor = false;
             }
-            if (asw == 17) {
+            if (asw == 7) {
                 auu.biy = ley.biy;
                 lgh = 8;
             }
-            if (asw < 20 && asw >= 17) {
+            if (asw < 10 && asw >= 7) {
                 ley.bjc += lgh;
                 lgh /= 2;
             }
-            // Runs before the 16–21 block below. At asw 20 and 21 both apply, and the later 30/25
-            // assignment is what stays.
-            if (asw >= 20 && asw < 26) {
+            // Pins both heights for asw 10–15, before the 16–21 block below raises them to 30/25.
+            if (asw >= 10 && asw < 16) {
                 lgh = 0;
                 ley.bjc = 20;
                 auu.bjc = 15;
             }
-            // Unlike lpy, the first hit here comes before the lift steps at asw 17–19. auu stands
-            // 20 back, not 2.
+            // As in lqb, the first hit here comes right after the lift steps at asw 7–9. auu
+            // stands 20 back, not 2 as in lpy.
             if (asw == 10) {
                 if (lew) {
                     brabeza169.dzy(7, brabeza169.dzo);
