@@ -90,7 +90,7 @@ public partial class brabeza41 : brabeza112
             // toward an offset given by jup(120) and jup(50).
             if (this.lfa.edg() < 8)
             {
-                for (int k = 0; k < 8 - this.lez.edg(); k++)
+                for (int k = this.lfa.edg(); k < 8; k++)
                 {
                     this.asz = 8 + brabeza27.juo(5);
                     brabeza202 spare = new brabeza202();
@@ -100,8 +100,7 @@ public partial class brabeza41 : brabeza112
                     this.lfa.ede(spare);
                 }
             }
-            // The landed shot is removed only after its follow-ups have been queued, because the
-            // count of lez is read inside the fill-up loop above.
+            // The landed shot is removed only after its follow-ups have been queued.
             this.lez.edm(bullet);
         }
 
@@ -149,7 +148,7 @@ public partial class brabeza41 : brabeza112
         if (this.asw == 10)
         {
             // Frame 10 fires two shots at each target that resolves from auz, then adds untargeted
-            // shots until the list holds about eight.
+            // shots until the list holds eight.
             this.lta(32);
             for (int num = 0; num < this.auz.edg(); num++)
             {
@@ -201,9 +200,7 @@ public partial class brabeza41 : brabeza112
             }
             if (this.lez.edg() < 8)
             {
-                // The bound is read again on every pass while lez grows; starting from 2 shots,
-                // the loop runs three times and leaves 5.
-                for (int j = 0; j < 8 - this.lez.edg(); j++)
+                for (int j = this.lez.edg(); j < 8; j++)
                 {
                     brabeza202 bullet = new brabeza202();
                     if (this.atw == 0)

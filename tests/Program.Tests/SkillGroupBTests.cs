@@ -54,4 +54,34 @@ public class SkillGroupBTests
         brabeza51.mqi.edn();
         brabeza51.mqc.edn();
     }
+
+    [Fact]
+    public void Steps109And110MakeTheirShotsUpToEight()
+    {
+        // asp 110 (lqv) fires one shot at asw 10; where it lands, one shot flies at each target
+        // and untargeted ones make the number up to eight.
+        (brabeza123 caster, MyVector hits) = Stage();
+        brabeza41 effect = new brabeza41(110, 0, caster, hits);
+        effect.CreateEffectSkill();
+        for (int frame = 0; frame < 60 && (effect.asw <= 10 || effect.lez.edg() > 0); frame++)
+        {
+            effect.update();
+        }
+        Assert.Equal(0, effect.lez.edg());
+        Assert.Equal(8, effect.lfa.edg());
+        Assert.Equal(2, Enumerable.Range(0, 8).Count(i => ((brabeza202)effect.lfa.edh(i)).fjg != null));
+        // asp 109 (lqw) fires two shots at each target at asw 10, the first of each pair aimed,
+        // and makes the number up to eight the same way.
+        effect = new brabeza41(109, 0, caster, hits);
+        effect.CreateEffectSkill();
+        while (effect.asw <= 10)
+        {
+            effect.update();
+        }
+        Assert.Equal(8, effect.lez.edg());
+        Assert.Equal(2, Enumerable.Range(0, 8).Count(i => ((brabeza202)effect.lez.edh(i)).fjg != null));
+        brabeza51.mpy = null;
+        brabeza51.mqi.edn();
+        brabeza51.mqc.edn();
+    }
 }
