@@ -1920,7 +1920,7 @@ public partial class brabeza41 : brabeza112
                     // Three horizontal bands, 6, 4 and 2 px high, starting at ast - 3, ast - 2 and
                     // ast - 1, so all three are centred on ast. Each dgu sets the colour for the
                     // dgj right after it. When atw is 0 the bands start at ass and are lfi - ass
-                    // wide. Otherwise they start at lfi with width ass.
+                    // wide. Otherwise they start at lfi with width ass - lfi.
                     if (atw == 0)
                     {
                         g.dgu(15956504);
@@ -1933,11 +1933,11 @@ public partial class brabeza41 : brabeza112
                     else
                     {
                         g.dgu(15956504);
-                        g.dgj(lfi, ast - 3, ass, 6);
+                        g.dgj(lfi, ast - 3, ass - lfi, 6);
                         g.dgu(15985419);
-                        g.dgj(lfi, ast - 2, ass, 4);
+                        g.dgj(lfi, ast - 2, ass - lfi, 4);
                         g.dgu(16777215);
-                        g.dgj(lfi, ast - 1, ass, 2);
+                        g.dgj(lfi, ast - 1, ass - lfi, 2);
                     }
                     break;
                 case 45:
