@@ -46,7 +46,7 @@ public partial class brabeza41 : brabeza112
                 int x = ley.bix - ath * 48 - auu.bix;
                 int y = ley.biy - auu.biy;
                 brabeza202 dash = new brabeza202(auu.bix * 10, auu.biy * 10);
-                avl(x * 10, y * 10, dash, auu.bix * 10, auu.biy * 10, (ley.bix - ath * 48) * 10, ley.biy);
+                avl(x * 10, y * 10, dash, auu.bix * 10, auu.biy * 10, (ley.bix - ath * 48) * 10, ley.biy * 10);
                 lez.ede(dash);
             }
             // The caster is snapped to the dash end point, so the dash is computed from the old
