@@ -207,6 +207,16 @@ public partial class brabeza41 : brabeza112
         --index;
       }
     }
+    for (int index = 0; index < this.lfa.edg(); ++index)
+    {
+      brabeza201 part = (brabeza201) this.lfa.edh(index);
+      part.fil();
+      if ((int) part.fhx >= (int) part.fhy)
+      {
+        this.lfa.edm((object) part);
+        --index;
+      }
+    }
     if ((int) this.asw <= 16)
       return;
     // After frame 16, lfj drops by 120 per update and is clamped at 0. Trailing spawns start only
