@@ -363,7 +363,7 @@ public partial class brabeza79 {
         // hpEff is scaled to maxpaint and clamped to [0, maxpaint]. For example, hpEff 50 of max
         // 200 with maxpaint 40 gives 10 px, which takes the single cropped-tile path with width
         // 10.
-        effWidth = hpEff * maxpaint / max;
+        effWidth = ((max > 0) ? (hpEff * maxpaint / max) : 0);
         if (effWidth < 0) {
             effWidth = 0;
         } else if (effWidth > maxpaint) {
