@@ -1302,6 +1302,7 @@ public partial class brabeza41 : brabeza112
                         if (trail.fhx >= trail.fhy)
                         {
                             this.lfa.edm(trail);
+                            k--;
                         }
                     }
                     for (int k = 0; k < this.lez.edg(); k++)
@@ -1314,6 +1315,7 @@ public partial class brabeza41 : brabeza112
                         if (bolt.fiv >= bolt.fiu + 10)
                         {
                             this.lez.edm(bolt);
+                            k--;
                         }
                         else
                         {
