@@ -161,9 +161,11 @@ public partial class brabeza41 : brabeza112 {
             auu.biy = yto;
         }
         else {
-            if (!(obvonor129_source_0125.bxc(x, y, x, y) > 30)) {
+            if (!(obvonor129_source_0125.bxc(x, y, xto, yto) > 30)) {
                 auu.bix = xto;
                 auu.biy = yto;
+                obvonor129_source_0054.ndz().neb((short) auu.bix, (short) auu.biy);
+                return;
             }
             // distance is the larger of jum(x - xto) and jum(y - yto), and the step count is
             // distance / 20, with a minimum of 1.

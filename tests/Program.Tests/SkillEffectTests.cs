@@ -96,4 +96,45 @@ public class SkillEffectTests
         brabeza51.mqi.edn();
         brabeza51.mqc.edn();
     }
+
+    [Fact]
+    public void JumpSkillWalksThePlayerToItsPointBesideTheTargetInSteps()
+    {
+        // Skill 155 (lof) moves the player at asw 4 to 30 px short of the target and tells the
+        // server each 20 px step through 54.neb; the stand-in echoes each one, and an echo on a
+        // map point takes it off. No step lies past the end point.
+        GameServer server = NetworkTests.Connect();
+        brabeza48 canvas = new brabeza48();
+        brabeza51.mqi.edn();
+        brabeza51.mqc.edn();
+        brabeza123 caster = new brabeza123 { bib = 1, bix = 100, biy = 200 };
+        brabeza51.mpy = caster;
+        brabeza51.mqc.ede(new brabeza123 { bib = 2, bnj = 1, bix = 190, biy = 200 });
+        brabeza201 onTheWay = new brabeza201 { fhi = 140, fhj = 200 };
+        brabeza201 past = new brabeza201 { fhi = 200, fhj = 198 };
+        brabeza104.afl = new MyVector();
+        brabeza104.afl.ede(onTheWay);
+        brabeza104.afl.ede(past);
+        brabeza51.mxt(155, caster, new brabeza187 { ely = 1, elz = 2 }, caster.bix, caster.biy);
+        brabeza41 jump = (brabeza41)brabeza51.mqi.edh(0);
+        for (int i = 0; i < 5; i++)
+        {
+            jump.update();
+        }
+        Assert.Equal((160, 198), (caster.bix, caster.biy));
+        for (int i = 0; i < 300 && FrameRecord.Lines.FindAll(l => l == "log msg 2").Count < 4; i++)
+        {
+            System.Threading.Thread.Sleep(10);
+            canvas.mbf();
+        }
+        Session.gI().close();
+        server.Stop();
+        Assert.Equal(4, FrameRecord.Take().FindAll(l => l == "log msg 2").Count);
+        Assert.False(brabeza104.afl.contains(onTheWay));
+        Assert.True(brabeza104.afl.contains(past));
+        brabeza79.obz.edn();
+        brabeza51.mpy = null;
+        brabeza51.mqi.edn();
+        brabeza51.mqc.edn();
+    }
 }
