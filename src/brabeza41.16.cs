@@ -1,5 +1,5 @@
 /*
- * Class 41, skills 94 to 116 (issue 6, group B): the set-ups llt to lmh that CreateEffectSkill
+ * Class 41, skills 94 to 116: the set-ups llt to lmh that CreateEffectSkill
  * calls for asp 95, 94, 103, 102, 101, 100, 99, 22/98, 116, 115, 114, 113/150-153, 111, 109 and
  * 110, the paint helpers ltd to lth for asp 117, 111, 110, 109 and 96, and lrp, the step of asp
  * 106. Each set-up fills what its step (lqq-lqw, lra-lrc, lrd-lrm, the inline case 99) and its

@@ -1,5 +1,5 @@
 /*
- * Class 41, part of issue 6's dispatched methods: the per-frame steps of asp 15/38, 16/51, 19,
+ * Class 41, more of its dispatched methods: the per-frame steps of asp 15/38, 16/51, 19,
  * 31/55/56/191/223, 313, 34, 35, 42, 43, 123/185/217 and of the monster skills 10001 to 10011
  * and 10024; the paint helpers of keys 84, 85, 160, 12, 10003 and 10001; and the cast sounds ltb
  * and ltc that the set-ups play. Each step is written from its Create case (what it sets up) and

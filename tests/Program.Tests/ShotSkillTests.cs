@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-public class SkillGroupBTests
+public class ShotSkillTests
 {
     private static (brabeza123, MyVector) Stage()
     {

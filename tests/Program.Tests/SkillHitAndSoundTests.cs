@@ -3,7 +3,7 @@ using System.Threading;
 using UnityEngine;
 using Xunit;
 
-public class SkillGroupDTests
+public class SkillHitAndSoundTests
 {
     private static brabeza41 Start(int asp, brabeza123 caster)
     {
