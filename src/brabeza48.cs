@@ -38,7 +38,7 @@ public class brabeza48
     public static int lzb;
     public static bool[] lzc = new bool[256];
     public static bool[] lzd = new bool[256];
-    // Read by Effect.cs (types 75/78 and 156) as GameState; nothing in the present code sets them.
+    // Read by brabeza39.Paint.cs (types 75/78 and 156) as GameState; nothing in the present code sets them.
     public static int speedBonus;
     public static int extraSpeedBonus;
     public static int effectFrame;

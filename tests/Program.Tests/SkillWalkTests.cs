@@ -7,7 +7,7 @@ using Xunit;
 
 public class SkillWalkTests
 {
-    // Every asp the update dispatcher (d41.cs) names: cast by the player on two monsters, the
+    // Every asp the update dispatcher (brabeza41.Update.cs) names: cast by the player on two monsters, the
     // skill runs on the canvas until it is gone. It must end within 400 frames (or, for the three
     // the dispatcher leaves without a step, when stopped), and what the canvas draws while it
     // lives must include more than the map and its characters, with no frame above its sheet.
@@ -15,7 +15,7 @@ public class SkillWalkTests
     [Fact]
     public void EverySkillOfTheDispatcherStartsUpdatesPaintsAndEnds()
     {
-        string source = System.IO.File.ReadAllText(System.IO.Path.Combine(AppContext.BaseDirectory, "../../../../../src/d41.cs"));
+        string source = System.IO.File.ReadAllText(System.IO.Path.Combine(AppContext.BaseDirectory, "../../../../../src/brabeza41.Update.cs"));
         int[] asps = Regex.Matches(source, @"case (-?\d+):").Select(m => int.Parse(m.Groups[1].Value)).Distinct().ToArray();
         Assert.True(asps.Length > 300);
         List<int> silent = new List<int>();

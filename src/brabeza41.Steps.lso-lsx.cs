@@ -9,8 +9,8 @@
 using UnityEngine;
 using EffectManager = brabeza51;
 using GameScreen = brabeza48;
-using NewTest201 = brabeza201;
-using NewTest202 = brabeza202;
+using Particle = brabeza201;
+using Projectile = brabeza202;
 using RandomHelper = brabeza27;
 using SoundManager = brabeza169;
 using UnitRPG = brabeza123;
@@ -350,10 +350,10 @@ public partial class brabeza41 : brabeza112
 			}
 		}
 		// During steps 3–5 the item at index 0 of lez is advanced, so lez must already hold a
-		// NewTest202 there.
+		// Projectile there.
 		if (asw > 2 && asw < 6)
 		{
-			NewTest202 obj = (NewTest202)lez.edh(0);
+			Projectile obj = (Projectile)lez.edh(0);
 			obj.fji();
 		}
 		// This runs last each step and overrides any earlier bor setting: true for 3–14, false
@@ -399,14 +399,14 @@ public partial class brabeza41 : brabeza112
 		{
 			for (int i = 0; i < lez.edg(); i++)
 			{
-				NewTest202 newTest = (NewTest202)lez.edh(i);
+				Projectile shot = (Projectile)lez.edh(i);
 				int num = asw - leu * i / 3;
-				if (num > 0 && num < newTest.fiu)
+				if (num > 0 && num < shot.fiu)
 				{
-					newTest.fji();
+					shot.fji();
 				}
 				int num2 = 12;
-				if (num == newTest.fiu)
+				if (num == shot.fiu)
 				{
 					EffectManager.mxl(1, 0, asu + RandomHelper.jup(num2), asv + RandomHelper.jup(num2), atw, auv);
 					EffectManager.mxl(4, 2, asu + RandomHelper.jup(num2), asv + RandomHelper.jup(num2), atw, auv);
@@ -476,25 +476,25 @@ public partial class brabeza41 : brabeza112
 		// lnd(1), in which case from ass/ast.
 		if (asw > 12 && asw % 12 == 0)
 		{
-			NewTest201 newTest = new NewTest201();
-			newTest.fhq = ath * 15;
+			Particle particle = new Particle();
+			particle.fhq = ath * 15;
 			if (!lnd(1))
 			{
-				newTest.fhj = auu.biy;
-				newTest.fhi = auu.bix + newTest.fhq;
+				particle.fhj = auu.biy;
+				particle.fhi = auu.bix + particle.fhq;
 			}
 			else
 			{
-				newTest.fhj = ast;
-				newTest.fhi = ass + newTest.fhq;
+				particle.fhj = ast;
+				particle.fhi = ass + particle.fhq;
 			}
-			lez.ede(newTest);
+			lez.ede(particle);
 		}
 		// Every item runs fil each step; once fhx exceeds 6, fhz counts up, and at 3 the item is
 		// removed, with i-- so the item that shifts into slot i is not skipped.
 		for (int i = 0; i < lez.edg(); i++)
 		{
-			NewTest201 obj = (NewTest201)lez.edh(i);
+			Particle obj = (Particle)lez.edh(i);
 			obj.fil();
 			if (obj.fhx > 6)
 			{

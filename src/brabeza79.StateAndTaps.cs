@@ -1,13 +1,14 @@
 /*
- * The rest of class 79, the in-game HUD: the state brabeza79.cs and brabeza79.2.cs use. Layout
- * (obt 0: skills on an arc at the lower right, 1: in a row; nzx, nzy, nzz, oae are filled by ohd
- * from oas, oat, oax): the six buttons oab (top left) of sizes oac, two more at oej/oek and
- * oen/oeo, the focus panel at oau, the notice bars from oaz, oba (obb high, obc wide; the centred
- * one oef wide). Images: bar frames nzi, bar background nzm, badges nzt, nzu and the sheet nzv.
- * Bar colours odi (fill, back, low fill per row), strips ocy/ocz. The pressed control oap stays
- * lit oar updates. The tap list odu (within odv of the tap) shows for ofg updates; odl holds back
- * pickups. The notice bars oed, oeb, oec, oee (76s, stepped by ogr) and the banner oea (a 74 from
- * the queue oca, sliding by ody up to odz steps); och is the countdown shown above the bars.
+ * The rest of class 79, the in-game HUD: the state brabeza79.cs and brabeza79.LayoutAndTargets.cs
+ * use, its taps ogv-ogy, the painter oit and the small helpers after it. Layout (obt 0: skills on
+ * an arc at the lower right, 1: in a row; nzx, nzy, nzz, oae are filled by ohd from oas, oat, oax):
+ * the six buttons oab (top left) of sizes oac, two more at oej/oek and oen/oeo, the focus panel at
+ * oau, the notice bars from oaz, oba (obb high, obc wide; the centred one oef wide). Images: bar
+ * frames nzi, bar background nzm, badges nzt, nzu and the sheet nzv. Bar colours odi (fill, back,
+ * low fill per row), strips ocy/ocz. The pressed control oap stays lit oar updates. The tap list
+ * odu (within odv of the tap) shows for ofg updates; odl holds back pickups. The notice bars oed,
+ * oeb, oec, oee (76s, stepped by ogr) and the banner oea (a 74 from the queue oca, sliding by ody
+ * up to odz steps); och is the countdown shown above the bars.
  */
 public partial class brabeza79
 {
