@@ -139,8 +139,8 @@ public class MainBuff
   public MainBuff(short typeBuff)
   {
     this.type = typeBuff;
-    this.layer = (sbyte) 0;
-    this.speed = (sbyte) 6;
+    this.layer = 0;
+    this.speed = 6;
     // Default particle count. When mSystem.mdy() is true, each particle type halves its count, 12
     // to 6 or 16 to 8.
     int count = 12;
@@ -157,13 +157,13 @@ public class MainBuff
           Effect effect = new Effect(brabeza27.jup(22), 8 - brabeza27.juo(18));
           // A random starting frame keeps the particles out of step, and paint adds fhx to it and
           // wraps by lvs.
-          effect.fhz = brabeza27.juo((int) this.frameMain.lvs);
+          effect.fhz = brabeza27.juo(this.frameMain.lvs);
           effect.fhs = effect.fhi;
           effect.fht = effect.fhj;
           effect.fhq = 0;
           effect.fhr = -brabeza27.jur(2, 4);
           effect.fhy = brabeza27.jur(15, 20);
-          this.vecEffBuff.ede((object) effect);
+          this.vecEffBuff.ede(effect);
         }
         break;
       case 1003:
@@ -176,7 +176,7 @@ public class MainBuff
       case 1014:
         // One image is shared by types 1010-1014. resetEffect gives each type a different fhw, and
         // paint uses fhw * 5 to pick that type's block of frames.
-        this.frameMain = new FrameImage(176 /*0xB0*/, 3, 25, (sbyte) 1);
+        this.frameMain = new FrameImage(176 /*0xB0*/, 3, 25, 1);
         count = 16;
         if (mSystem.mdy())
           count = 8;
@@ -188,7 +188,7 @@ public class MainBuff
           // step that update adds to fhj.
           this.resetEffect(effect);
           effect.fhr = -5;
-          this.vecEffBuff.ede((object) effect);
+          this.vecEffBuff.ede(effect);
         }
         break;
       case 1019:
@@ -230,7 +230,7 @@ public class MainBuff
           // A step of -4 per update carries the square toward the -70 threshold in update, where
           // it respawns.
           effect.fhr = -4;
-          this.vecEffBuff.ede((object) effect);
+          this.vecEffBuff.ede(effect);
         }
         break;
       case 2004:
@@ -248,10 +248,10 @@ public class MainBuff
           // Eight columns 8 apart. Index 0 gives -16, 1 and 2 give -8, 3 and 4 give 0, and 7 gives
           // 16. Indices 8-15 repeat the same columns.
           effect.fhi = (sbyte) (-16 + (index % 8 + 1) / 2 * 8);
-          effect.fhj = (sbyte) 0;
+          effect.fhj = 0;
           // Odd indices start at fhj -50 and get fhr 3, the opposite sign to the -3 of even ones.
           if (index % 2 == 1)
-            effect.fhj = (sbyte) -50;
+            effect.fhj = -50;
           effect.fhs = effect.fhi;
           effect.fht = effect.fhj;
           effect.fhq = 0;
@@ -264,10 +264,10 @@ public class MainBuff
           // frame paint shows and puts them halfway to the fhx >= fhy restart test in update.
           if (index >= 8)
           {
-            effect.fhj = (sbyte) -25;
+            effect.fhj = -25;
             effect.fhx = (sbyte) (effect.fhy / 2);
           }
-          this.vecEffBuff.ede((object) effect);
+          this.vecEffBuff.ede(effect);
         }
         break;
       case 2010:
@@ -282,19 +282,19 @@ public class MainBuff
           // index / 2 pairs the particles so each pair shares a column. Indices 0 and 1 give -16,
           // 2 to 5 give -8, 6 to 9 give 0, 10 to 13 give 8, and 14 and 15 give 16.
           effect.fhi = (sbyte) (-16 + (index / 2 + 1) / 2 * 8);
-          effect.fhj = (sbyte) 0;
+          effect.fhj = 0;
           // fhw picks the image in paint. Odd particles use frameSub and start at fhj -50, while
           // even ones use frameMain at fhj 0.
           if (index % 2 == 1)
           {
-            effect.fhw = (sbyte) 1;
-            effect.fhj = (sbyte) -50;
-            effect.fhz = brabeza27.juo((int) this.frameSub.lvs);
+            effect.fhw = 1;
+            effect.fhj = -50;
+            effect.fhz = brabeza27.juo(this.frameSub.lvs);
           }
           else
           {
-            effect.fhw = (sbyte) 0;
-            effect.fhz = brabeza27.juo((int) this.frameMain.lvs);
+            effect.fhw = 0;
+            effect.fhz = brabeza27.juo(this.frameMain.lvs);
           }
           effect.fhs = effect.fhi;
           effect.fht = effect.fhj;
@@ -304,11 +304,11 @@ public class MainBuff
           else
             effect.fhr = -5;
           effect.fhy = 10;
-          this.vecEffBuff.ede((object) effect);
+          this.vecEffBuff.ede(effect);
         }
         break;
       case 2017:
-        this.speed = (sbyte) 2;
+        this.speed = 2;
         this.dy = 5;
         this.frameMain = new FrameImage(180, 32 /*0x20*/, 63 /*0x3F*/);
         break;
@@ -317,26 +317,26 @@ public class MainBuff
       case 2020:
         // Types 2018-2020 share one sheet, and paint shows each type in a different third of a
         // 24-step cycle.
-        this.layer = (sbyte) -1;
-        this.speed = (sbyte) 3;
+        this.layer = -1;
+        this.speed = 3;
         this.frameMain = new FrameImage(203, 33, 24);
         break;
       case 2028:
         this.frameMain = new FrameImage(249, 42, 19);
-        this.layer = (sbyte) -1;
+        this.layer = -1;
         break;
       case 2032:
         this.frameMain = new FrameImage(248, 40, 15);
-        this.layer = (sbyte) -1;
+        this.layer = -1;
         break;
       case 2035:
         this.frameMain = new FrameImage(308, 43, 30);
-        this.speed = (sbyte) 2;
-        this.layer = (sbyte) -1;
+        this.speed = 2;
+        this.layer = -1;
         break;
       case 2042:
         this.frameMain = new FrameImage(250, 57, 57);
-        this.speed = (sbyte) 4;
+        this.speed = 4;
         // Ping-pong order. With speed 4, mSystem.lyh 0-3 shows frame 0, 4-7 frame 1, 8-11 frame 2
         // and 12-15 frame 1, then the cycle repeats.
         this.frameOrder = new int[4]{ 0, 1, 2, 1 };
@@ -354,8 +354,8 @@ public class MainBuff
           new FrameImage(364, 32 /*0x20*/, 40),
           new FrameImage(365, 32 /*0x20*/, 40)
         };
-        this.speed = (sbyte) 2;
-        this.layer = (sbyte) -1;
+        this.speed = 2;
+        this.layer = -1;
         this.frameOrder = new int[6]{ 0, 1, 2, 3, 4, 5 };
         break;
       case 2054:
@@ -364,7 +364,7 @@ public class MainBuff
         break;
       case 2059:
         this.frameMain = new FrameImage(401, 46, 21);
-        this.layer = (sbyte) -1;
+        this.layer = -1;
         break;
       case 2060:
         this.frameMain = new FrameImage(432, 46, 21);
@@ -375,13 +375,13 @@ public class MainBuff
         break;
       case 2067:
         this.frameMain = new FrameImage(425, 5);
-        this.speed = (sbyte) 3;
-        this.layer = (sbyte) -1;
+        this.speed = 3;
+        this.layer = -1;
         break;
       case 2070:
         this.frameMain = new FrameImage(424, 3);
-        this.speed = (sbyte) 3;
-        this.layer = (sbyte) -1;
+        this.speed = 3;
+        this.layer = -1;
         break;
     }
   }
@@ -394,8 +394,8 @@ public class MainBuff
   private void initMoveEffect()
   {
     this.effectParam = 15;
-    this.frameMain = new FrameImage(GameCanvas.diq("/eff/n2.png"), 66, 15, 55, (sbyte) 1);
-    this.frameSub = new FrameImage(GameCanvas.diq("/eff/n3.png"), 67, 3, 25, (sbyte) 1);
+    this.frameMain = new FrameImage(GameCanvas.diq("/eff/n2.png"), 66, 15, 55, 1);
+    this.frameSub = new FrameImage(GameCanvas.diq("/eff/n3.png"), 67, 3, 25, 1);
     this.addParticles();
   }
 
@@ -410,10 +410,10 @@ public class MainBuff
     {
       Effect effect = new Effect(this.originX + brabeza27.jup(20), this.originY - brabeza27.juo(30) + 10);
       effect.fhr = -2 - brabeza27.juo(4);
-      effect.fhw = (sbyte) 0;
-      effect.fhz = brabeza27.juo((int) this.frameSub.lvs);
+      effect.fhw = 0;
+      effect.fhz = brabeza27.juo(this.frameSub.lvs);
       effect.fhy = brabeza27.jur(12, 20);
-      this.vecEffBuff.ede((object) effect);
+      this.vecEffBuff.ede(effect);
     }
   }
 
@@ -435,7 +435,7 @@ public class MainBuff
   /// </summary>
   public void applyTo(Player obj)
   {
-    if ((int) this.type == 2057)
+    if (this.type == 2057)
       obj.bzy(3, this.timeBuff);
   }
 
@@ -468,10 +468,10 @@ public class MainBuff
           this.dy = 0;
           break;
         case 1003:
-          this.dy = -(int) obj.bjk / 2 + 5;
+          this.dy = -obj.bjk / 2 + 5;
           break;
         case 2053:
-          this.dy = -(int) obj.bjk / 2 + 5;
+          this.dy = -obj.bjk / 2 + 5;
           break;
       }
     }
@@ -497,7 +497,7 @@ public class MainBuff
           Effect e = (Effect) this.vecEffBuff.edh(index);
           // fhz + fhx is wrapped by lvs so the index stays inside the strip however far fhx has
           // advanced.
-          this.frameMain.lwa((int) (e.fhz + e.fhx) % (int) this.frameMain.lvs, x + e.fhi, y + e.fhj, 0, 3, g);
+          this.frameMain.lwa((e.fhz + e.fhx) % this.frameMain.lvs, x + e.fhi, y + e.fhj, 0, 3, g);
         }
         break;
       case 1003:
@@ -515,7 +515,7 @@ public class MainBuff
           Effect effect = (Effect) this.vecEffBuff.edh(index);
           // fhw * 5 selects the type's block set by resetEffect, and fhz is added on top. For
           // example, type 1012 has fhw 3, so its frames start at 15.
-          this.frameMain.lwe((int) effect.fhz + (int) effect.fhw * 5, x + effect.fhi, y + effect.fhj, 0, 3, g);
+          this.frameMain.lwe(effect.fhz + effect.fhw * 5, x + effect.fhi, y + effect.fhj, 0, 3, g);
         }
         break;
       case 1019:
@@ -535,10 +535,10 @@ public class MainBuff
         for (int index = 0; index < this.vecEffBuff.edg(); ++index)
         {
           Effect effect = (Effect) this.vecEffBuff.edh(index);
-          if ((int) effect.fhw == 0)
-            this.frameMain.lwa((int) (effect.fhz + effect.fhx) % (int) this.frameMain.lvs, x + effect.fhi, y + effect.fhj, 0, 3, g);
+          if (effect.fhw == 0)
+            this.frameMain.lwa((effect.fhz + effect.fhx) % this.frameMain.lvs, x + effect.fhi, y + effect.fhj, 0, 3, g);
           else
-            this.frameSub.lwa((int) (effect.fhz + effect.fhx) % (int) this.frameSub.lvs, x + effect.fhi, y + effect.fhj, 0, 3, g);
+            this.frameSub.lwa((effect.fhz + effect.fhx) % this.frameSub.lvs, x + effect.fhi, y + effect.fhj, 0, 3, g);
         }
         break;
       case 2017:
@@ -546,7 +546,7 @@ public class MainBuff
         // drawn, leaving a gap before the loop restarts, and update flips layer on that same
         // value.
         int frame = (int) ((long) (mSystem.lyh / (int) this.speed) % ((long) this.frameMain.lvs + 1L));
-        if (frame < (int) this.frameMain.lvs)
+        if (frame < this.frameMain.lvs)
           this.frameMain.lwa(frame, x + this.dx, y + this.dy, 0, 33, g);
         break;
       case 2018:
@@ -554,15 +554,15 @@ public class MainBuff
         // 0 and 1, 2020 during 8-15 with frames 2 and 3, and 2019 during 16-23 with frames 4 and
         // 5, each alternating every 3 counts.
         if (mSystem.lyh % 24 < 8)
-          this.frameMain.lwa(mSystem.lyh / (int) this.speed % 2, x + this.dx, y + this.dy, 0, 3, g);
+          this.frameMain.lwa(mSystem.lyh / this.speed % 2, x + this.dx, y + this.dy, 0, 3, g);
         break;
       case 2019:
         if (mSystem.lyh % 24 >= 16)
-          this.frameMain.lwa(4 + mSystem.lyh / (int) this.speed % 2, x + this.dx, y + this.dy, 0, 3, g);
+          this.frameMain.lwa(4 + mSystem.lyh / this.speed % 2, x + this.dx, y + this.dy, 0, 3, g);
         break;
       case 2020:
         if (mSystem.lyh % 24 >= 8 && mSystem.lyh % 24 < 16)
-          this.frameMain.lwa(2 + mSystem.lyh / (int) this.speed % 2, x + this.dx, y + this.dy, 0, 3, g);
+          this.frameMain.lwa(2 + mSystem.lyh / this.speed % 2, x + this.dx, y + this.dy, 0, 3, g);
         break;
       case 2028:
         for (int index = 0; index < this.vecEffBuff.edg(); ++index)
@@ -572,7 +572,7 @@ public class MainBuff
           // times lvr goes to g.dhe with lvq and a fixed 10, while paintFront passes the same
           // particles with that offset raised by 10 and 9 in place of 10.
           if (this.frameMain.lwb() != null)
-            g.dhe(this.frameMain.lwb(), 0, (int) effect.fhz * this.frameMain.lvr, (int) this.frameMain.lvq, 10, 0, x + effect.fhi, y + effect.fhj - 9 + 3, 33);
+            g.dhe(this.frameMain.lwb(), 0, effect.fhz * this.frameMain.lvr, this.frameMain.lvq, 10, 0, x + effect.fhi, y + effect.fhj - 9 + 3, 33);
         }
         break;
       case 2032:
@@ -580,16 +580,16 @@ public class MainBuff
         {
           Effect effect = (Effect) this.vecEffBuff.edh(index);
           if (this.frameMain.lwb() != null)
-            g.dhe(this.frameMain.lwb(), 0, (int) effect.fhz * this.frameMain.lvr, (int) this.frameMain.lvq, 8, 0, x + effect.fhi, y + effect.fhj - 7 + 3, 33);
+            g.dhe(this.frameMain.lwb(), 0, effect.fhz * this.frameMain.lvr, this.frameMain.lvq, 8, 0, x + effect.fhi, y + effect.fhj - 7 + 3, 33);
         }
         break;
       case 2042:
         // frameOrder maps the counter to a frame index, so the strip plays 0, 1, 2, 1.
-        int orderIndex = mSystem.lyh / (int) this.speed % this.frameOrder.Length;
+        int orderIndex = mSystem.lyh / this.speed % this.frameOrder.Length;
         this.frameMain.lwa(this.frameOrder[orderIndex], x + this.dx, y + this.dy, 0, 33, g);
         break;
       case 2053:
-        int partIndex = mSystem.lyh / (int) this.speed % this.frameOrder.Length;
+        int partIndex = mSystem.lyh / this.speed % this.frameOrder.Length;
         // Draws frame 0 of the current image here, and paintFront draws frame 1 of the same image
         // on the same step.
         this.frames[this.frameOrder[partIndex]].lwa(0, x + this.dx, y + this.dy, 0, 3, g);
@@ -601,10 +601,10 @@ public class MainBuff
           // Particles of 2054 are drawn at their own fhi and fhj without adding x and y, because
           // update spawns them around originX and originY, which already hold the painted
           // position. fhx / 2 halves the animation rate.
-          if ((int) effect.fhw == 1)
-            this.frameMain.lwe(effect.fhx / 2 % (int) this.frameMain.lvs, effect.fhi, effect.fhj, 0, 33, g);
-          else if ((int) effect.fhw == 0)
-            this.frameSub.lwe((int) (effect.fhz + effect.fhx / 2) % (int) this.frameSub.lvs, effect.fhi, effect.fhj, 0, 3, g);
+          if (effect.fhw == 1)
+            this.frameMain.lwe(effect.fhx / 2 % this.frameMain.lvs, effect.fhi, effect.fhj, 0, 33, g);
+          else if (effect.fhw == 0)
+            this.frameSub.lwe((effect.fhz + effect.fhx / 2) % this.frameSub.lvs, effect.fhi, effect.fhj, 0, 3, g);
         }
         // Stores the anchor so the next update spawns particles at the character's current
         // position.
@@ -616,26 +616,26 @@ public class MainBuff
         {
           Effect effect = (Effect) this.vecEffBuff.edh(index);
           if (this.frameMain.lwb() != null)
-            g.dhe(this.frameMain.lwb(), 0, (int) effect.fhz * this.frameMain.lvr, (int) this.frameMain.lvq, 21, 0, x + effect.fhi, y + effect.fhj + 5, 33);
+            g.dhe(this.frameMain.lwb(), 0, effect.fhz * this.frameMain.lvr, this.frameMain.lvq, 21, 0, x + effect.fhi, y + effect.fhj + 5, 33);
         }
         break;
       case 2060:
         // The frameSub animation is drawn at owner's bix, and at biy raised by bjk, rather than at
         // x and y, so owner has to be set for type 2060.
         if (this.frameSub != null)
-          this.frameSub.lwa((int) this.subFrameIndex, this.owner.bix, this.owner.biy - (int) this.owner.bjk, 0, 3, g);
+          this.frameSub.lwa(this.subFrameIndex, this.owner.bix, this.owner.biy - this.owner.bjk, 0, 3, g);
         for (int index = 0; index < this.vecEffBuff.edg(); ++index)
         {
           Effect effect = (Effect) this.vecEffBuff.edh(index);
           if (this.frameMain.lwb() != null)
-            g.dhe(this.frameMain.lwb(), 0, (int) effect.fhz * this.frameMain.lvr, (int) this.frameMain.lvq, 10, 0, x + effect.fhi, y + effect.fhj - 5, 33);
+            g.dhe(this.frameMain.lwb(), 0, effect.fhz * this.frameMain.lvr, this.frameMain.lvq, 10, 0, x + effect.fhi, y + effect.fhj - 5, 33);
         }
         break;
       case 2035:
       case 2067:
       case 2070:
         // Plain looping strip, with the frame taken as mSystem.lyh / speed wrapped by lvs.
-        this.frameMain.lwa(mSystem.lyh / (int) this.speed % (int) this.frameMain.lvs, x + this.dx, y + this.dy, 0, 3, g);
+        this.frameMain.lwa(mSystem.lyh / this.speed % this.frameMain.lvs, x + this.dx, y + this.dy, 0, 3, g);
         break;
     }
   }
@@ -653,7 +653,7 @@ public class MainBuff
         {
           Effect effect = (Effect) this.vecEffBuff.edh(index);
           if (this.frameMain.lwb() != null)
-            g.dhe(this.frameMain.lwb(), 0, (int) effect.fhz * this.frameMain.lvr + 8, (int) this.frameMain.lvq, 7, 0, x + effect.fhi, y + effect.fhj + 3, 33);
+            g.dhe(this.frameMain.lwb(), 0, effect.fhz * this.frameMain.lvr + 8, this.frameMain.lvq, 7, 0, x + effect.fhi, y + effect.fhj + 3, 33);
         }
         break;
       case 2028:
@@ -661,21 +661,21 @@ public class MainBuff
         {
           Effect effect = (Effect) this.vecEffBuff.edh(index);
           if (this.frameMain.lwb() != null)
-            g.dhe(this.frameMain.lwb(), 0, (int) effect.fhz * this.frameMain.lvr + 10, (int) this.frameMain.lvq, 9, 0, x + effect.fhi, y + effect.fhj + 3, 33);
+            g.dhe(this.frameMain.lwb(), 0, effect.fhz * this.frameMain.lvr + 10, this.frameMain.lvq, 9, 0, x + effect.fhi, y + effect.fhj + 3, 33);
         }
         break;
       case 2053:
-        int orderIndex = mSystem.lyh / (int) this.speed % this.frameOrder.Length;
+        int orderIndex = mSystem.lyh / this.speed % this.frameOrder.Length;
         this.frames[this.frameOrder[orderIndex]].lwa(1, x + this.dx, y + this.dy, 0, 3, g);
         break;
       case 2060:
         if (this.frameSub != null)
-          this.frameSub.lwa((int) this.subFrameIndex, obj.bix, obj.biy - (int) obj.bjk, 0, 3, g);
+          this.frameSub.lwa(this.subFrameIndex, obj.bix, obj.biy - obj.bjk, 0, 3, g);
         for (int index = 0; index < this.vecEffBuff.edg(); ++index)
         {
           Effect effect = (Effect) this.vecEffBuff.edh(index);
           if (this.frameMain.lwb() != null)
-            g.dhe(this.frameMain.lwb(), 0, (int) effect.fhz * this.frameMain.lvr, (int) this.frameMain.lvq, 21, 0, x + effect.fhi, y + effect.fhj + 5, 33);
+            g.dhe(this.frameMain.lwb(), 0, effect.fhz * this.frameMain.lvr, this.frameMain.lvq, 21, 0, x + effect.fhi, y + effect.fhj + 5, 33);
         }
         break;
     }
@@ -710,10 +710,10 @@ public class MainBuff
         {
           Effect effect = new Effect(this.originX, this.originY);
           effect.fhr = 0;
-          effect.fhw = (sbyte) 1;
-          effect.fhz = (sbyte) 0;
+          effect.fhw = 1;
+          effect.fhz = 0;
           effect.fhy = 10;
-          this.vecEffBuff.ede((object) effect);
+          this.vecEffBuff.ede(effect);
         }
         if (this.tick == 8)
           this.speedX = -25;
@@ -724,11 +724,11 @@ public class MainBuff
           // fhy are removed by identity with edm, and the index steps back so the next entry is
           // not skipped.
           effect.fil();
-          if ((int) effect.fhw == 1)
+          if (effect.fhw == 1)
             effect.fhr = this.speedX;
           if (effect.fhx >= effect.fhy)
           {
-            this.vecEffBuff.edm((object) effect);
+            this.vecEffBuff.edm(effect);
             --index;
           }
         }
@@ -740,10 +740,10 @@ public class MainBuff
           {
             Effect effect = new Effect(this.originX + brabeza27.jup(20), this.originY - brabeza27.juo(30) + 10);
             effect.fhr = -2 - brabeza27.juo(4);
-            effect.fhw = (sbyte) 0;
-            effect.fhz = brabeza27.juo((int) this.frameSub.lvs);
+            effect.fhw = 0;
+            effect.fhz = brabeza27.juo(this.frameSub.lvs);
             effect.fhy = brabeza27.jur(12, 20);
-            this.vecEffBuff.ede((object) effect);
+            this.vecEffBuff.ede(effect);
           }
         }
         break;
@@ -758,7 +758,7 @@ public class MainBuff
           // particle count the constructor gave them.
           if (effect.fhx >= effect.fhy)
           {
-            effect.fhx = (sbyte) 0;
+            effect.fhx = 0;
             effect.fhi = effect.fhs;
             effect.fhj = effect.fht;
           }
@@ -776,7 +776,7 @@ public class MainBuff
           // after 20 updates.
           effect.fhi += effect.fhq;
           effect.fhj += effect.fhr;
-          if ((int) effect.fhj <= -90)
+          if (effect.fhj <= -90)
           {
             // Particles at or past maxEffect are dropped with edl and the index steps back. The
             // rest are reused through resetEffect, which keeps the list at maxEffect.
@@ -797,7 +797,7 @@ public class MainBuff
           effect.fil();
           if (effect.fhx >= effect.fhy)
           {
-            effect.fhx = (sbyte) 0;
+            effect.fhx = 0;
             effect.fhi = effect.fhs;
             effect.fhj = effect.fht;
           }
@@ -806,9 +806,9 @@ public class MainBuff
       case 2017:
         // Uses the same lvs + 1 cycle as paint, so layer flips between -1 and 0 on the step where
         // nothing is drawn, once: that step lasts speed counts.
-        long frame = (long) (mSystem.lyh / (int) this.speed % ((int) this.frameMain.lvs + 1));
+        long frame = (long) (mSystem.lyh / this.speed % (this.frameMain.lvs + 1));
 
-        if ((frame == frameMain.lvs) && mSystem.lyh % (int) this.speed == 0)
+        if ((frame == frameMain.lvs) && mSystem.lyh % this.speed == 0)
         {
           this.layer = (sbyte)((layer == -1) ? 0 : (-1));
         } 
@@ -826,7 +826,7 @@ public class MainBuff
           effect.fhj += effect.fhr;
           // When a square reaches fhj -70, one within maxEffect respawns at a new random place and
           // size. For example, a square starting at fhj 10 with fhr -4 respawns after 20 updates.
-          if ((int) effect.fhj <= -70)
+          if (effect.fhj <= -70)
           {
             if (index >= this.maxEffect)
             {
@@ -850,12 +850,12 @@ public class MainBuff
         for (int index = 0; index < this.vecEffBuff.edg(); ++index)
         {
           Effect effect = (Effect) this.vecEffBuff.edh(index);
-          if ((int) effect.fhw == 1)
+          if (effect.fhw == 1)
           {
             ++effect.fhx;
             if (effect.fhx >= effect.fhy)
             {
-              this.vecEffBuff.edm((object) effect);
+              this.vecEffBuff.edm(effect);
               --index;
             }
           }
@@ -870,56 +870,56 @@ public class MainBuff
                       if (this.tick % 12 == 0)
                       {
                         Effect o = new Effect();
-                        o.fhj = (sbyte) 4;
-                        o.fhz = (sbyte) 0;
-                        o.fhw = (sbyte) 1;
-                        o.fhy = (sbyte) 8;
-                        this.vecEffBuff.ede((object) o);
+                        o.fhj = 4;
+                        o.fhz = 0;
+                        o.fhw = 1;
+                        o.fhy = 8;
+                        this.vecEffBuff.ede(o);
                       }
                       else if (this.tick % 12 == 2)
                       {
                         Effect o = new Effect();
-                        o.fhj = (sbyte) -2;
-                        o.fhz = (sbyte) 0;
-                        o.fhw = (sbyte) 1;
-                        o.fhy = (sbyte) 7;
-                        this.vecEffBuff.ede((object) o);
+                        o.fhj = -2;
+                        o.fhz = 0;
+                        o.fhw = 1;
+                        o.fhy = 7;
+                        this.vecEffBuff.ede(o);
                       }
                       else if (this.tick % 12 == 4)
                       {
                         Effect o = new Effect();
-                        o.fhj = (sbyte) -8;
-                        o.fhz = (sbyte) 1;
-                        o.fhw = (sbyte) 1;
-                        o.fhy = (sbyte) 6;
-                        this.vecEffBuff.ede((object) o);
+                        o.fhj = -8;
+                        o.fhz = 1;
+                        o.fhw = 1;
+                        o.fhy = 6;
+                        this.vecEffBuff.ede(o);
                       }
                       else if (this.tick % 12 == 6)
                       {
                         Effect o = new Effect();
-                        o.fhj = (sbyte) -14;
-                        o.fhz = (sbyte) 2;
-                        o.fhw = (sbyte) 1;
-                        o.fhy = (sbyte) 5;
-                        this.vecEffBuff.ede((object) o);
+                        o.fhj = -14;
+                        o.fhz = 2;
+                        o.fhw = 1;
+                        o.fhy = 5;
+                        this.vecEffBuff.ede(o);
                       }
                       else if (this.tick % 12 == 8)
                       {
                         Effect o = new Effect();
-                        o.fhj = (sbyte) -20;
-                        o.fhz = (sbyte) 3;
-                        o.fhw = (sbyte) 1;
-                        o.fhy = (sbyte) 4;
-                        this.vecEffBuff.ede((object) o);
+                        o.fhj = -20;
+                        o.fhz = 3;
+                        o.fhw = 1;
+                        o.fhy = 4;
+                        this.vecEffBuff.ede(o);
                       }
                       else if (this.tick % 12 == 10)
                       {
                         Effect o = new Effect();
-                        o.fhj = (sbyte) -26;
-                        o.fhz = (sbyte) 3;
-                        o.fhw = (sbyte) 1;
-                        o.fhy = (sbyte) 3;
-                        this.vecEffBuff.ede((object) o);
+                        o.fhj = -26;
+                        o.fhz = 3;
+                        o.fhw = 1;
+                        o.fhy = 3;
+                        this.vecEffBuff.ede(o);
                       }
                 }
                 break;
@@ -932,12 +932,12 @@ public class MainBuff
                 for (int index = 0; index < this.vecEffBuff.edg(); ++index)
                 {
                   Effect effect = (Effect) this.vecEffBuff.edh(index);
-                  if ((int) effect.fhw == 1)
+                  if (effect.fhw == 1)
                   {
                     ++effect.fhx;
                     if (effect.fhx >= effect.fhy)
                     {
-                      this.vecEffBuff.edm((object) effect);
+                      this.vecEffBuff.edm(effect);
                       --index;
                     }
                   }
@@ -945,51 +945,51 @@ public class MainBuff
                 if (this.tick % 12 == 0)
                 {
                   Effect effect = new Effect();
-                  effect.fhj = (sbyte) 4;
-                  effect.fhz = (sbyte) 0;
-                  effect.fhw = (sbyte) 1;
-                  effect.fhy = (sbyte) 8;
-                  this.vecEffBuff.ede((object) effect);
+                  effect.fhj = 4;
+                  effect.fhz = 0;
+                  effect.fhw = 1;
+                  effect.fhy = 8;
+                  this.vecEffBuff.ede(effect);
                   break;
                 }
                 else if (this.tick % 12 == 2)
                 {
                   Effect effect = new Effect();
-                  effect.fhj = (sbyte) 4;
-                  effect.fhz = (sbyte) 0;
-                  effect.fhw = (sbyte) 1;
-                  effect.fhy = (sbyte) 7;
-                  this.vecEffBuff.ede((object) effect);
+                  effect.fhj = 4;
+                  effect.fhz = 0;
+                  effect.fhw = 1;
+                  effect.fhy = 7;
+                  this.vecEffBuff.ede(effect);
                   break;
                 }
                 else if (this.tick % 12 == 4)
                 {
                   Effect effect = new Effect();
-                  effect.fhj = (sbyte) 4;
-                  effect.fhz = (sbyte) 1;
-                  effect.fhw = (sbyte) 1;
-                  effect.fhy = (sbyte) 6;
-                  this.vecEffBuff.ede((object) effect);
+                  effect.fhj = 4;
+                  effect.fhz = 1;
+                  effect.fhw = 1;
+                  effect.fhy = 6;
+                  this.vecEffBuff.ede(effect);
                   break;
                 }
                 else if (this.tick % 12 == 6)
                 {
                   Effect effect = new Effect();
-                  effect.fhj = (sbyte) 4;
-                  effect.fhz = (sbyte) 2;
-                  effect.fhw = (sbyte) 1;
-                  effect.fhy = (sbyte) 5;
-                  this.vecEffBuff.ede((object) effect);
+                  effect.fhj = 4;
+                  effect.fhz = 2;
+                  effect.fhw = 1;
+                  effect.fhy = 5;
+                  this.vecEffBuff.ede(effect);
                   break;
                 }
                 else if (this.tick % 12 == 8)
                 {
                   Effect effect = new Effect();
-                  effect.fhj = (sbyte) 4;
-                  effect.fhz = (sbyte) 3;
-                  effect.fhw = (sbyte) 1;
-                  effect.fhy = (sbyte) 4;
-                  this.vecEffBuff.ede((object) effect);
+                  effect.fhj = 4;
+                  effect.fhz = 3;
+                  effect.fhw = 1;
+                  effect.fhy = 4;
+                  this.vecEffBuff.ede(effect);
                   break;
                 }
                 else
@@ -999,11 +999,11 @@ public class MainBuff
                     break;
                   }
                   Effect effect = new Effect();
-                  effect.fhj = (sbyte) 4;
-                  effect.fhz = (sbyte) 3;
-                  effect.fhw = (sbyte) 1;
-                  effect.fhy = (sbyte) 3;
-                  this.vecEffBuff.ede((object) effect);
+                  effect.fhj = 4;
+                  effect.fhz = 3;
+                  effect.fhw = 1;
+                  effect.fhy = 3;
+                  this.vecEffBuff.ede(effect);
                   break;
                 }               
              case 2060:
@@ -1012,7 +1012,7 @@ public class MainBuff
                if (mSystem.lyh % 5 == 0)
                {
                  ++this.subFrameIndex;
-                 if ((int) this.subFrameIndex > 2)
+                 if (this.subFrameIndex > 2)
                    this.subFrameIndex = (byte) 0;
                }
                // Then does the same aging and spawning as type 2059.
@@ -1020,12 +1020,12 @@ public class MainBuff
                 for (int index = 0; index < this.vecEffBuff.edg(); ++index)
                 {
                   Effect effect = (Effect) this.vecEffBuff.edh(index);
-                  if ((int) effect.fhw == 1)
+                  if (effect.fhw == 1)
                   {
                     ++effect.fhx;
                     if (effect.fhx >= effect.fhy)
                     {
-                      this.vecEffBuff.edm((object) effect);
+                      this.vecEffBuff.edm(effect);
                       --index;
                     }
                   }
@@ -1033,51 +1033,51 @@ public class MainBuff
                 if (this.tick % 12 == 0)
                 {
                   Effect effect = new Effect();
-                  effect.fhj = (sbyte) 4;
-                  effect.fhz = (sbyte) 0;
-                  effect.fhw = (sbyte) 1;
-                  effect.fhy = (sbyte) 8;
-                  this.vecEffBuff.ede((object) effect);
+                  effect.fhj = 4;
+                  effect.fhz = 0;
+                  effect.fhw = 1;
+                  effect.fhy = 8;
+                  this.vecEffBuff.ede(effect);
                   break;
                 }
                 else if (this.tick % 12 == 2)
                 {
                   Effect effect = new Effect();
-                  effect.fhj = (sbyte) 4;
-                  effect.fhz = (sbyte) 0;
-                  effect.fhw = (sbyte) 1;
-                  effect.fhy = (sbyte) 7;
-                  this.vecEffBuff.ede((object) effect);
+                  effect.fhj = 4;
+                  effect.fhz = 0;
+                  effect.fhw = 1;
+                  effect.fhy = 7;
+                  this.vecEffBuff.ede(effect);
                   break;
                 }
                 else if (this.tick % 12 == 4)
                 {
                   Effect effect = new Effect();
-                  effect.fhj = (sbyte) 4;
-                  effect.fhz = (sbyte) 1;
-                  effect.fhw = (sbyte) 1;
-                  effect.fhy = (sbyte) 6;
-                  this.vecEffBuff.ede((object) effect);
+                  effect.fhj = 4;
+                  effect.fhz = 1;
+                  effect.fhw = 1;
+                  effect.fhy = 6;
+                  this.vecEffBuff.ede(effect);
                   break;
                 }
                 else if (this.tick % 12 == 6)
                 {
                   Effect effect = new Effect();
-                  effect.fhj = (sbyte) 4;
-                  effect.fhz = (sbyte) 2;
-                  effect.fhw = (sbyte) 1;
-                  effect.fhy = (sbyte) 5;
-                  this.vecEffBuff.ede((object) effect);
+                  effect.fhj = 4;
+                  effect.fhz = 2;
+                  effect.fhw = 1;
+                  effect.fhy = 5;
+                  this.vecEffBuff.ede(effect);
                   break;
                 }
                 else if (this.tick % 12 == 8)
                 {
                   Effect effect = new Effect();
-                  effect.fhj = (sbyte) 4;
-                  effect.fhz = (sbyte) 3;
-                  effect.fhw = (sbyte) 1;
-                  effect.fhy = (sbyte) 4;
-                  this.vecEffBuff.ede((object) effect);
+                  effect.fhj = 4;
+                  effect.fhz = 3;
+                  effect.fhw = 1;
+                  effect.fhy = 4;
+                  this.vecEffBuff.ede(effect);
                   break;
                 }
                 else
@@ -1085,11 +1085,11 @@ public class MainBuff
                   if (this.tick % 12 != 10)
                     break;
                   Effect effect = new Effect();
-                  effect.fhj = (sbyte) 4;
-                  effect.fhz = (sbyte) 3;
-                  effect.fhw = (sbyte) 1;
-                  effect.fhy = (sbyte) 3;
-                  this.vecEffBuff.ede((object) effect);
+                  effect.fhj = 4;
+                  effect.fhz = 3;
+                  effect.fhw = 1;
+                  effect.fhy = 3;
+                  this.vecEffBuff.ede(effect);
                   break;
                 }
            }
@@ -1111,16 +1111,16 @@ public class MainBuff
             p.fhz = (sbyte) brabeza27.juo(5);
             p.fhi = (sbyte) brabeza27.jup(15);
             p.fhj = (sbyte) (10 - brabeza27.juo(40));
-            if ((int) this.type == 1010)
-              p.fhw = (sbyte) 0;
-            else if ((int) this.type == 1011)
-              p.fhw = (sbyte) 1;
-            else if ((int) this.type == 1012)
-              p.fhw = (sbyte) 3;
-            else if ((int) this.type == 1013)
-              p.fhw = (sbyte) 2;
-            else if ((int) this.type == 1014)
-              p.fhw = (sbyte) 4;
+            if (this.type == 1010)
+              p.fhw = 0;
+            else if (this.type == 1011)
+              p.fhw = 1;
+            else if (this.type == 1012)
+              p.fhw = 3;
+            else if (this.type == 1013)
+              p.fhw = 2;
+            else if (this.type == 1014)
+              p.fhw = 4;
             return p;
           }
 
