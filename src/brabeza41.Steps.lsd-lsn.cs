@@ -152,8 +152,8 @@ public partial class brabeza41 : brabeza112 {
         }
     }
     /// <summary>
-    /// When auu is not mpy, it jumps straight to xto and yto. Otherwise it moves in steps and sends
-    /// each intermediate position through neb.
+    /// When auu is not mpy, it jumps straight to xto and yto. Otherwise it jumps there when the
+    /// point is within 30 of x, y, else it moves in steps; each position it takes goes through neb.
     /// </summary>
     public void lsg(int x, int xto, int y, int yto) {
         if (!ReferenceEquals(auu, obvonor129_source_0053.mpy)) {
