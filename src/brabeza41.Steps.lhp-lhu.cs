@@ -1,18 +1,17 @@
 /*
- * Runs one enemy's attack patterns as per-tick routines timed by nowCount and ended once nowCount
- * reaches actionRate. setting steers a homing projectile, and EffGo animates shots and their
- * trails. EffGo2 fires alternating fans of sparks, EffGo3 and EffGo4 drop fire rain on a spot
- * locked on the target, and EffGo5 sends out radial bursts. All of them share list_e for primary
- * projectiles and list_e2 for short-lived secondary effects, and they drive the shared camera's
- * shake, zoom and visibility. Each routine calls removeEff only after its timer is spent and its
- * effect lists have drained.
+ * Runs one enemy's attack patterns as per-tick routines timed by asw and ended once asw reaches
+ * asr. lhp steers a homing projectile, and lhq animates shots and their trails. lhr fires
+ * alternating fans of sparks, lhs and lht drop fire rain on a spot locked on the target, and lhu
+ * sends out radial bursts. All of them share lez for primary projectiles and lfa for short-lived
+ * secondary effects, and they drive the shared camera's shake, zoom and visibility. Each routine
+ * calls removeEff only after its timer is spent and its effect lists have drained.
  */
 using UnityEngine;
 using BIT = brabeza27;
-using BlueLaser = brabeza169;
 using camera = brabeza104;
 using CharaRef = brabeza187;
-using SoundManager = brabeza51;
+using EffectManager = brabeza51;
+using SoundManager = brabeza169;
 using g_Chara = brabeza123;
 using g_Eff = brabeza201;
 using g_Shot = brabeza202;
@@ -22,8 +21,8 @@ using g_Shot = brabeza202;
 /// </summary>
 public partial class brabeza41 : brabeza112
 {
-	// lew (flag): when true, EffGo2 also pushes a BlueLaser on every fourth tick of its firing
-	// window. ley is the target (プレイヤー), ata/atb the step (移動量x/y).
+	// lew (flag): when true, lhr also plays sound 41 on every fourth tick of its firing window.
+	// ley is the target (プレイヤー), ata/atb the step (移動量x/y).
 
 	/// <summary>
 	/// saveX and saveY receive the camera position at tick 14 of the fire-rain patterns, when the
@@ -37,9 +36,9 @@ public partial class brabeza41 : brabeza112
 	// lft (baseAngle): heading of the homing projectile, turned toward the target by at most 15 per
 	// tick (進行方向の角度).
 
-	// lez (list_e): primary projectiles or flames that are advanced each tick and play their impact
-	// effects when they expire. lfa (list_e2): secondary trail, spark and smoke effects, often
-	// spawned from list_e entries.
+	// lez: primary projectiles or flames that are advanced each tick and play their impact effects
+	// when they expire. lfa: secondary trail, spark and smoke effects, often spawned from lez
+	// entries.
 
 
 	public void lhp()
@@ -59,7 +58,7 @@ public partial class brabeza41 : brabeza112
 			lez.addElement(eff);
 		}
 
-		// A missing, dead or hidden target, or a spent timer, forces nowCount to actionRate so
+		// A missing, dead or hidden target, or a spent timer, forces asw to asr so
 		// that the pattern ends.
 		if (ley == null || ley.blp == 4 || asw >= asr || ley.bxi())
 		{
@@ -73,7 +72,7 @@ public partial class brabeza41 : brabeza112
 			disY = ley.biy - (ley.bjk >> 1) - ast;
 			shotCnt++;
 
-			// The shot stops when it is within 16 on both axes, or once shotCnt passes actionRate.
+			// The shot stops when it is within 16 on both axes, or once shotCnt passes asr.
 			if (BIT.jum(disX) < 16 && BIT.jum(disY) < 16 || shotCnt > asr)
 			{
 				asw = asr;
@@ -155,7 +154,7 @@ public partial class brabeza41 : brabeza112
 
 			if (shot.fiv >= shot.fiu)
 			{
-				SoundManager.mxl(25, 4, shot.fir, shot.fis, (sbyte)shot.fit, auv);
+				EffectManager.mxl(25, 4, shot.fir, shot.fis, (sbyte)shot.fit, auv);
 
 				lez.removeElementAt(i);
 				i--;
@@ -188,14 +187,14 @@ public partial class brabeza41 : brabeza112
 			g_Eff eff = (g_Eff)lfa.elementAt(i);
 			eff.fhx++;
 
-			// An eType 1 spark restarts its count once at 6, so it lives 18 ticks instead of 12.
+			// A spark of fhz 1 restarts its age fhx once at 6, so it lives 18 ticks instead of 12.
 			if (eff.fhz == 1 && eff.fhx >= 6)
 			{
 				eff.fhz = 0;
 				eff.fhx = 0;
 			}
 
-			// A spark is removed once count reaches 12.
+			// A spark is removed once fhx reaches 12.
 			if (eff.fhx / 3 >= 4)
 			{
 				lfa.removeElement(eff);
@@ -241,10 +240,10 @@ public partial class brabeza41 : brabeza112
 
 						if (i % 2 == 0)
 						{
-							SoundManager.mxl(110, 0, eff.fhi, eff.fhj, atw, auv);
+							EffectManager.mxl(110, 0, eff.fhi, eff.fhj, atw, auv);
 						}
 
-						SoundManager.mxl(63, 0, eff.fhi, eff.fhj + 5, atw, auv);
+						EffectManager.mxl(63, 0, eff.fhi, eff.fhj + 5, atw, auv);
 					}
 
 					trueAngle -= addAngle;
@@ -277,10 +276,10 @@ public partial class brabeza41 : brabeza112
 
 						if (i % 2 == 0)
 						{
-							SoundManager.mxl(110, 0, eff.fhi, eff.fhj, atw, auv);
+							EffectManager.mxl(110, 0, eff.fhi, eff.fhj, atw, auv);
 						}
 
-						SoundManager.mxl(63, 0, eff.fhi, eff.fhj + 5, atw, auv);
+						EffectManager.mxl(63, 0, eff.fhi, eff.fhj + 5, atw, auv);
 					}
 
 					trueAngle += addAngle;
@@ -289,7 +288,7 @@ public partial class brabeza41 : brabeza112
 
 			if (lew == true && asw % 4 == 0)
 			{
-				BlueLaser.dzy(41, BlueLaser.dzo);
+				SoundManager.dzy(41, SoundManager.dzo);
 			}
 		}
 
@@ -318,12 +317,12 @@ public partial class brabeza41 : brabeza112
 				}
 
 				lez.removeElement(eff);
-				SoundManager.mxl(2, 0, eff.fhi, eff.fhj, atw, auv);
+				EffectManager.mxl(2, 0, eff.fhi, eff.fhj, atw, auv);
 
 				if (BIT.juo(4) == 0)
 				{
-					SoundManager.mxl(110, 1, eff.fhi, eff.fhj, atw, auv);
-					SoundManager.mxl(63, 0, eff.fhi, eff.fhj + 5, atw, auv);
+					EffectManager.mxl(110, 1, eff.fhi, eff.fhj, atw, auv);
+					EffectManager.mxl(63, 0, eff.fhi, eff.fhj + 5, atw, auv);
 				}
 
 				i--;
@@ -359,7 +358,7 @@ public partial class brabeza41 : brabeza112
 				lta(15);
 			}
 
-			// On odd ticks 17 to 25 it spawns BIT.rand_range(2, 4) flames scattered around the aim
+			// On odd ticks 17 to 25 it spawns BIT.jur(2, 4) flames scattered around the aim
 			// point, each starting three moveY steps above it.
 			if (asw > 15 && asw % 2 == 1 && asw <= 25)
 			{
@@ -460,17 +459,17 @@ public partial class brabeza41 : brabeza112
 						se = 0;
 					}
 					
-					SoundManager.mxl(141, se, eff.fhi, eff.fhj, atw, auv);
+					EffectManager.mxl(141, se, eff.fhi, eff.fhj, atw, auv);
 				}
 				else
 				{
-					SoundManager.mxl(2, 0, eff.fhi, eff.fhj, atw, auv);
+					EffectManager.mxl(2, 0, eff.fhi, eff.fhj, atw, auv);
 				}
 
 				if (BIT.juo(2) == 0)
 				{
-					SoundManager.mxl(110, 1, eff.fhi, eff.fhj, atw, auv);
-					SoundManager.mxl(63, 0, eff.fhi, eff.fhj + 5, atw, auv);
+					EffectManager.mxl(110, 1, eff.fhi, eff.fhj, atw, auv);
+					EffectManager.mxl(63, 0, eff.fhi, eff.fhj + 5, atw, auv);
 				}
 
 				a--;
@@ -568,8 +567,7 @@ public partial class brabeza41 : brabeza112
 
 			eff.fil();
 
-			// eType 0 sparks are removed when count reaches 10; other types are removed at their
-			// own maxCount.
+			// Sparks of fhz 0 are removed when fhx / 2 reaches 5; the others at their own life fhy.
 			if (eff.fhz == 0)
 			{
 				if (eff.fhx / 2 >= 5)
@@ -592,8 +590,8 @@ public partial class brabeza41 : brabeza112
 			eff.fil();
 
 			// Burst shots keep positions multiplied by 1000, so spark positions are divided back
-			// down. maxCount is rand_range(8, 10) plus the random starting count, so the remaining
-			// life stays rand_range(8, 10).
+			// down. fhy is jur(8, 10) plus the random starting count, so the remaining
+			// life stays jur(8, 10).
 			if (eff.fhz == 1 && asw % 4 == 0)
 			{
 				g_Eff gEff = new g_Eff();
