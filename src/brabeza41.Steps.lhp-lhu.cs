@@ -359,7 +359,7 @@ public partial class brabeza41 : brabeza112
 			}
 
 			// On odd ticks 17 to 25 it spawns BIT.jur(2, 4) flames scattered around the aim
-			// point, each starting three moveY steps above it.
+			// point, each starting three of its fhr steps above it.
 			if (asw > 15 && asw % 2 == 1 && asw <= 25)
 			{
 				int count = BIT.jur(2, 4);
@@ -416,7 +416,7 @@ public partial class brabeza41 : brabeza112
 		{
 			g_Eff eff = (g_Eff)lfa.elementAt(aaa);
 			eff.fhx++;
-			// Smoke drifts by moveY each tick and is removed once count reaches smokeImages.count.
+			// Smoke drifts by fhr each tick and is removed once fhx reaches aug.lvt.
 			eff.fhj += eff.fhr;
 
 			if (eff.fhx >= aug.lvt)
