@@ -473,7 +473,7 @@ public partial class brabeza39 : brabeza112
     }
 
     /// <summary>
-    /// Positioned effect with no owner. objMain keeps whatever EffectBase gives it by default, and
+    /// Positioned effect with no owner. auv keeps whatever brabeza112 gives it by default, and
     /// no timing is set.
     /// </summary>
     public brabeza39(short type, sbyte subtype, int x, int y, sbyte Dir)
@@ -489,7 +489,7 @@ public partial class brabeza39 : brabeza112
     }
 
     /// <summary>
-    /// Takes a destination as well as a start point. toX and toY are assigned before Init, so the
+    /// Takes a destination as well as a start point. asu and asv are assigned before Init, so the
     /// destination is already in place when Init runs.
     /// </summary>
     public brabeza39(short type, sbyte subtype, int x, int y, int xTo, int yTo, sbyte Dir, brabeza123 objEff)
@@ -533,7 +533,7 @@ public partial class brabeza39 : brabeza112
         this.ast = y;
         atw = Dir;
         auv = objEff;
-        // The target is looked up once, here. toX and toY copy its coordinates at creation time
+        // The target is looked up once, here. asu and asv copy its coordinates at creation time
         // and are not tied to its later movement by this constructor.
         kmn = brabeza123.bxe(tem, Id);
         if (kmn == null)
@@ -548,7 +548,7 @@ public partial class brabeza39 : brabeza112
             kmr = brabeza48.lyb;
             asu = kmn.bix;
             asv = kmn.biy;
-            // Called only after toX and toY hold the target's coordinates, since the start is x
+            // Called only after asu and asv hold the target's coordinates, since the start is x
             // and y and the end is the target's position.
             CalculateAngle();
             atx = 1;

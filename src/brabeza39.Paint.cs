@@ -1,9 +1,9 @@
 /*
- * Draws one visual effect per call by branching on typeEffect. Each branch draws with up to four
- * sprites, walks the particles or extraParticles lists, or calls GameGraphics directly for lines,
+ * Draws one visual effect per call by branching on asp. Each branch draws with up to four
+ * sprites, walks the particles or kmj lists, or calls GameGraphics directly for lines,
  * filled rectangles and image regions. Frame indices come from tick. Most branches slow it by
- * frameDelay and wrap it by a sprite's frameCount, or look it up in frames, frameSets or yOffsets.
- * Positions come from x and y, originX and originY, targetX and targetY, owner, target or the
+ * aux and wrap it by a sprite's lvs, or look it up in frames, kmq or kmt.
+ * Positions come from x and y, ate and atf, asu and asv, owner, target or the
  * camera. Some branches store these scaled by 100 or 1000 and divide before drawing. The only
  * field the switch itself assigns is frame.
  */
@@ -27,7 +27,7 @@ public partial class brabeza39 : brabeza112
 	{
 		try
 		{
-			// The common timing formula is tick / frameDelay % frameCount. With frameDelay 2 and a
+			// The common timing formula is tick / aux % lvs. With aux 2 and a
 			// four-frame sprite, ticks 0 to 7 give frames 0,0,1,1,2,2,3,3 and tick 8 wraps back to
 			// frame 0.
 			switch (asp)
@@ -79,8 +79,8 @@ public partial class brabeza39 : brabeza112
 				auf.lwa(asw % auf.lvs, ass, ast, 0, 3, g);
 				break;
 			case 151:
-				// subType picks the sheet row and the tick picks the column inside that row. With
-				// framesPerRow 4 and subType 2, the cell index runs 8 to 11.
+				// kmh picks the sheet row and the tick picks the column inside that row. With
+				// lvt 4 and kmh 2, the cell index runs 8 to 11.
 				aue.lwe(kmh * aue.lvt + asw / aux % aue.lvt, ass, ast, atw, 3, g);
 				break;
 			case 9:
@@ -96,8 +96,8 @@ public partial class brabeza39 : brabeza112
 				aue.lwe(asw / aux % aue.lvs, ass, ast, atw, 33, g);
 				break;
 			case 141:
-				// Ticks are grouped into a four-step cycle by frameDelay. Steps 0 and 1 go through
-				// paintCellAlt and steps 2 and 3 through paintCell, both with the same index.
+				// Ticks are grouped into a four-step cycle by aux. Steps 0 and 1 go through
+				// lwd and steps 2 and 3 through lwe, both with the same index.
 				if (asw / aux % 4 > 1)
 				{
 					aue.lwe(asw / aux % 4, ass, ast, atw, 33, g);
@@ -111,8 +111,8 @@ public partial class brabeza39 : brabeza112
 			// every draw divides by 100.
 			case 6:
 			{
-				// Only subType 3 draws a trail. Each particle is painted with sprite3 but indexed
-				// with row and sprite1's framesPerRow.
+				// Only kmh 3 draws a trail. Each particle is painted with aug but indexed
+				// with row and aue's lvt.
 				if (kmh == 3)
 				{
 					for (int i = 0; i < kmi.edg(); i++)
@@ -168,7 +168,7 @@ public partial class brabeza39 : brabeza112
 				}
 				break;
 			case 16:
-				// The frame comes from RandomUtil.pick(subType) within the sheet row chosen by
+				// The frame comes from RandomUtil.pick(kmh) within the sheet row chosen by
 				// row, so it can change on every paint.
 				aue.lwe(kml * aue.lvt + RandomUtil.juo(kmh), ass, ast, atw, 3, g);
 				break;
@@ -176,7 +176,7 @@ public partial class brabeza39 : brabeza112
 				aue.lwa(RandomUtil.juo(kmh), ass, ast, atw, 3, g);
 				break;
 			case 19:
-				// sprite1 covers ticks 0 to 5 and sprite2 joins from tick 2, so the two overlap on
+				// aue covers ticks 0 to 5 and auf joins from tick 2, so the two overlap on
 				// ticks 2 to 5.
 				if (asw < 6)
 				{
@@ -192,7 +192,7 @@ public partial class brabeza39 : brabeza112
 				{
 					EffectParticle p = (EffectParticle)kmi.edh(i);
 					// Particle frames are fixed per particle here, not derived from time. A burst
-					// from sprite2 plays only in the first six ticks.
+					// from auf plays only in the first six ticks.
 					aue.lwa(p.fhz, p.fhi, p.fhj, 0, 3, g);
 				}
 				if (asw < 6)
@@ -210,7 +210,7 @@ public partial class brabeza39 : brabeza112
 					EffectParticle p = (EffectParticle)kmi.edh(i);
 					auf.lwa(p.fhx / aux % auf.lvs, p.fhi, p.fhj, atw, 3, g);
 				}
-				// showMain decides whether the central sprite is drawn on top of the particle
+				// kmo decides whether the central sprite is drawn on top of the particle
 				// trail.
 				if (kmo)
 				{
@@ -250,7 +250,7 @@ public partial class brabeza39 : brabeza112
 			case 27:
 				if (!(asw > asr))
 				{
-					// The frame grows every two ticks and then holds at subType. With subType 2,
+					// The frame grows every two ticks and then holds at kmh. With kmh 2,
 					// tick 7 gives 3, which is clamped to 2.
 					int frameIndex = asw / 2;
 					if (frameIndex > kmh)
@@ -319,7 +319,7 @@ public partial class brabeza39 : brabeza112
 				}
 				if (asw < 4)
 				{
-					// This flash uses originX but the effect's current y.
+					// This flash uses ate but the effect's current y.
 					auf.lwa(asw % auf.lvs, ate, ast, atw, 3, g);
 				}
 				if (kmh == 2)
@@ -386,7 +386,7 @@ public partial class brabeza39 : brabeza112
 			}
 			case 40:
 				// On even ticks a second sprite is added 12 pixels lower. On odd ticks the branch
-				// stops after sprite1's fixed frame 3.
+				// stops after aue's fixed frame 3.
 				if (asw % 2 == 0)
 				{
 					auf.lwa(0, ass, ast + 12, atw, 3, g);
@@ -399,7 +399,7 @@ public partial class brabeza39 : brabeza112
 				if (kmh == 1 || kmh == 2)
 				{
 					// The dropped cells fall 14 pixels per tick, so tick 4 places them at y + 68.
-					// subTypes 1 and 2 draw a pair 12 pixels either side of x, and subType 2 uses
+					// subTypes 1 and 2 draw a pair 12 pixels either side of x, and kmh 2 uses
 					// cell 1 for the right one. Other subTypes draw a single cell at x.
 					aug.lwe(0, ass - 12, ast + 12 + asw * 14, atw, 33, g);
 					if (kmh == 2)
@@ -417,7 +417,7 @@ public partial class brabeza39 : brabeza112
 				}
 				break;
 			case 175:
-				// Both sprite4 and sprite3 get a direction argument of RandomUtil.next(2) * 2,
+				// Both auh and aug get a direction argument of RandomUtil.next(2) * 2,
 				// recomputed on every paint.
 				auh.lwa(asw / 2 % auh.lvs, ass, ast + 73 + 10, RandomUtil.juo(2) * 2, 33, g);
 				aug.lwa(0, ass, ast, RandomUtil.juo(2) * 2, 17, g);
@@ -436,7 +436,7 @@ public partial class brabeza39 : brabeza112
 				for (int i = 0; i < kmi.edg(); i++)
 				{
 					EffectParticle p = (EffectParticle)kmi.edh(i);
-					// Particles whose frame is below 2 use sprite2 and the rest use sprite3. Each
+					// Particles whose frame is below 2 use auf and the rest use aug. Each
 					// particle picks its own sheet row.
 					if (p.fhz < 2)
 					{
@@ -501,8 +501,8 @@ public partial class brabeza39 : brabeza112
 				{
 					EffectParticle p = (EffectParticle)kmi.edh(i);
 					// subTypes 1, 3, 10, 11 and 12 show the fixed frame 3. subTypes 4 to 7 animate
-					// within row frame. subType 8 alternates rows 2 and 3 by particle index.
-					// subType 9 alternates rows frame and frame + 1. Any other subType loops the
+					// within row frame. kmh 8 alternates rows 2 and 3 by particle index.
+					// kmh 9 alternates rows frame and frame + 1. Any other kmh loops the
 					// whole strip.
 					if (!(kmh != 1 && kmh != 3 && kmh != 10 && kmh != 11) || kmh == 12)
 					{
@@ -525,7 +525,7 @@ public partial class brabeza39 : brabeza112
 						aue.lwa(p.fhx % aue.lvs, p.fhi, p.fhj, atw, 3, g);
 					}
 				}
-				// extraParticles is a second list, drawn over the first only when sprite2 exists.
+				// kmj is a second list, drawn over the first only when auf exists.
 				if (auf != null)
 				{
 					for (int i = 0; i < kmj.edg(); i++)
@@ -561,8 +561,8 @@ public partial class brabeza39 : brabeza112
 				for (int i = 0; i < kmi.edg(); i++)
 				{
 					EffectParticle p = (EffectParticle)kmi.edh(i);
-					// Particles of kind 1 take sprite2 cells in blocks of three per subType. All
-					// others take sprite1 cells in blocks of four per subType.
+					// Particles of kind 1 take auf cells in blocks of three per kmh. All
+					// others take aue cells in blocks of four per kmh.
 					if (p.fid == 1)
 					{
 						auf.lwe(kmh * 3 + p.fhz, p.fhi, p.fhj, 0, 3, g);
@@ -586,7 +586,7 @@ public partial class brabeza39 : brabeza112
 				{
 					EffectParticle p = (EffectParticle)kmi.edh(i);
 					// A particle's dir here chooses the sprite rather than its orientation: any
-					// nonzero value uses sprite2.
+					// nonzero value uses auf.
 					if (p.fhw != 0)
 					{
 						auf.lwe(p.fhz + kmh * 4, p.fhi, p.fhj, 0, 3, g);
@@ -603,7 +603,7 @@ public partial class brabeza39 : brabeza112
 					EffectParticle p = (EffectParticle)kmi.edh(i);
 					aue.lwa(p.fhz, p.fhi, p.fhj, 0, 3, g);
 				}
-				// For subType 2 the burst lasts as many ticks as sprite2 has frames. For other
+				// For kmh 2 the burst lasts as many ticks as auf has frames. For other
 				// subTypes it lasts six ticks.
 				if (kmh == 2)
 				{
@@ -797,8 +797,8 @@ public partial class brabeza39 : brabeza112
 					{
 						continue;
 					}
-					// kind below 4 draws a sprite1 frame at the first endpoint, and kind 4 to 7
-					// uses sprite2. From 8 up the entry is drawn as a coloured line, using the
+					// kind below 4 draws a aue frame at the first endpoint, and kind 4 to 7
+					// uses auf. From 8 up the entry is drawn as a coloured line, using the
 					// same pairing and thickness rules as the line-only type.
 					if (line.oqu < 4)
 					{
@@ -855,7 +855,7 @@ public partial class brabeza39 : brabeza112
 				{
 					if (aue.lwb() != null)
 					{
-						// Frame 4 draws only the lower half of its cell. With frameHeight 21 the
+						// Frame 4 draws only the lower half of its cell. With lvr 21 the
 						// source starts at row 11 and is 10 rows tall.
 						if (aua[asw] == 4)
 						{
@@ -889,7 +889,7 @@ public partial class brabeza39 : brabeza112
 				for (int i = 0; i < kmi.edg(); i++)
 				{
 					EffectParticle p = (EffectParticle)kmi.edh(i);
-					// Particles with dir 1 use sprite1 and those with dir 0 use sprite2, offset by
+					// Particles with dir 1 use aue and those with dir 0 use auf, offset by
 					// their own frame. Any other dir is not drawn.
 					if (p.fhw == 1)
 					{
@@ -907,7 +907,7 @@ public partial class brabeza39 : brabeza112
 				for (int i = 0; i < kmi.edg(); i++)
 				{
 					EffectParticle p = (EffectParticle)kmi.edh(i);
-					// The frameCount check keeps the modulo from dividing by zero. sprite1 then
+					// The lvs check keeps the modulo from dividing by zero. aue then
 					// runs backward: with four frames, p.tick / 2 of 1 gives cell 3.
 					if (aue.lvs != 0)
 					{
@@ -924,7 +924,7 @@ public partial class brabeza39 : brabeza112
 				break;
 			}
 			case 87:
-				// Each subType owns a block of three frames, and the third frame of the block is
+				// Each kmh owns a block of three frames, and the third frame of the block is
 				// shown. The position is stored in hundredths.
 				aue.lwa(kmh * 3 + 2, ass / 100, ast / 100, atw, 3, g);
 				break;
@@ -934,7 +934,7 @@ public partial class brabeza39 : brabeza112
 					auf.lwa(asw % auf.lvs, ass, ast, atw, 3, g);
 					if (aue != null)
 					{
-						// The sprite1 overlay picks a random frame on every paint while tick is
+						// The aue overlay picks a random frame on every paint while tick is
 						// below duration.
 						aue.lwa(RandomUtil.juo(aue.lvs), ass, ast, atw, 3, g);
 					}
@@ -969,8 +969,8 @@ public partial class brabeza39 : brabeza112
 			}
 			case 46:
 			case 159:
-				// Before tick 6, sprite1 is hidden whenever tick % 3 is 2, at ticks 2 and 5.
-				// sprite2 runs over ticks 2 to 7, showing frame 0 three times and then frame 1
+				// Before tick 6, aue is hidden whenever tick % 3 is 2, at ticks 2 and 5.
+				// auf runs over ticks 2 to 7, showing frame 0 three times and then frame 1
 				// three times.
 				if (asw % 3 <= 1 || !(asw < 6))
 				{
@@ -993,7 +993,7 @@ public partial class brabeza39 : brabeza112
 				break;
 			}
 			case 97:
-				// Odd ticks show sprite2 and even ticks show sprite1.
+				// Odd ticks show auf and even ticks show aue.
 				if (asw % 2 == 1)
 				{
 					auf.lwa(0, ass, ast, atw, 33, g);
@@ -1004,7 +1004,7 @@ public partial class brabeza39 : brabeza112
 				}
 				break;
 			case 82:
-				// The loop is shifted three frames ahead. A sprite1 burst covers only the first
+				// The loop is shifted three frames ahead. A aue burst covers only the first
 				// four ticks.
 				auf.lwa((asw / aux + 3) % auf.lvs, ass, ast, atw, 33, g);
 				if (asw < 4)
@@ -1064,7 +1064,7 @@ public partial class brabeza39 : brabeza112
 				break;
 			}
 			case 102:
-				// Three phases. Ticks 0 to 9 play sprite1. Ticks 10 to 25 cycle sprite2 frames 0
+				// Three phases. Ticks 0 to 9 play aue. Ticks 10 to 25 cycle auf frames 0
 				// to 2. From tick 26 on, frames 3 and 4 alternate.
 				if (asw < 10)
 				{
@@ -1114,7 +1114,7 @@ public partial class brabeza39 : brabeza112
 				break;
 			case 111:
 			{
-				// Five copies of frame 0 are stacked upward, one frameHeight apart, each with its
+				// Five copies of frame 0 are stacked upward, one lvr apart, each with its
 				// own random direction argument.
 				for (int i = 0; i < 5; i++)
 				{
@@ -1223,7 +1223,7 @@ public partial class brabeza39 : brabeza112
 			case 125:
 			{
 				int shakeX = ass;
-				// Adds a random horizontal jitter from RandomUtil.nextSigned(3) on ticks 0 to 2
+				// Adds a random horizontal jitter from RandomUtil.jup(3) on ticks 0 to 2
 				// and 11 to 13.
 				if (asw < 3 || (asw > 10 && asw < 14))
 				{
@@ -1235,14 +1235,14 @@ public partial class brabeza39 : brabeza112
 			case 127:
 			{
 				int drawY = ast;
-				// yOffsets lifts the sprite by a per-tick amount. Past the end of the table it
+				// kmt lifts the sprite by a per-tick amount. Past the end of the table it
 				// rests at y.
 				if (asw < kmt.Length)
 				{
 					drawY -= kmt[asw];
 				}
-				// When the last digit of subType is 4 to 9 but not 7, two cells alternate every
-				// three ticks. For example, subType 15 animates and subType 17 stays on cell frame
+				// When the last digit of kmh is 4 to 9 but not 7, two cells alternate every
+				// three ticks. For example, kmh 15 animates and kmh 17 stays on cell frame
 				// * 2.
 				if (kmh % 10 > 3 && !(kmh % 10 == 7))
 				{
@@ -1276,7 +1276,7 @@ public partial class brabeza39 : brabeza112
 				for (int i = 0; i < kmi.edg(); i++)
 				{
 					EffectSpot spot = (EffectSpot)kmi.edh(i);
-					// Spots of kind 0 animate with sprite2 and spots of kind 1 show sprite3's
+					// Spots of kind 0 animate with auf and spots of kind 1 show aug's
 					// first frame. Other kinds draw nothing.
 					if (spot.fhz == 0)
 					{
@@ -1308,7 +1308,7 @@ public partial class brabeza39 : brabeza112
 				}
 				break;
 			case 132:
-				// subType 1 shows a random one of the first three cells of its row. Other subTypes
+				// kmh 1 shows a random one of the first three cells of its row. Other subTypes
 				// count down from cell 3, one per tick.
 				if (kmh == 1)
 				{
@@ -1351,7 +1351,7 @@ public partial class brabeza39 : brabeza112
 			case 136:
 				if (asw < kmq.Length)
 				{
-					// Each tick can layer several cells: every entry of frameSets[tick] is drawn
+					// Each tick can layer several cells: every entry of kmq[tick] is drawn
 					// in order at the same spot.
 					for (int i = 0; i < kmq[asw].Length; i++)
 					{
@@ -1483,7 +1483,7 @@ public partial class brabeza39 : brabeza112
 			}
 			case 156:
 				// The frame comes from the global GameState.effectFrame, so every effect of this
-				// type shows the same frame. originY serves as a vertical offset from y.
+				// type shows the same frame. atf serves as a vertical offset from y.
 				aue.lwa(GameState.effectFrame, ass, ast + atf, atw, 33, g);
 				break;
 			case 157:
@@ -1502,8 +1502,8 @@ public partial class brabeza39 : brabeza112
 			{
 				if (asw < 35)
 				{
-					// dirSign moves the origin sprites to the side facing dir. The base shows
-					// until tick 35 and a flickering sprite4 until tick 30, rising one pixel every
+					// ath moves the origin sprites to the side facing dir. The base shows
+					// until tick 35 and a flickering auh until tick 30, rising one pixel every
 					// eight ticks.
 					auf.lwa(0, ate - ath * 3, atf + 12, atw, 33, g);
 				}
@@ -1528,7 +1528,7 @@ public partial class brabeza39 : brabeza112
 				{
 					EffectParticle p = (EffectParticle)kmi.edh(i);
 					// Hidden particles are skipped. Visible ones use their own frame and dir
-					// within row subType.
+					// within row kmh.
 					if (p.fid == 0)
 					{
 						aue.lwe(kmh * aue.lvt + p.fhz, p.fhi, p.fhj, p.fhw, 3, g);
@@ -1538,8 +1538,8 @@ public partial class brabeza39 : brabeza112
 			}
 			case 161:
 			{
-				// Before tick 20 - offset a fixed cell is held. The next sequenceLength ticks play
-				// frameSets[sequenceIndex]: with offset 5, tick 17 reads entry 2. Particle
+				// Before tick 20 - offset a fixed cell is held. The next kmm ticks play
+				// kmq[kmx]: with offset 5, tick 17 reads entry 2. Particle
 				// positions are in hundredths.
 				if (asw < 20 - kmk)
 				{
@@ -1557,7 +1557,7 @@ public partial class brabeza39 : brabeza112
 				break;
 			}
 			case 162:
-				// sprite1 shows only between ticks 116 and 164, with its position in hundredths.
+				// aue shows only between ticks 116 and 164, with its position in hundredths.
 				if (asw > 115 && asw < 165)
 				{
 					aue.lwa(asw / 3 % aue.lvt, ass / 100, ast / 100, atw, 3, g);
@@ -1566,7 +1566,7 @@ public partial class brabeza39 : brabeza112
 				{
 					if (auf.lwb() != null)
 					{
-						// Over ticks 20 to 24 the visible top of sprite2 grows by 15 rows per
+						// Over ticks 20 to 24 the visible top of auf grows by 15 rows per
 						// tick, from 30 to 90. From tick 25 it stays at 90.
 						g.dhe(auf.lwb(), 0, 0, auf.lvq, 30 + (asw - 20) * 15, 0, ate, atf, 33);
 					}
@@ -1578,7 +1578,7 @@ public partial class brabeza39 : brabeza112
 				aug.lwa(asw / 3 % aug.lvt, ate, atf + 5, atw, 33, g);
 				if (asw < 60)
 				{
-					// Before tick 60, sprite4 jitters sideways by a random amount on every paint.
+					// Before tick 60, auh jitters sideways by a random amount on every paint.
 					auh.lwa(0, ass + RandomUtil.jup(2), ast, atw, 3, g);
 				}
 				break;
@@ -1586,13 +1586,13 @@ public partial class brabeza39 : brabeza112
 				aue.lwa(asw / 3 % aue.lvt, ate, atf - 6, atw, 33, g);
 				break;
 			case 165:
-				// Drawn at the target's vertical middle with fixedFrame, independent of tick.
+				// Drawn at the target's vertical middle with kmv, independent of tick.
 				aue.lwa(kmv, kmn.bix, kmn.biy - kmn.bjk / 2, 0, 3, g);
 				break;
 			case 179:
 			{
-				// Same as the earlier yOffsets branch: a lift per tick, with two cells alternating
-				// when the last digit of subType is 4 to 9 but not 7.
+				// Same as the earlier kmt branch: a lift per tick, with two cells alternating
+				// when the last digit of kmh is 4 to 9 but not 7.
 				int drawY = ast;
 				if (asw < kmt.Length)
 				{
@@ -1630,7 +1630,7 @@ public partial class brabeza39 : brabeza112
 		}
 		catch (Exception ex)
 		{
-			// Any exception from a branch is logged with typeEffect and the exception, and goes no
+			// Any exception from a branch is logged with asp and the exception, and goes no
 			// further. The rest of that effect's drawing for this call is lost.
 			UnityEngine.Debug.Log("loi End typeeff=" + asp.ToString() + "   , error: " + ex);
 		}

@@ -27,7 +27,7 @@ public partial class brabeza41 : brabeza112
 		for (int i = 0; i < lfa.size(); i++)
 		{
 			Bullet bullet = (Bullet)lfa.elementAt(i);
-			// effectImage is used only for bullets whose gone is 0 while kind is 244; every other
+			// auf is used only for bullets whose gone is 0 while kind is 244; every other
 			// bullet uses image.
 			if (bullet.fhz == 0 && asp == 244)
 			{
@@ -52,7 +52,7 @@ public partial class brabeza41 : brabeza112
 			int num = 0;
 			int w = 0;
 			// Shows a centred slice that widens over time: a third of the frame for counters 21 to
-			// 23, a half for 24 to 26, and the full frame from 27 on. For a 60-pixel frame,
+			// 13, a half for 24 to 26, and the full frame from 27 on. For a 60-pixel frame,
 			// counter 22 gives w = 20 and num = 30 - 10 = 20.
 			if (asw < 24)
 			{
@@ -162,7 +162,7 @@ public partial class brabeza41 : brabeza112
 		}
 		if (asw < 6)
 		{
-			// Plays over counters 0 to 5 as frames 0, 0, 1, 1, 2, 2 (wrapped by frameCount), 10
+			// Plays over counters 0 to 5 as frames 0, 0, 1, 1, 2, 2 (wrapped by lvs), 10
 			// pixels behind the facing.
 			auf.lwe(asw / 2 % auf.lvs, ass - 10 * ath, ast, num, 3, g);
 		}

@@ -33,7 +33,7 @@ public partial class brabeza41 : brabeza112
 	// speed and shotCnt were fields of the enemy base (g_Enemy); no 41 member is known for them.
 	private int speed;
 	private int shotCnt;
-	// lft (baseAngle): heading of the homing projectile, turned toward the target by at most 15 per
+	// lft: heading of the homing projectile, turned toward the target by at most 15 per
 	// tick (進行方向の角度).
 
 	// lez: primary projectiles or flames that are advanced each tick and play their impact effects
@@ -68,7 +68,7 @@ public partial class brabeza41 : brabeza112
 		else
 		{
 			disX = ley.bix - ass;
-			// Aims at the target's vertical middle by subtracting half of yHan from target.y.
+			// Aims at the target's vertical middle by subtracting half of bjk from target.y.
 			disY = ley.biy - (ley.bjk >> 1) - ast;
 			shotCnt++;
 
@@ -138,7 +138,7 @@ public partial class brabeza41 : brabeza112
 			g_Eff eff = (g_Eff)lfa.elementAt(i);
 			eff.fhx++;
 
-			// Decrementing i after DeleteAt keeps the element that slides into slot i from being
+			// Decrementing i after removeElementAt keeps the element that slides into slot i from being
 			// skipped.
 			if (eff.fhx >= eff.fhy)
 			{
@@ -230,7 +230,7 @@ public partial class brabeza41 : brabeza112
 						eff.fhz = 1;
 					}
 
-					// A spark is kept, with sound, only when tileIsLoss returns 0 or 2 at its
+					// A spark is kept, with sound, only when ahl returns 0 or 2 at its
 					// position.
 					int attack = brabeza48.lyz.ahl(eff.fhi, eff.fhj);
 
@@ -251,7 +251,7 @@ public partial class brabeza41 : brabeza112
 			}
 
 			// Ticks 2 mod 4 fire the mirrored fan around 360, 15 farther out. At tick 14 the
-			// angles are 310, 335, 360, 385 before roundAngle.
+			// angles are 310, 335, 360, 385 before juk.
 			if (asw % 4 == 2)
 			{
 				spd = spd + 15;
@@ -305,7 +305,7 @@ public partial class brabeza41 : brabeza112
 		{
 			g_Eff eff = (g_Eff)lez.elementAt(i);
 
-			// addE advances the flame. On expiry it has a half chance to shake the screen and a
+			// fil advances the flame. On expiry it has a half chance to shake the screen and a
 			// quarter chance to play extra sounds.
 			eff.fil();
 
@@ -451,7 +451,7 @@ public partial class brabeza41 : brabeza112
 
 				if (BIT.juo(2) == 0)
 				{
-					// The impact sound variant is masg_shot + 1, or 0 when mtype is 228.
+					// The impact sound variant is atr + 1, or 0 when mtype is 228.
 					sbyte se = (sbyte)(atr + 1);
 					
 					if (asp == 228)
@@ -479,7 +479,7 @@ public partial class brabeza41 : brabeza112
 		}
 
 		// The camera is hidden for ticks 4 to 26. It is shown again only at tick 27 and only while
-		// flag_counter(1) is false.
+		// lnd(1) is false.
 		if (asw >= 4 && asw <= 26)
 		{
 			camera.visible = false;
@@ -642,7 +642,7 @@ public partial class brabeza41 : brabeza112
 			{
 				addAngle %= 360;
 
-				// Vertical speed uses half of shotSpeed, so the rings spread as flattened
+				// Vertical speed uses half of asz, so the rings spread as flattened
 				// ellipses.
 				g_Eff eff = new g_Eff(ass * 1000, ast * 1000);
 				eff.fhq = BIT.jug(addAngle) * asz;
@@ -712,7 +712,7 @@ public partial class brabeza41 : brabeza112
 			}
 		}
 
-		// setBlue(1, …) is applied to every non-null entry of targetList, each looked up through
+		// avp(1, …) is applied to every non-null entry of auz, each looked up through
 		// g_Chara.find.
 		if (asw == 26)
 		{

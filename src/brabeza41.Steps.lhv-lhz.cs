@@ -50,8 +50,8 @@ public partial class brabeza41 : brabeza112
 					for (int k = 0; k < count; k++)
 					{
 						angle %= 360;
-						// Source positions are scaled by 1000, the same scale InitExplosion uses
-						// for OriginX and OriginY.
+						// Source positions are scaled by 1000, the same scale lhw uses
+						// for ass and ast.
 						Particle particle = new Particle(source.fhi * 1000, source.fhj * 1000);
 						particle.fhq = MathUtil.jug(angle) * asz;
 						// Vertical speed uses half of Speed, which flattens the ring into a wide
@@ -127,7 +127,7 @@ public partial class brabeza41 : brabeza112
 				spark.fhi = ass * 1000;
 				spark.fhj = ast * 1000;
 				// 225*i/10 steps by 22.5 degrees with integer rounding: i=1 gives 22, i=2 gives
-				// 45, i=3 gives 67. Doubling SpeedX makes the burst twice as wide as it is tall.
+				// 45, i=3 gives 67. Doubling fhq makes the burst twice as wide as it is tall.
 				spark.fhq = 2 * MathUtil.jug(225 * i / 10) * asz;
 				spark.fhr = MathUtil.juf(225 * i / 10) * asz;
 				spark.fhx = 0;
@@ -196,7 +196,7 @@ public partial class brabeza41 : brabeza112
 				{
 					meteor.fhx++;
 				}
-				// State 0 is the fall. When MaxFrame is reached the meteor stops, switches to
+				// State 0 is the fall. When fhy is reached the meteor stops, switches to
 				// state 1 with a new 10 to 12 frame life, and spawns landing effects.
 				if (meteor.fhz == 0)
 				{
@@ -237,7 +237,7 @@ public partial class brabeza41 : brabeza112
 				meteor2.fhw = MathUtil.jur(25, 35);
 				meteor2.fib = 10;
 				meteor2.fhi = auu.bix + MathUtil.jup(brabeza149.dkz / 2);
-				// Starting height is four SpeedY steps plus 60 above the owner. MaxFrame adds 5
+				// Starting height is four fhr steps plus 60 above the owner. fhy adds 5
 				// frames, the Delay and a random extra to that.
 				meteor2.fhj = auu.biy - meteor2.fhr * 4 - 60;
 				meteor2.fhz = 0;
@@ -262,7 +262,7 @@ public partial class brabeza41 : brabeza112
 						meteor3.fhw = MathUtil.jur(25, 35);
 						meteor3.fhy = 4;
 						meteor3.fhi = target.bix;
-						// With SpeedY 35 and MaxFrame 4, the meteor starts 140 above the target
+						// With fhr 35 and fhy 4, the meteor starts 140 above the target
 						// plus a random 0 to 4. Damage follows four ticks later, at Tick 24.
 						meteor3.fhj = target.biy - meteor3.fhr * meteor3.fhy + MathUtil.juo(5);
 						meteor3.fhz = 0;
@@ -342,7 +342,7 @@ public partial class brabeza41 : brabeza112
 					{
 						// Without flag 3 and with the target within 60 of the owner, two effects
 						// spawn on either side of the impact. Otherwise both are offset behind the
-						// shot by Direction and shifted up or down by the sign of DirY.
+						// shot by Direction and shifted up or down by the sign of fiy.
 						if (!lnd(3) && Character.bxc(auu.bix, auu.biy, ley.bix, ley.biy) < 60)
 						{
 							EffectSpawner.mxl(142, 1, shot.fir - 30, shot.fis + 8, atw, auv);
@@ -384,7 +384,7 @@ public partial class brabeza41 : brabeza112
 			if (asw == 18)
 			{
 				// Without flag 2 the aim point is taken from ley's current position; with it set,
-				// the existing TargetX and TargetY are used.
+				// the existing asu and asv are used.
 				if (!lnd(2))
 				{
 					asu = ley.bix;

@@ -16,13 +16,13 @@ public partial class brabeza41 : brabeza112
     /// </summary>
     public void lop()
     {
-        // The sound plays on step 2 only, and only when isDrawOn is set.
+        // The sound plays on step 2 only, and only when lew is set.
         bool flag = asw == 2 && lew;
         if (flag)
         {
             MySound.dzy(18, MySound.dzo);
         }
-        // While the step is from 2 to 16, random attacks are turned off unless funcEnable(1)
+        // While the step is from 2 to 16, random attacks are turned off unless lnd(1)
         // holds; on every other step they are turned back on, so the flag is restored once the
         // window has passed.
         bool flag2 = asw >= 2 && asw <= 16;
@@ -38,7 +38,7 @@ public partial class brabeza41 : brabeza112
         {
             auu.isRandomAttack = true;
         }
-        // Steps 24 to 34 may scatter debris effects above the boss, unless funcEnable(2) holds or
+        // Steps 24 to 34 may scatter debris effects above the boss, unless lnd(2) holds or
         // the GaussianRandom(4) roll returns 0.
         bool flag4 = asw >= 24 && asw <= 34 && !lnd(2) && Arithmetics.juo(4) != 0;
         if (flag4)
@@ -68,7 +68,7 @@ public partial class brabeza41 : brabeza112
             }
         }
         // On steps 10 and 16 a missile is fired from the player's upper body toward a point 70
-        // above the boss centre, unless funcEnable(3) holds.
+        // above the boss centre, unless lnd(3) holds.
         bool flag6 = (asw == 10 || asw == 16) && !lnd(3);
         if (flag6)
         {
@@ -105,7 +105,7 @@ public partial class brabeza41 : brabeza112
     /// <summary>
     /// Runs one step of a volley attack. From step 6 to hp, every third step fires a missile at the
     /// next locked lance target, or at a random point once the targets run out. Each frame every
-    /// live missile also leaves a trail point in cord_List_all. The effect ends after step hp, once
+    /// live missile also leaves a trail point in lfa. The effect ends after step hp, once
     /// the trail list is empty.
     /// </summary>
     public void loq()
@@ -118,8 +118,8 @@ public partial class brabeza41 : brabeza112
         bool flag2 = asw >= 6 && asw <= asr;
         if (flag2)
         {
-            // On a matching step, unless funcEnable(1) holds, a GaussianRandom(2) roll of 0 sets a
-            // new random tibiki. The same value is copied to moveOrg.
+            // On a matching step, unless lnd(1) holds, a GaussianRandom(2) roll of 0 sets a
+            // new random tibiki. The same value is copied to ats.
             bool flag3 = !lnd(1) && Arithmetics.juo(2) == 0;
             if (flag3)
             {
@@ -155,9 +155,9 @@ public partial class brabeza41 : brabeza112
                             // measured from this effect's own position.
                             int missile_y = target.biy - auu.bjk / 2 - ast;
                             BossAttackMissile missile = new BossAttackMissile();
-                            // posY is moved by a random amount only for the getMissile call and is
+                            // ast is moved by a random amount only for the getMissile call and is
                             // then restored. Each missile starts at a slightly different height,
-                            // but posY itself does not drift over later frames.
+                            // but ast itself does not drift over later frames.
                             int posY2 = ast;
                             ast += Arithmetics.jup(15);
                             missile = this.avk(missile_x, missile_y, missile);
@@ -174,7 +174,7 @@ public partial class brabeza41 : brabeza112
                                 missile.nonAttack = 5;
                             }
                             // radius alternates between 0 and 1 with Fecount. Each trail point
-                            // copies this value into its TekiType.
+                            // copies this value into its fhz.
                             missile.fiw = len % 2;
                             this.lez.addElement(missile);
                         }
@@ -183,12 +183,12 @@ public partial class brabeza41 : brabeza112
                 else
                 {
                     // Once the lance targets are used up, random missiles are fired only while
-                    // GameData.have_all is false.
+                    // GameData.lxd is false.
                     bool flag7 = !GameData.lxd;
                     if (flag7)
                     {
                         len++;
-                        // The x target is 140 pixels toward the oTeki side plus a random offset.
+                        // The x target is 140 pixels toward the ath side plus a random offset.
                         // The y target is random, from getRandom(80).
                         int missile_x2 = ath * 140 + Arithmetics.jup(20);
                         int missile_y2 = Arithmetics.jup(80);
@@ -217,7 +217,7 @@ public partial class brabeza41 : brabeza112
             bool flag10 = !lnd(1);
             if (flag10)
             {
-                // tibiki is reset to 0 when the effect ends, unless funcEnable(1) holds.
+                // tibiki is reset to 0 when the effect ends, unless lnd(1) holds.
                 auu.bjb = 0;
             }
             removeEff();
@@ -225,8 +225,8 @@ public partial class brabeza41 : brabeza112
         for (int i = 0; i < lfa.size(); i++)
         {
             Cord cord = (Cord)lfa.elementAt(i);
-            // cordHit counts a trail point's age in frames. The point is dropped once its age
-            // reaches vehicle.attackAF.
+            // fhx counts a trail point's age in frames. The point is dropped once its age
+            // reaches vehicle.lvs.
             cord.fhx++;
             flag9 = (cord.fhx >= auh.lvs);
             if (flag9)
@@ -320,7 +320,7 @@ public partial class brabeza41 : brabeza112
     }
 
     /// <summary>
-    /// Fires a spread at sTeki_x, sTeki_y from a point 30 pixels to the oTeki side of this effect.
+    /// Fires a spread at sTeki_x, sTeki_y from a point 30 pixels to the ath side of this effect.
     /// A pair goes out on step 2 and a single missile on step 4. The effect ends after step hp,
     /// once all missiles have expired.
     /// </summary>
@@ -331,8 +331,8 @@ public partial class brabeza41 : brabeza112
         {
             MySound.dzy(13, MySound.dzo);
         }
-        // posX is recomputed on every call, so diff is always 30 × oTeki, for example 30 or -30
-        // when oTeki is 1 or -1.
+        // lfi is recomputed on every call, so diff is always 30 × ath, for example 30 or -30
+        // when ath is 1 or -1.
         lfi = ass + 30 * ath;
         int diff = lfi - ass;
         flag = (asw == 2);
@@ -440,7 +440,7 @@ public partial class brabeza41 : brabeza112
     /// </summary>
     public void lou()
     {
-        // The sound repeats on every step from 4 onward while isDrawOn is set.
+        // The sound repeats on every step from 4 onward while lew is set.
         bool flag = asw >= 4 && lew;
         if (flag)
         {
@@ -464,7 +464,7 @@ public partial class brabeza41 : brabeza112
             if (flag3)
             {
                 // Points at index lfq or higher are removed. Points below lfq are handed to
-                // rotateMissileList and spawn a spark.
+                // lkq and spawn a spark.
                 bool flag4 = i >= lfq;
                 if (flag4)
                 {
@@ -485,7 +485,7 @@ public partial class brabeza41 : brabeza112
                     {
                         cord2.fhw = Arithmetics.juo(10);
                     }
-                    // TekiType serves as the spark's age. With limit 3, the spark is removed on
+                    // fhz serves as the spark's age. With limit 3, the spark is removed on
                     // the third aging pass, the first of which comes later on the same call.
                     cord2.fhz = 0;
                     cord2.fhy = 3;
@@ -544,7 +544,7 @@ public partial class brabeza41 : brabeza112
     }
 
     /// <summary>
-    /// Moves the player beside the boss. The player is hidden from step 6, placed at posX on step
+    /// Moves the player beside the boss. The player is hidden from step 6, placed at lfi on step
     /// 20, and a strike effect is drawn at the boss on step 23.
     /// </summary>
     public void low()
@@ -553,7 +553,7 @@ public partial class brabeza41 : brabeza112
         if (flag)
         {
             // The step 1 value is replaced on step 15, so the player lands beside the boss. For
-            // example, with boss centre 300 and oTeki -1, the player lands at 260.
+            // example, with boss centre 300 and ath -1, the player lands at 260.
             lfi = ass;
         }
         bool flag2 = asw == 15;
@@ -605,7 +605,7 @@ public partial class brabeza41 : brabeza112
     /// <summary>
     /// Moves the player in a zigzag around the boss. Waypoints are added on steps 2 to 20, and on
     /// each step from 4 to 24 that is a multiple of 4, an effect is drawn at the next waypoint in
-    /// turn. On step 25 the player is placed 40 pixels to the oTeki side of the boss.
+    /// turn. On step 25 the player is placed 40 pixels to the ath side of the boss.
     /// </summary>
     public void loy()
     {
@@ -616,7 +616,7 @@ public partial class brabeza41 : brabeza112
             if (flag2)
             {
                 // Index 0 is the starting point. Indices 1 to 4 sit 90 to either side of the boss
-                // and 60 above or below posY, and index 5 is the final spot beside the boss.
+                // and 60 above or below ast, and index 5 is the final spot beside the boss.
                 this.lox(ass, ast);
             }
             bool flag3 = asw == 6;
@@ -682,7 +682,7 @@ public partial class brabeza41 : brabeza112
 
     /// <summary>
     /// Draws repeated hit effects on the boss every fourth step while a boss with positive height
-    /// exists. deg 14 and deg 44 also call GetVehicle, and deg 44 adds an effect beside the player.
+    /// exists. deg 14 and deg 44 also call avq, and deg 44 adds an effect beside the player.
     /// The effect ends at step hp even when there is no boss.
     /// </summary>
     public void loz()
@@ -734,7 +734,7 @@ public partial class brabeza41 : brabeza112
                         bool flag9 = !lnd(1);
                         if (flag9)
                         {
-                            // The height is the player centre, minus visibleHeight, minus two
+                            // The height is the player centre, minus bjc, minus two
                             // thirds of the player height, plus 10.
                             GameEffect.mxl(35, 0, auu.bix + num, auu.biy - auu.bjc - auu.bjk / 3 * 2 + 10, atw, auv);
                         }

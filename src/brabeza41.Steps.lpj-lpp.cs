@@ -5,11 +5,11 @@ using Spark = brabeza201;
 
 public partial class brabeza41 : brabeza112 {
     public void lpj() {
-        // Ending branch: it runs once frame reaches duration or IsInterrupted(1) is true. In both
+        // Ending branch: it runs once frame reaches duration or lnd(1) is true. In both
         // cases the effect is removed and the method returns, so no movement is applied on that
         // call.
         if (asw >= asr || lnd(1)) {
-            // Only an uninterrupted finish stops the caster, clears isCasting and sets the mount's
+            // Only an uninterrupted finish stops the caster, clears bor and sets the mount's
             // state. An interrupted one leaves these values as they were.
             if (!lnd(1)) {
                 auu.bjh = 0;
@@ -30,9 +30,9 @@ public partial class brabeza41 : brabeza112 {
                 if (lew) {
                     brabeza169.dzy(9, brabeza169.dzo);
                 }
-                // Skill 29 calls HitTarget with 2 and spawns its effect at ley's own position.
+                // Skill 29 calls avp with 2 and spawns its effect at ley's own position.
                 // Every other skill spawns a spark at the front offset, at the caster's half
-                // height, and calls HitTarget with 1.
+                // height, and calls avp with 1.
                 if (asp == 29) {
                     avp(2, ley);
                     EffectSpawner.mxl(26, 0, ley.bix, ley.biy, atw, auv);
@@ -44,12 +44,12 @@ public partial class brabeza41 : brabeza112 {
                 // half height.
                 EffectSpawner.mxl(93, 0, auu.bix + num, auu.biy - auu.bjk / 2, atw, auv);
             }
-            // Returning here keeps the movement code below from writing moveX/moveY again after
+            // Returning here keeps the movement code below from writing bjh/bji again after
             // the caster was stopped.
             removeEff();
             return;
         }
-        // Velocity is copied onto the caster on every call, so a change to velX/velY takes effect
+        // Velocity is copied onto the caster on every call, so a change to ata/atb takes effect
         // on the next frame.
         auu.bjh = ata;
         auu.bji = atb;
@@ -69,8 +69,8 @@ public partial class brabeza41 : brabeza112 {
         if ((asw == 0 || asw == 3) && lew) {
             brabeza169.dzy(21, brabeza169.dzo);
         }
-        // Each projectile is advanced by Update. Once its step reaches totalSteps it has arrived:
-        // impact effects spawn at endX/endY, the first one scattered by Rand.Offset(20), and the
+        // Each projectile is advanced by Update. Once its step reaches fiu it has arrived:
+        // impact effects spawn at asu/asv, the first one scattered by Rand.Offset(20), and the
         // projectile is removed.
         for (int i = 0; i < lez.size(); i++) {
             Projectile jobj = (Projectile)lez.elementAt(i);
@@ -94,7 +94,7 @@ public partial class brabeza41 : brabeza112 {
                 i--;
             }
         }
-        // The only shot fires at frame 3. Its start-to-end delta goes to AimProjectile to set up
+        // The only shot fires at frame 3. Its start-to-end delta goes to avk to set up
         // the path; for example, start (10,40) and end (110,20) give (100,-20).
         if (asw == 3) {
             int num = asu - ass;
@@ -108,7 +108,7 @@ public partial class brabeza41 : brabeza112 {
     }
     public void lpl() {
         // The effect ends once frame is past duration with no projectiles left, or when
-        // IsInterrupted(1) is true.
+        // lnd(1) is true.
         if (!(asw < asr || lez.size() != 0) || lnd(1)) {
             removeEff();
         }
@@ -134,12 +134,12 @@ public partial class brabeza41 : brabeza112 {
                 i--;
             }
         }
-        // isCasting is true from frame 5 through 8 and from 15 through 18, which covers the
+        // bor is true from frame 5 through 8 and from 15 through 18, which covers the
         // repositioning on frames 7 and 17.
         if (asw == 5 || asw == 15) {
             auu.bor = true;
         }
-        // At frame 7 the caster steps 10 units against facingSign and moves down by Rand.Range(1,
+        // At frame 7 the caster steps 10 units against ath and moves down by Rand.Range(1,
         // 2) times 20. The shot start point is then rebuilt 30 units ahead, at mid-height minus 6.
         // For example, a caster at (200,300) with height 40 and direction 1 gets start (230,274).
         if (asw == 7) {
@@ -170,9 +170,9 @@ public partial class brabeza41 : brabeza112 {
                 ass += 30;
             }
         }
-        // On these frames a shot fires unless IsInterrupted(3) is true. It leaves from 30 units in
+        // On these frames a shot fires unless lnd(3) is true. It leaves from 30 units in
         // front of the caster at mid-height and is aimed at ley's mid-height. The muzzle spark
-        // uses startX/startY, which only the repositioning frames update.
+        // uses ass/ast, which only the repositioning frames update.
         if ((asw == 3 || asw == 10 || asw == 13 || asw == 20 || asw == 13) && !lnd(3)) {
             int num9 = 30;
             if (atw == 0) {
@@ -238,7 +238,7 @@ public partial class brabeza41 : brabeza112 {
             }
         }
         // The jump to leo/lep and the rebuilt start point land on the same frame that clears
-        // isCasting.
+        // bor.
         if (asw == 15) {
             auu.bix = leo;
             auu.biy = lep;
@@ -275,7 +275,7 @@ public partial class brabeza41 : brabeza112 {
     }
     public void lpn() {
         if (!(asw < asr || lez.size() != 0) || lnd(1)) {
-            // isCasting is cleared before removal so the caster is not left flagged once the
+            // bor is cleared before removal so the caster is not left flagged once the
             // effect ends.
             if (auu != null) {
                 auu.bor = false;
@@ -384,7 +384,7 @@ public partial class brabeza41 : brabeza112 {
                 ((Projectile)lfa.elementAt(j)).fjj();
             }
         }
-        // Firing needs an even frame above 3 and no IsInterrupted(3). Once the index passes the
+        // Firing needs an even frame above 3 and no lnd(3). Once the index passes the
         // end of ler, nothing fires.
         if (!(asw > 3 && asw % 2 == 0) || lnd(3)) {
             return;
@@ -423,7 +423,7 @@ public partial class brabeza41 : brabeza112 {
                 EffectSpawner.mxl(174, 0, ley.bix, ley.biy, atw, ley);
             }
             // With a non-null ley, hits land on frames 5, 10, 15 and so on. Each hit shakes the
-            // camera and calls HitTarget with 1.
+            // camera and calls avp with 1.
             if (asw > 4 && asw % 5 == 0 && ley != null) {
                 lsf(5, 5, 10, true);
                 avp(1, ley);
@@ -456,7 +456,7 @@ public partial class brabeza41 : brabeza112 {
                 }
                 EffectSpawner.mxl(num, 2, ley.bix + Rand.jup(15), ley.biy - Rand.jur(0, ley.bjk / 4 * 3), atw, auv);
             }
-            // Sparks are skipped in low-quality mode. They sit 20 units behind startX, mirrored by
+            // Sparks are skipped in low-quality mode. They sit 20 units behind ass, mirrored by
             // direction, and are scattered vertically by half the caster's height, or by 25 when
             // the height is 1 or less.
             if (auu != null && !brabeza48.mdy()) {

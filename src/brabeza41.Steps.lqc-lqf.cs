@@ -315,7 +315,7 @@ public partial class brabeza41 : brabeza112
 	}
 
 	/// <summary>
-	/// Same lift frames as UpdateSkillLift. Its trail points rise with fiy -4 and keep their
+	/// Same lift frames as lqd. Its trail points rise with fiy -4 and keep their
 	/// anchor, and the lfa entries are aged in stagger.
 	/// </summary>
 	public void lqe()

@@ -1,10 +1,10 @@
 /*
  * Runs one frame of several special-attack effects, one routine per effect, each keyed on the
- * frame counter curEffectCount. The routines share the list lez of moving BulletObjects or
+ * frame counter asw. The routines share the list lez of moving BulletObjects or
  * ObjectItems: objects are added on set frames, stepped with Move on every call, and removed when
- * they arrive or expire. Effects also move through the shared localPoint, using effOffset,
- * effShiftY or position fields. Most routines call removeEff once curEffectCount reaches
- * effDamageStart and lez is empty, so an effect whose objects are still in flight outlives its
+ * they arrive or expire. Effects also move through the shared auu, using bjc,
+ * bjh or position fields. Most routines call removeEff once asw reaches
+ * asr and lez is empty, so an effect whose objects are still in flight outlives its
  * nominal end.
  */
 using UnityEngine;
@@ -17,12 +17,12 @@ using Utility = brabeza27;
 
 public partial class brabeza41 : brabeza112
 {
-	// delayTimeCount was a field of the effect base (EffectUse); no 41 member is known for it.
+	// delayTimeCount was a field of the effect base (brabeza112); no 41 member is known for it.
 	private int delayTimeCount;
 
 	/// <summary>
 	/// Each call moves every bullet and leaves a trail item in lfa at its position. On frame 2 it
-	/// fires one bullet at each resolvable target. The effect ends after effDamageStart once every
+	/// fires one bullet at each resolvable target. The effect ends after asr once every
 	/// bullet has landed.
 	/// </summary>
 	public void lrd()
@@ -36,7 +36,7 @@ public partial class brabeza41 : brabeza112
 			objectItem.fhz = Utility.juo(aue.lvs);
 			lfa.addElement(objectItem);
 			bulletObject.fjj();
-			// A bullet has arrived once curStep reaches maxStep. It spawns a hit effect near the
+			// A bullet has arrived once fiv reaches fiu. It spawns a hit effect near the
 			// target's mid-height and is removed; i-- offsets the loop index for the removed
 			// entry.
 			if (!(bulletObject.fiv < bulletObject.fiu))
@@ -50,7 +50,7 @@ public partial class brabeza41 : brabeza112
 		{
 			ObjectItem objectItem2 = (ObjectItem)lfa.elementAt(i);
 			objectItem2.fhx++;
-			// Trail items count frames in stockImageID and are dropped once it reaches 2, so lfa
+			// Trail items count frames in fhx and are dropped once it reaches 2, so lfa
 			// holds only the last few positions.
 			if (!(objectItem2.fhx < 2))
 			{
@@ -90,7 +90,7 @@ public partial class brabeza41 : brabeza112
 
 	public void lre()
 	{
-		// Ends at once when isLocalID(1). Otherwise returnX is set to baseX before removal.
+		// Ends at once when lnd(1). Otherwise bjs is set to ass before removal.
 		if (asw >= asr || lnd(1))
 		{
 			if (!lnd(1))
@@ -106,7 +106,7 @@ public partial class brabeza41 : brabeza112
 				lta(3);
 			}
 			// Offset schedule: frames 0–4 rise by 70 (0, 70 … 280), frames 5–10 hold 330, and
-			// frames 11–13 fall as (13-c)*110, giving 220, 110, 0. After frame 13 effOffset is
+			// frames 11–13 fall as (13-c)*110, giving 220, 110, 0. After frame 13 bjc is
 			// left unchanged.
 			if (asw < 5)
 			{
@@ -120,7 +120,7 @@ public partial class brabeza41 : brabeza112
 			{
 				auu.bjc = (13 - asw) * 110;
 			}
-			// Frame 10 snaps localPoint to the centre, before the offset starts falling on frame
+			// Frame 10 snaps auu to the centre, before the offset starts falling on frame
 			// 11.
 			if (asw == 10)
 			{
@@ -128,7 +128,7 @@ public partial class brabeza41 : brabeza112
 				auu.biy = asv;
 			}
 			// Frame 13 is the impact. The offset returns to 0, damage type 2 is applied to ley,
-			// and effAsset 22 adds one extra effect 20 below centre.
+			// and asp 22 adds one extra effect 20 below centre.
 			if (asw == 13)
 			{
 				lta(15);
@@ -180,13 +180,13 @@ public partial class brabeza41 : brabeza112
 			S2Effect.mxl(8, 0, asu, asv, atw, auv);
 			ObjectItem objectItem = new ObjectItem(ass + leq[4][0], ast + 30);
 			objectItem.fhq = -10;
-			// speedX is -10 by default and +10 when faceRL is 2.
+			// fhq is -10 by default and +10 when faceRL is 2.
 			if (atw == 2)
 			{
 				objectItem.fhq = 10;
 			}
-			// hitRadiusX works as a lifetime here. The item is removed when stockImageID reaches
-			// 12, and shows the fixed image 2 while stockImageID is 10 or 11.
+			// fhy works as a lifetime here. The item is removed when fhx reaches
+			// 12, and shows the fixed image 2 while fhx is 10 or 11.
 			objectItem.fhy = 12;
 			lez.addElement(objectItem);
 		}
@@ -236,8 +236,8 @@ public partial class brabeza41 : brabeza112
 	}//end
 
 	/// <summary>
-	/// Ends after effDamageStart with no bullets, or at once when isLocalID(3). Options are
-	/// switched back off unless isLocalID(1). The rest of the routine still runs in the same call.
+	/// Ends after asr with no bullets, or at once when lnd(3). Options are
+	/// switched back off unless lnd(1). The rest of the routine still runs in the same call.
 	/// </summary>
 	public void lrg()
 	{
@@ -254,7 +254,7 @@ public partial class brabeza41 : brabeza112
 			lta(19);
 		}
 		// Frame 2 starts a three-leg bullet chain through motion values 0, 1 and 2. It also marks
-		// isUnitAttackNow and enables options, which the last leg undoes on arrival.
+		// bor and enables options, which the last leg undoes on arrival.
 		if (asw == 2)
 		{
 			lsf(3, 5, 10, false);
@@ -329,8 +329,8 @@ public partial class brabeza41 : brabeza112
 	}//end
 
 	/// <summary>
-	/// Every object in lez ages by one stockImageID each call. The single hit lands on frame 6, and
-	/// the effect ends at effDamageStart whether lez is empty or not.
+	/// Every object in lez ages by one fhx each call. The single hit lands on frame 6, and
+	/// the effect ends at asr whether lez is empty or not.
 	/// </summary>
 	public void lrh()
 	{
@@ -378,8 +378,8 @@ public partial class brabeza41 : brabeza112
 		}
 		else
 		{
-			// effOffset goes 0, 10, 20 on frames 10–12 and 30, 20, 10 on frames 13–15, with
-			// effShiftY held at effDiffY. Frame 16 resets both and deals the first hit.
+			// bjc goes 0, 10, 20 on frames 10–12 and 30, 20, 10 on frames 13–15, with
+			// bjh held at ata. Frame 16 resets both and deals the first hit.
 			if (asw >= 10 && !(asw > 16))
 			{
 				if (asw < 13)
@@ -409,7 +409,7 @@ public partial class brabeza41 : brabeza112
 				S2Effect.mxk(30, 0, ass, ast + 10, 200, atw, auv);
 			}
 			// Frame 26 deals the second hit. The screen shake and hit effect are skipped when
-			// isLocalID(2), but the damage is not.
+			// lnd(2), but the damage is not.
 			if (asw == 26)
 			{
 				lta(5);
@@ -428,7 +428,7 @@ public partial class brabeza41 : brabeza112
 	public void lrj()
 	{
 		// Hits land on frames 12 and 27, and the timed effect comes on frame 15. All three hits
-		// are skipped when isLocalID(2).
+		// are skipped when lnd(2).
 		if (asw == 12 || asw == 27)
 		{
 			lta(13);
@@ -451,7 +451,7 @@ public partial class brabeza41 : brabeza112
 
 	public void lrk()
 	{
-		// From frame 10 until effDamageStart, something fires every fourth frame. Multiples of 8
+		// From frame 10 until asr, something fires every fourth frame. Multiples of 8
 		// fire at the next unused target, for example frame 16. Other multiples of 4, or any such
 		// frame once all targets are used, fire two untargeted bullets, for example frame 12.
 		if (asw >= 10 && asw < asr && asw % 4 == 0)
@@ -519,7 +519,7 @@ public partial class brabeza41 : brabeza112
 
 	public void lrl()
 	{
-		// Bullets fire at ley on frames 10, 14 and 18, unless isLocalID(2).
+		// Bullets fire at ley on frames 10, 14 and 18, unless lnd(2).
 		if (asw == 10 || asw == 14 || asw == 18)
 		{
 			lta(21);
@@ -539,7 +539,7 @@ public partial class brabeza41 : brabeza112
 			if (!(bulletObject2.fiv < bulletObject2.fiu))
 			{
 				S2Effect.mxl(61, 0, bulletObject2.fir, bulletObject2.fis, atw, auv);
-				// Damage is applied on arrival only when RandomInt(3) returns 0.
+				// Damage is applied on arrival only when juo(3) returns 0.
 				if (Utility.juo(3) == 0)
 				{
 					avp(0, ley);
@@ -556,7 +556,7 @@ public partial class brabeza41 : brabeza112
 
 	public void lrm()
 	{
-		// One bullet is fired four frames before effDamageStart.
+		// One bullet is fired four frames before asr.
 		if (asw == asr - 4 && !lnd(2))
 		{
 			BulletObject bulletObject = new BulletObject();
@@ -569,8 +569,8 @@ public partial class brabeza41 : brabeza112
 		{
 			BulletObject bulletObject2 = (BulletObject)lez.elementAt(i);
 			bulletObject2.fjj();
-			// Picks the impact effect: effAsset 150 gives variant 1 of effect 60, effAsset 113
-			// gives variant 0, and anything else uses effects 34 and 87, the latter with effCond.
+			// Picks the impact effect: asp 150 gives variant 1 of effect 60, asp 113
+			// gives variant 0, and anything else uses effects 34 and 87, the latter with atr.
 			sbyte b = 0;
 			if (asp == 150)
 			{
@@ -627,7 +627,7 @@ public partial class brabeza41 : brabeza112
 		{
 			lta(10);
 		}
-		// Frame 4 switches every object to moveType 2.
+		// Frame 4 switches every object to fhw 2.
 		if (asw == 4)
 		{
 			for (int i = 0; i < lez.size(); i++)
@@ -635,9 +635,9 @@ public partial class brabeza41 : brabeza112
 				((ObjectItem)lez.elementAt(i)).fhw = 2;
 			}
 		}
-		// Frame 12 lines the objects up beside localPoint: 20 right when faceRL is 0, 20 left
-		// otherwise, or at baseX when isLocalID(1). They are stacked 4 apart from 28 above, and
-		// all move at effDiffY.
+		// Frame 12 lines the objects up beside auu: 20 right when faceRL is 0, 20 left
+		// otherwise, or at ass when lnd(1). They are stacked 4 apart from 28 above, and
+		// all move at ata.
 		if (asw == 12)
 		{
 			for (int i = 0; i < lez.size(); i++)
@@ -674,8 +674,8 @@ public partial class brabeza41 : brabeza112
 				avp(0, ley);
 			}
 		}
-		// At the end localPoint is marked finished and effShiftY cleared, unless isLocalID(1).
-		// Before that, from frame 12 on, effShiftY follows effDiffY.
+		// At the end auu is marked finished and bjh cleared, unless lnd(1).
+		// Before that, from frame 12 on, bjh follows ata.
 		if (!(asw < asr))
 		{
 			if (!lnd(1))
