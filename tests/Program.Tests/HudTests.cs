@@ -172,11 +172,7 @@ public class HudTests
         canvas.mbk(135, 100);
         canvas.mbm(135, 100);
         canvas.mbf();
-        for (int i = 0; i < 300 && !FrameRecord.Lines.Contains("log msg 2"); i++)
-        {
-            Thread.Sleep(10);
-            canvas.mbf();
-        }
+        NetworkTests.Pump(canvas, () => FrameRecord.Lines.Contains("log msg 2"));
         Assert.Contains("log msg 2", FrameRecord.Take());
         // Two players under a tap fill the list, painted at the right edge, and pick no one; the
         // first button, pressed before, is lit. A tap on the list's second row focuses the second.

@@ -20,6 +20,17 @@ public class NetworkTests
         return server;
     }
 
+    // Steps the canvas every 10 ms, for 3 s at most, until done holds: the server's answers are
+    // handled between the steps.
+    internal static void Pump(brabeza48 canvas, System.Func<bool> done)
+    {
+        for (int i = 0; i < 300 && !done(); i++)
+        {
+            Thread.Sleep(10);
+            canvas.mbf();
+        }
+    }
+
     internal static void Handle(int code, params object[] fields)
     {
         Message m = new Message(code);
@@ -70,11 +81,7 @@ public class NetworkTests
             brabeza113.avu.clear();
             brabeza36 mapEffect = new brabeza36("eff1", "0;1;200;150;0;0;1;0");
             brabeza48 canvas = new brabeza48();
-            for (int i = 0; i < 300 && !FrameRecord.Lines.Contains("log msg 1"); i++)
-            {
-                Thread.Sleep(10);
-                canvas.mbf();
-            }
+            Pump(canvas, () => FrameRecord.Lines.Contains("log msg 1"));
             Session.gI().close();
             server.Stop();
             brabeza49.mef = 0;

@@ -122,11 +122,7 @@ public class SkillEffectTests
             jump.update();
         }
         Assert.Equal((160, 198), (caster.bix, caster.biy));
-        for (int i = 0; i < 300 && FrameRecord.Lines.FindAll(l => l == "log msg 2").Count < 4; i++)
-        {
-            System.Threading.Thread.Sleep(10);
-            canvas.mbf();
-        }
+        NetworkTests.Pump(canvas, () => FrameRecord.Lines.FindAll(l => l == "log msg 2").Count >= 4);
         Session.gI().close();
         server.Stop();
         Assert.Equal(4, FrameRecord.Take().FindAll(l => l == "log msg 2").Count);

@@ -139,11 +139,7 @@ public class UiPartsTests
         Assert.Null(brabeza48.lys);
         canvas.mbk(355, 250);
         canvas.mbm(355, 250);
-        for (int i = 0; i < 300 && brabeza79.oed == null; i++)
-        {
-            canvas.mbf();
-            System.Threading.Thread.Sleep(10);
-        }
+        NetworkTests.Pump(canvas, () => brabeza79.oed != null);
         Session.gI().close();
         server.Stop();
         brabeza48.lzr.edn();
