@@ -168,23 +168,19 @@ public class brabeza36 : brabeza120
 	public brabeza113 kdm(short id)
 	{
 		sbyte[] saved = null;
-		brabeza113 result = new brabeza113();
+		brabeza113 result = null;
 		if (brabeza49.mef != 0)
 		{
 			saved = brabeza27.juv("SUB_dataeffauto" + id);
 		}
-		if (saved == null)
-		{
-			brabeza54.ndz().nfv(id);
-		}
-		else
+		if (saved != null)
 		{
 			result = kdn(saved, false);
-			if (result == null)
-			{
-				brabeza54.ndz().nfv(id);
-				result = new brabeza113();
-			}
+		}
+		if (result == null)
+		{
+			brabeza54.ndz().nfv(id);
+			result = new brabeza113();
 		}
 		return result;
 	}
