@@ -232,7 +232,7 @@ public partial class brabeza41 : brabeza112
     /// <summary>
     /// 159 and 126/192 fire shots (aue frame 2 at the muzzle ass/ast, 30 px ahead of the caster's
     /// middle less 6) at speed asz, as 58's lkf; the caster jumps back to leo/lep, where it
-    /// stands now. asr lies past the last shot (step 20 for 159, 13 for 126/192).
+    /// stands now. asr lies past the last shot (step 23 for 159, 13 for 126/192).
     /// </summary>
     public void lmx()
     {

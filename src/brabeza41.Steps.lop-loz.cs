@@ -514,7 +514,7 @@ public partial class brabeza41 : brabeza112
 
     /// <summary>
     /// After step 2 the missiles are advanced. On step 4 the impact effects are drawn at the end
-    /// point of the first missile in the list.
+    /// point of each missile in the list.
     /// </summary>
     public void lov()
     {
@@ -523,9 +523,7 @@ public partial class brabeza41 : brabeza112
         {
             for (int i = 0; i < lez.size(); i++)
             {
-                // Each pass reads element 0, so on step 4 the impact effects are drawn once for
-                // every entry in the list.
-                BossAttackMissile bossAttackMissile = (BossAttackMissile)this.lez.elementAt(0);
+                BossAttackMissile bossAttackMissile = (BossAttackMissile)this.lez.elementAt(i);
                 bossAttackMissile.fjj();
                 flag = (asw == 4);
                 if (flag)

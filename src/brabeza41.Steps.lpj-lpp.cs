@@ -173,7 +173,7 @@ public partial class brabeza41 : brabeza112 {
         // On these frames a shot fires unless lnd(3) is true. It leaves from 30 units in
         // front of the caster at mid-height and is aimed at ley's mid-height. The muzzle spark
         // uses ass/ast, which only the repositioning frames update.
-        if ((asw == 3 || asw == 10 || asw == 13 || asw == 20 || asw == 13) && !lnd(3)) {
+        if ((asw == 3 || asw == 10 || asw == 13 || asw == 20 || asw == 23) && !lnd(3)) {
             int num9 = 30;
             if (atw == 0) {
                 num9 = -30;

@@ -84,4 +84,36 @@ public class ShotSkillTests
         brabeza51.mqi.edn();
         brabeza51.mqc.edn();
     }
+
+    [Fact]
+    public void Step159FiresOnAllFiveFramesAndStep267MovesEachMissile()
+    {
+        // asp 159 (lpl) fires at asw 3, 10, 13, 20 and 23, as its firing sound plays.
+        (brabeza123 caster, MyVector hits) = Stage();
+        brabeza41 effect = new brabeza41(159, 0, caster, hits);
+        effect.CreateEffectSkill();
+        HashSet<brabeza202> shots = new HashSet<brabeza202>();
+        for (int frame = 0; frame < 60 && !effect.auc; frame++)
+        {
+            effect.update();
+            shots.UnionWith(Enumerable.Range(0, effect.lez.edg()).Select(i => (brabeza202)effect.lez.edh(i)));
+        }
+        Assert.Equal(5, shots.Count);
+        // asp 267 (lov) moves every missile in its list one step a frame from asw 3.
+        effect = new brabeza41(267, 0, caster, hits);
+        effect.CreateEffectSkill();
+        brabeza202 first = (brabeza202)effect.lez.edh(0);
+        brabeza202 second = new brabeza202(0, 0) { fix = 3, fiu = 100 };
+        effect.lez.ede(second);
+        while (effect.asw < 6)
+        {
+            effect.update();
+        }
+        Assert.True(second.fiv > 0);
+        Assert.Equal(first.fiv, second.fiv);
+        Assert.Equal(3 * second.fiv, second.fir);
+        brabeza51.mpy = null;
+        brabeza51.mqi.edn();
+        brabeza51.mqc.edn();
+    }
 }
